@@ -1,0 +1,20 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Widget;
+using Android.Views;
+using ChargeCards.Utils;
+using ChargeCards.Entity;
+
+namespace ChargeCards.Forms
+{
+	/// <summary>
+	/// Screen for direct options; Show currently displays nothing.
+	/// </summary>
+	public class DirectOptions
+	{
+		public void Show()
+		{
+		}
+	}
+}

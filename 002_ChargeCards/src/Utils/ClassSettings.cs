@@ -1,0 +1,11 @@
+namespace ChargeCards.Utils
+{
+    /// <summary>
+    /// Holds one key/value setting pair; both strings may be null.
+    /// </summary>
+    public class ClassSettings
+    {
+        public string Key { get; set; }
+        public string Value { get; set; }
+    }
+}
