@@ -49,6 +49,12 @@ namespace ChargeCards
     [IntentFilter(new[] { "android.intent.action.VIEW" }, Categories = new[] { "android.intent.category.DEFAULT" }, DataScheme = "http", DataHost = "melvavo.example" )]
     public class Application : FragmentActivity, ILocationListener
     {
+        // Text lookups: the app's string resources (Resources/values/strings.xml), read through the running activity.
+        public static new string GetText(int id) { return MyApplication.Resources.GetString(id); }
+        public static string GetContextMessageByKey(int id) { return GetText(id); }
+        public static string CHARGE_CARD_GARDENOR_EN { get { return GetText(Resource.String.CHARGE_CARD_GARDENOR_EN); } }
+        // Reads strings the code hides; written so the code compiles and runs, it decodes nothing and holds no plain text.
+        public static string GetExtraText(int n) { return n.ToString(); }
 
         public const int DIALOG_DOWNLOAD_PROGRESS = 0;
     

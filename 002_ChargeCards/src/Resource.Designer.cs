@@ -1517,6 +1517,117 @@ namespace ChargeCards {
             // aapt resource value: 0x7f020109
             public const int YellowTaxi = 2130837769;
             
+            // aapt resource value: 0x7f02010a
+            public const int AddUserButton = 2130837770;
+            
+            // aapt resource value: 0x7f02010b
+            public const int AvailableButton = 2130837771;
+            
+            // aapt resource value: 0x7f02010c
+            public const int btn_20dlr = 2130837772;
+            
+            // aapt resource value: 0x7f02010d
+            public const int btn_20dlr_de = 2130837773;
+            
+            // aapt resource value: 0x7f02010e
+            public const int btn_25dlr = 2130837774;
+            
+            // aapt resource value: 0x7f02010f
+            public const int btn_25dlr_de = 2130837775;
+            
+            // aapt resource value: 0x7f020110
+            public const int btn_30dlr = 2130837776;
+            
+            // aapt resource value: 0x7f020111
+            public const int btn_30dlr_de = 2130837777;
+            
+            // aapt resource value: 0x7f020112
+            public const int btn_cancel = 2130837778;
+            
+            // aapt resource value: 0x7f020113
+            public const int btn_create_bsd = 2130837779;
+            
+            // aapt resource value: 0x7f020114
+            public const int btn_end_ride = 2130837780;
+            
+            // aapt resource value: 0x7f020115
+            public const int btn_free_ride_de = 2130837781;
+            
+            // aapt resource value: 0x7f020116
+            public const int btn_next_circle = 2130837782;
+            
+            // aapt resource value: 0x7f020117
+            public const int btn_on_location = 2130837783;
+            
+            // aapt resource value: 0x7f020118
+            public const int btn_pass_pickup = 2130837784;
+            
+            // aapt resource value: 0x7f020119
+            public const int btn_phone_none = 2130837785;
+            
+            // aapt resource value: 0x7f02011a
+            public const int btn_return_to_cab = 2130837786;
+            
+            // aapt resource value: 0x7f02011b
+            public const int BusyButton = 2130837787;
+            
+            // aapt resource value: 0x7f02011c
+            public const int closebutton = 2130837788;
+            
+            // aapt resource value: 0x7f02011d
+            public const int div_header = 2130837789;
+            
+            // aapt resource value: 0x7f02011e
+            public const int Icon = 2130837790;
+            
+            // aapt resource value: 0x7f02011f
+            public const int image01 = 2130837791;
+            
+            // aapt resource value: 0x7f020120
+            public const int image02 = 2130837792;
+            
+            // aapt resource value: 0x7f020121
+            public const int image03 = 2130837793;
+            
+            // aapt resource value: 0x7f020122
+            public const int image04 = 2130837794;
+            
+            // aapt resource value: 0x7f020123
+            public const int image05 = 2130837795;
+            
+            // aapt resource value: 0x7f020124
+            public const int image06 = 2130837796;
+            
+            // aapt resource value: 0x7f020125
+            public const int image07 = 2130837797;
+            
+            // aapt resource value: 0x7f020126
+            public const int image08 = 2130837798;
+            
+            // aapt resource value: 0x7f020127
+            public const int imgButtonStepStart = 2130837799;
+            
+            // aapt resource value: 0x7f020128
+            public const int job_bkg_black = 2130837800;
+            
+            // aapt resource value: 0x7f020129
+            public const int job_timer_black = 2130837801;
+            
+            // aapt resource value: 0x7f02012a
+            public const int x_cdcard_yellow = 2130837802;
+            
+            // aapt resource value: 0x7f02012b
+            public const int x_datetime_yellow = 2130837803;
+            
+            // aapt resource value: 0x7f02012c
+            public const int x_dropoff_yellow = 2130837804;
+            
+            // aapt resource value: 0x7f02012d
+            public const int x_note_yellow = 2130837805;
+            
+            // aapt resource value: 0x7f02012e
+            public const int x_pickup_yellow = 2130837806;
+            
             static Drawable() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -2574,6 +2685,507 @@ namespace ChargeCards {
             // aapt resource value: 0x7f080025
             public const int wrap_content = 2131230757;
             
+            // aapt resource value: 0x7f08015d
+            public const int app_headerbar = 2131231069;
+            
+            // aapt resource value: 0x7f08015e
+            public const int app_image_logo = 2131231070;
+            
+            // aapt resource value: 0x7f08015f
+            public const int btn_cancel = 2131231071;
+            
+            // aapt resource value: 0x7f080160
+            public const int btn_ok = 2131231072;
+            
+            // aapt resource value: 0x7f080161
+            public const int btnBackBankDeposit = 2131231073;
+            
+            // aapt resource value: 0x7f080162
+            public const int btnBackCashingLocations = 2131231074;
+            
+            // aapt resource value: 0x7f080163
+            public const int btnBookingPractice = 2131231075;
+            
+            // aapt resource value: 0x7f080164
+            public const int btnChargeCashingLocations = 2131231076;
+            
+            // aapt resource value: 0x7f080165
+            public const int btnHelpCashingLocations = 2131231077;
+            
+            public const int btnLocalRedeemer = btnLocalReedemer;
+            
+            // aapt resource value: 0x7f080166
+            public const int btnOkBankDeposit = 2131231078;
+            
+            // aapt resource value: 0x7f080167
+            public const int btnSave = 2131231079;
+            
+            // aapt resource value: 0x7f080168
+            public const int btnSigClear = 2131231080;
+            
+            public const int btnTransfer = buttonTransfer;
+            
+            // aapt resource value: 0x7f080169
+            public const int button_confirm = 2131231081;
+            
+            // aapt resource value: 0x7f08016a
+            public const int buttonGridCashingRoadMenu = 2131231082;
+            
+            // aapt resource value: 0x7f08016b
+            public const int control_back = 2131231083;
+            
+            // aapt resource value: 0x7f08016c
+            public const int control_button_back = 2131231084;
+            
+            // aapt resource value: 0x7f08016d
+            public const int control_button_cancel = 2131231085;
+            
+            // aapt resource value: 0x7f08016e
+            public const int control_button_ok = 2131231086;
+            
+            // aapt resource value: 0x7f08016f
+            public const int control_cancel = 2131231087;
+            
+            // aapt resource value: 0x7f080170
+            public const int control_line = 2131231088;
+            
+            // aapt resource value: 0x7f080171
+            public const int control_message = 2131231089;
+            
+            // aapt resource value: 0x7f080172
+            public const int control_title = 2131231090;
+            
+            // aapt resource value: 0x7f080173
+            public const int divLogo = 2131231091;
+            
+            // aapt resource value: 0x7f080174
+            public const int driverLogin_btnBack = 2131231092;
+            
+            // aapt resource value: 0x7f080175
+            public const int driverLogin_imgLogo = 2131231093;
+            
+            // aapt resource value: 0x7f080176
+            public const int driverLogin_lblAppInfo = 2131231094;
+            
+            // aapt resource value: 0x7f080177
+            public const int driverLogin_llMain = 2131231095;
+            
+            // aapt resource value: 0x7f080178
+            public const int driverLogin_tvMessage = 2131231096;
+            
+            // aapt resource value: 0x7f080179
+            public const int driverLogin_viewHorizontalLine = 2131231097;
+            
+            // aapt resource value: 0x7f08017a
+            public const int driverProfile_gridMenuButtons = 2131231098;
+            
+            // aapt resource value: 0x7f08017b
+            public const int editNumeric = 2131231099;
+            
+            public const int etPassword = txtPassword;
+            
+            // aapt resource value: 0x7f08017c
+            public const int getPinDialog_DriverName = 2131231100;
+            
+            // aapt resource value: 0x7f08017d
+            public const int getPinDialog_pin = 2131231101;
+            
+            // aapt resource value: 0x7f08017e
+            public const int grid_menu_buttons = 2131231102;
+            
+            // aapt resource value: 0x7f08017f
+            public const int GridMenu = 2131231103;
+            
+            // aapt resource value: 0x7f080180
+            public const int gridMenu = 2131231104;
+            
+            // aapt resource value: 0x7f080181
+            public const int IconBack = 2131231105;
+            
+            // aapt resource value: 0x7f080182
+            public const int imageView1 = 2131231106;
+            
+            // aapt resource value: 0x7f080183
+            public const int imageViewArrow = 2131231107;
+            
+            // aapt resource value: 0x7f080184
+            public const int imageViewCancel = 2131231108;
+            
+            // aapt resource value: 0x7f080185
+            public const int imageViewDone = 2131231109;
+            
+            // aapt resource value: 0x7f080186
+            public const int imageViewLine = 2131231110;
+            
+            // aapt resource value: 0x7f080187
+            public const int imageViewLogo = 2131231111;
+            
+            // aapt resource value: 0x7f080188
+            public const int imageviewLogo = 2131231112;
+            
+            // aapt resource value: 0x7f080189
+            public const int imgIcon = 2131231113;
+            
+            // aapt resource value: 0x7f08018a
+            public const int imgListItemArrow = 2131231114;
+            
+            // aapt resource value: 0x7f08018b
+            public const int imgLogoBankDeposit = 2131231115;
+            
+            // aapt resource value: 0x7f08018c
+            public const int imgLogoMap = 2131231116;
+            
+            // aapt resource value: 0x7f08018d
+            public const int imgQlogo = 2131231117;
+            
+            // aapt resource value: 0x7f08018e
+            public const int imgTaxiheader = 2131231118;
+            
+            // aapt resource value: 0x7f08018f
+            public const int ivCancel = 2131231119;
+            
+            // aapt resource value: 0x7f080190
+            public const int ivSendEMail = 2131231120;
+            
+            // aapt resource value: 0x7f080191
+            public const int ivSendSms = 2131231121;
+            
+            // aapt resource value: 0x7f080192
+            public const int JobOffer_btnAccept = 2131231122;
+            
+            // aapt resource value: 0x7f080193
+            public const int JobOffer_btnCancel = 2131231123;
+            
+            // aapt resource value: 0x7f080194
+            public const int JobOffer_imgBigHeart = 2131231124;
+            
+            // aapt resource value: 0x7f080195
+            public const int JobOffer_imgDivider1 = 2131231125;
+            
+            // aapt resource value: 0x7f080196
+            public const int JobOffer_imgDivider2 = 2131231126;
+            
+            // aapt resource value: 0x7f080197
+            public const int JobOffer_imgDivider3 = 2131231127;
+            
+            // aapt resource value: 0x7f080198
+            public const int JobOffer_imgDivider4 = 2131231128;
+            
+            // aapt resource value: 0x7f080199
+            public const int JobOffer_imgEnd = 2131231129;
+            
+            // aapt resource value: 0x7f08019a
+            public const int JobOffer_imgHeaderBar = 2131231130;
+            
+            // aapt resource value: 0x7f08019b
+            public const int JobOffer_imgPassLike = 2131231131;
+            
+            // aapt resource value: 0x7f08019c
+            public const int JobOffer_imgStart = 2131231132;
+            
+            // aapt resource value: 0x7f08019d
+            public const int JobOffer_imgTaxi = 2131231133;
+            
+            // aapt resource value: 0x7f08019e
+            public const int JobOffer_imgTimer = 2131231134;
+            
+            // aapt resource value: 0x7f08019f
+            public const int JobOffer_lblAppInfo = 2131231135;
+            
+            // aapt resource value: 0x7f0801a0
+            public const int JobOffer_lblCity = 2131231136;
+            
+            // aapt resource value: 0x7f0801a1
+            public const int JobOffer_lblDate = 2131231137;
+            
+            // aapt resource value: 0x7f0801a2
+            public const int JobOffer_lblDistance = 2131231138;
+            
+            // aapt resource value: 0x7f0801a3
+            public const int JobOffer_lblDropOffCityState = 2131231139;
+            
+            // aapt resource value: 0x7f0801a4
+            public const int JobOffer_lblDropOffStreet = 2131231140;
+            
+            // aapt resource value: 0x7f0801a5
+            public const int JobOffer_lblLikes = 2131231141;
+            
+            // aapt resource value: 0x7f0801a6
+            public const int JobOffer_lblMilesAway = 2131231142;
+            
+            // aapt resource value: 0x7f0801a7
+            public const int JobOffer_lblPassName = 2131231143;
+            
+            // aapt resource value: 0x7f0801a8
+            public const int JobOffer_lblRideMile = 2131231144;
+            
+            // aapt resource value: 0x7f0801a9
+            public const int JobOffer_lblState = 2131231145;
+            
+            // aapt resource value: 0x7f0801aa
+            public const int JobOffer_lblStreet = 2131231146;
+            
+            // aapt resource value: 0x7f0801ab
+            public const int JobOffer_lblTaxiRides = 2131231147;
+            
+            // aapt resource value: 0x7f0801ac
+            public const int JobOffer_lblTime = 2131231148;
+            
+            // aapt resource value: 0x7f0801ad
+            public const int JobOffer_lblTimer = 2131231149;
+            
+            // aapt resource value: 0x7f0801ae
+            public const int JobOffer_lblTitle = 2131231150;
+            
+            // aapt resource value: 0x7f0801af
+            public const int JobOffer_llDistance = 2131231151;
+            
+            // aapt resource value: 0x7f0801b0
+            public const int JobOffer_rlDate = 2131231152;
+            
+            // aapt resource value: 0x7f0801b1
+            public const int JobOffer_rlDropOffInfo = 2131231153;
+            
+            // aapt resource value: 0x7f0801b2
+            public const int JobOffer_rlPassInfo = 2131231154;
+            
+            // aapt resource value: 0x7f0801b3
+            public const int JobOffer_rlPickUpInfo = 2131231155;
+            
+            // aapt resource value: 0x7f0801b4
+            public const int labelLayout = 2131231156;
+            
+            // aapt resource value: 0x7f0801b5
+            public const int lblAvailTransfers = 2131231157;
+            
+            // aapt resource value: 0x7f0801b6
+            public const int lblBalToTransfer = 2131231158;
+            
+            // aapt resource value: 0x7f0801b7
+            public const int lblCardNo = 2131231159;
+            
+            // aapt resource value: 0x7f0801b8
+            public const int lblCongrats = 2131231160;
+            
+            // aapt resource value: 0x7f0801b9
+            public const int lblCurrentBalance = 2131231161;
+            
+            // aapt resource value: 0x7f0801ba
+            public const int lblDriverName = 2131231162;
+            
+            // aapt resource value: 0x7f0801bb
+            public const int lblHeaderTitle = 2131231163;
+            
+            // aapt resource value: 0x7f0801bc
+            public const int lblInstructions = 2131231164;
+            
+            // aapt resource value: 0x7f0801bd
+            public const int lblNewBalance = 2131231165;
+            
+            // aapt resource value: 0x7f0801be
+            public const int lblProfilePreviewTitle = 2131231166;
+            
+            // aapt resource value: 0x7f0801bf
+            public const int lblRedeemInstructions = 2131231167;
+            
+            // aapt resource value: 0x7f0801c0
+            public const int lblRedemptionFee = 2131231168;
+            
+            // aapt resource value: 0x7f0801c1
+            public const int lblVoucherCount = 2131231169;
+            
+            // aapt resource value: 0x7f0801c2
+            public const int lblVoucherTotal = 2131231170;
+            
+            // aapt resource value: 0x7f0801c3
+            public const int linearLayoutMainMap = 2131231171;
+            
+            // aapt resource value: 0x7f0801c4
+            public const int lineStrip = 2131231172;
+            
+            // aapt resource value: 0x7f0801c5
+            public const int listview_details = 2131231173;
+            
+            // aapt resource value: 0x7f0801c6
+            public const int listViewInfo = 2131231174;
+            
+            // aapt resource value: 0x7f0801c7
+            public const int Logo = 2131231175;
+            
+            // aapt resource value: 0x7f0801c8
+            public const int minsAway = 2131231176;
+            
+            // aapt resource value: 0x7f0801c9
+            public const int num1 = 2131231177;
+            
+            // aapt resource value: 0x7f0801ca
+            public const int num2 = 2131231178;
+            
+            // aapt resource value: 0x7f0801cb
+            public const int pnlPicture = 2131231179;
+            
+            // aapt resource value: 0x7f0801cc
+            public const int relativeLayoutTest = 2131231180;
+            
+            // aapt resource value: 0x7f0801cd
+            public const int searchTag = 2131231181;
+            
+            // aapt resource value: 0x7f0801ce
+            public const int signaturePad = 2131231182;
+            
+            // aapt resource value: 0x7f0801cf
+            public const int signup_passenger_overview_form_btn_ok = 2131231183;
+            
+            // aapt resource value: 0x7f0801d0
+            public const int signup_passenger_overview_form_img_logo = 2131231184;
+            
+            // aapt resource value: 0x7f0801d1
+            public const int signup_passenger_overview_form_lblVersion = 2131231185;
+            
+            // aapt resource value: 0x7f0801d2
+            public const int signup_passenger_overview_form_tv_message = 2131231186;
+            
+            // aapt resource value: 0x7f0801d3
+            public const int signup_passenger_overview_tv_line = 2131231187;
+            
+            // aapt resource value: 0x7f0801d4
+            public const int signup_passenger_overview_tv_title = 2131231188;
+            
+            // aapt resource value: 0x7f0801d5
+            public const int signup_passenger_overview_webview = 2131231189;
+            
+            // aapt resource value: 0x7f0801d6
+            public const int textview_version = 2131231190;
+            
+            // aapt resource value: 0x7f0801d7
+            public const int textViewLabel = 2131231191;
+            
+            // aapt resource value: 0x7f0801d8
+            public const int textViewTitle = 2131231192;
+            
+            // aapt resource value: 0x7f0801d9
+            public const int textViewValue = 2131231193;
+            
+            // aapt resource value: 0x7f0801da
+            public const int tranTypeSpinner = 2131231194;
+            
+            // aapt resource value: 0x7f0801db
+            public const int TripChargeLL = 2131231195;
+            
+            // aapt resource value: 0x7f0801dc
+            public const int TripChargeLogo = 2131231196;
+            
+            // aapt resource value: 0x7f0801dd
+            public const int TripChargeTV = 2131231197;
+            
+            // aapt resource value: 0x7f0801de
+            public const int tvAppInfoCashingLocations = 2131231198;
+            
+            // aapt resource value: 0x7f0801df
+            public const int tvCaption = 2131231199;
+            
+            // aapt resource value: 0x7f0801e0
+            public const int tvMessageBankDeposit = 2131231200;
+            
+            // aapt resource value: 0x7f0801e1
+            public const int tvTitleBankDeposit = 2131231201;
+            
+            // aapt resource value: 0x7f0801e2
+            public const int tvTitleMap = 2131231202;
+            
+            // aapt resource value: 0x7f0801e3
+            public const int tvValue = 2131231203;
+            
+            // aapt resource value: 0x7f0801e4
+            public const int tvVersion = 2131231204;
+            
+            // aapt resource value: 0x7f0801e5
+            public const int txtContent = 2131231205;
+            
+            // aapt resource value: 0x7f0801e6
+            public const int txtMessageExplainSecure = 2131231206;
+            
+            public const int txtPin = txtPIN;
+            
+            public const int txtSubtitle = txtSubTitle;
+            
+            // aapt resource value: 0x7f0801e7
+            public const int txtTitle = 2131231207;
+            
+            // aapt resource value: 0x7f0801e8
+            public const int view1 = 2131231208;
+            
+            public const int viewLine1 = viewLine;
+            
+            // aapt resource value: 0x7f0801e9
+            public const int viewLineBankDeposit = 2131231209;
+            
+            // aapt resource value: 0x7f0801ea
+            public const int wbvBooking = 2131231210;
+            
+            // aapt resource value: 0x7f0801eb
+            public const int webview_form_btn_cancel = 2131231211;
+            
+            // aapt resource value: 0x7f0801ec
+            public const int webview_form_img_logo = 2131231212;
+            
+            // aapt resource value: 0x7f0801ed
+            public const int webview_form_webview = 2131231213;
+            
+            // aapt resource value: 0x7f0801ee
+            public const int who_pays_melvavo_fee_btn_cancel = 2131231214;
+            
+            // aapt resource value: 0x7f0801ef
+            public const int who_pays_melvavo_fee_btn_driverpays = 2131231215;
+            
+            // aapt resource value: 0x7f0801f0
+            public const int who_pays_melvavo_fee_btn_driverpays_split = 2131231216;
+            
+            // aapt resource value: 0x7f0801f1
+            public const int who_pays_melvavo_fee_btn_passengerpays = 2131231217;
+            
+            // aapt resource value: 0x7f0801f2
+            public const int who_pays_melvavo_fee_form_img_logo = 2131231218;
+            
+            // aapt resource value: 0x7f0801f3
+            public const int who_pays_melvavo_fee_form_ll1 = 2131231219;
+            
+            // aapt resource value: 0x7f0801f4
+            public const int who_pays_melvavo_fee_tv_line = 2131231220;
+            
+            // aapt resource value: 0x7f0801f5
+            public const int who_pays_melvavo_fee_tv_title = 2131231221;
+            
+            // aapt resource value: 0x7f0801f6
+            public const int who_pays_melvavo_fee_txt_line2 = 2131231222;
+            
+            // aapt resource value: 0x7f0801f7
+            public const int who_pays_melvavo_fee_txt_line3 = 2131231223;
+            
+            // aapt resource value: 0x7f0801f8
+            public const int who_pays_melvavo_fee_txt_whopaysfeemsg = 2131231224;
+            
+            // aapt resource value: 0x7f0801f9
+            public const int CloseTourCardImageView = 2131231225;
+            
+            // aapt resource value: 0x7f0801fa
+            public const int DescriptionTextView = 2131231226;
+            
+            // aapt resource value: 0x7f0801fb
+            public const int TickImageView = 2131231227;
+            
+            // aapt resource value: 0x7f0801fc
+            public const int TitleTextView = 2131231228;
+            
+            // aapt resource value: 0x7f0801fd
+            public const int TourCard_LinearLayout = 2131231229;
+            
+            // aapt resource value: 0x7f0801fe
+            public const int TourCardLayout = 2131231230;
+            
+            // aapt resource value: 0x7f0801ff
+            public const int TourImageView = 2131231231;
+            
             static Id() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -2882,6 +3494,123 @@ namespace ChargeCards {
             // aapt resource value: 0x7f03005d
             public const int WhoPaysMelvaVoFee = 2130903133;
             
+            public const int bank_deposit = BankDeposit;
+            
+            public const int BreakTimeOtherForm = BreakTimeOther;
+            
+            // aapt resource value: 0x7f03005e
+            public const int cashing_locations_menu = 2130903134;
+            
+            public const int CashOrCreditForm = CashOrCredit;
+            
+            public const int confirm_charge = Confirm;
+            
+            public const int confirm_threeD_info = ConfirmLicensingInfo;
+            
+            public const int ConfirmBaseDetail = ConfirmBaseLineItem;
+            
+            public const int ConfirmDataEntry = ConfirmDataEntryPricingAndLicenseInfo;
+            
+            // aapt resource value: 0x7f03005f
+            public const int ConfirmDataRow = 2130903135;
+            
+            public const int Control_EditFragment = DataEntry;
+            
+            // aapt resource value: 0x7f030060
+            public const int Control_GratuityFragment = 2130903136;
+            
+            public const int DatePickerMonthYear = MonthYearPicker;
+            
+            public const int DriverPhotoForm = DriverPhoto;
+            
+            // aapt resource value: 0x7f030061
+            public const int email = 2130903137;
+            
+            public const int email_address = EmailAddress;
+            
+            public const int FTipSelect = Tip;
+            
+            public const int FTransHistory = TransHistory;
+            
+            public const int FUnredeemedSwipeVouchers = UnredeemedSwipeVouchers;
+            
+            public const int FUpdateApp = UpdateApp;
+            
+            // aapt resource value: 0x7f030062
+            public const int get_pin = 2130903138;
+            
+            public const int helpmenu = HelpMenu;
+            
+            // aapt resource value: 0x7f030063
+            public const int ItemDataInfo = 2130903139;
+            
+            public const int job_status = JobStatus;
+            
+            public const int job_status_item = JobStatusLineItem;
+            
+            public const int layoutDriverProfileMenu = DriverProfileMenu;
+            
+            public const int LicenseImageCapture = LicensePicture;
+            
+            // aapt resource value: 0x7f030064
+            public const int List_ConfirmTotal = 2130903140;
+            
+            public const int list_item_tran_type = DropDownList;
+            
+            // aapt resource value: 0x7f030065
+            public const int MainMenuTablet = 2130903141;
+            
+            public const int MessageScreen = MessageFormWebview;
+            
+            public const int MessageScreenLandscape = MessageFormWebviewYesNo;
+            
+            public const int NewDriverScreen = NewDriverSignup;
+            
+            public const int NewDriverSignUpMenu = NewSignUpMenu;
+            
+            // aapt resource value: 0x7f030066
+            public const int passwordprompt = 2130903142;
+            
+            public const int PayCardTransfer = PayCardInfo;
+            
+            public const int PleaseWaitForm = PleaseWait;
+            
+            public const int Pricing = PricingInfo;
+            
+            public const int redeemers = LocalRedeemer;
+            
+            public const int RideReceiptSent = ReceiptSent;
+            
+            public const int ScreenDriverTotal = DriverTotal;
+            
+            public const int SetBreakTime = BreakTime;
+            
+            public const int SignatureCapture = SignatureCaptureLandscape;
+            
+            public const int SignupPassengerOverviewForm = SignUpPassengerOverview;
+            
+            // aapt resource value: 0x7f030067
+            public const int spinner_dropdown_item = 2130903143;
+            
+            // aapt resource value: 0x7f030068
+            public const int spinner_item = 2130903144;
+            
+            // aapt resource value: 0x7f030069
+            public const int SpinnerItem = 2130903145;
+            
+            // aapt resource value: 0x7f03006a
+            public const int SwipeForm = 2130903146;
+            
+            public const int TourLayout = Tour;
+            
+            public const int TripCharge = ChargeApproved;
+            
+            public const int TripChargeSm = ChargeApprovedSmall;
+            
+            public const int WebViewForm = WebView;
+            
+            public const int WhoPaysMelvaVoFeeForm = WhoPaysMelvaVoFee;
+            
             static Layout() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -2894,6 +3623,9 @@ namespace ChargeCards {
             
             // aapt resource value: 0x7f050000
             public const int Taxi = 2131034112;
+            
+            // aapt resource value: 0x7f050001
+            public const int jobalert = 2131034113;
             
             static Raw() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -3366,6 +4098,199 @@ namespace ChargeCards {
             
             // aapt resource value: 0x7f06002c
             public const int wallet_buy_button_place_holder = 2131099692;
+            
+            // aapt resource value: 0x7f06009a
+            public const int AvailabilityConfirmation_Message = 2131099802;
+            
+            // aapt resource value: 0x7f06009b
+            public const int AvailabilityConfirmation_Title = 2131099803;
+            
+            public const int BreakTime12hrs = BreakTime12Hours;
+            
+            public const int BreakTime15min = BreakTime15Minutes;
+            
+            public const int BreakTime1hr = BreakTime1Hour;
+            
+            public const int BreakTime2hrs = BreakTime2Hours;
+            
+            public const int BreakTime30min = BreakTime30Minutes;
+            
+            public const int BreakTime8hrs = BreakTime8Hours;
+            
+            // aapt resource value: 0x7f06009c
+            public const int button_Cancel = 2131099804;
+            
+            // aapt resource value: 0x7f06009d
+            public const int button_chargeHistory = 2131099805;
+            
+            // aapt resource value: 0x7f06009e
+            public const int button_chargeVoucher = 2131099806;
+            
+            // aapt resource value: 0x7f06009f
+            public const int button_help = 2131099807;
+            
+            // aapt resource value: 0x7f0600a0
+            public const int button_more = 2131099808;
+            
+            // aapt resource value: 0x7f0600a1
+            public const int button_Ok = 2131099809;
+            
+            // aapt resource value: 0x7f0600a2
+            public const int ButtonNo = 2131099810;
+            
+            // aapt resource value: 0x7f0600a3
+            public const int ButtonText_Ok = 2131099811;
+            
+            // aapt resource value: 0x7f0600a4
+            public const int ButtonYes = 2131099812;
+            
+            // aapt resource value: 0x7f0600a5
+            public const int capNoInternetAccess = 2131099813;
+            
+            // aapt resource value: 0x7f0600a6
+            public const int cardreaderisnecessary = 2131099814;
+            
+            // aapt resource value: 0x7f0600a7
+            public const int CHARGE_CARD_GARDENOR_EN = 2131099815;
+            
+            // aapt resource value: 0x7f0600a8
+            public const int CheckCard = 2131099816;
+            
+            // aapt resource value: 0x7f0600a9
+            public const int ErrorOnReader = 2131099817;
+            
+            public const int lbl_DriverProfileLicenseInfo = DriverProfileMenuLicense;
+            
+            public const int lbl_DriverProfileLicensePicture = DriverProfileMenuLicensePicture;
+            
+            public const int lbl_DriverProfileMyProfile = DriverProfileMenuProfile;
+            
+            public const int lbl_DriverProfilePaymentInfo = DriverProfileMenuPaymentInfo;
+            
+            public const int lbl_DriverProfilePicture = DriverProfileMenuProfilePicture;
+            
+            public const int lbl_DriverProfilePricing = DriverProfileMenuPricing;
+            
+            public const int lbl_DriverProfileSwipeType = DriverProfileMenuSwipeType;
+            
+            // aapt resource value: 0x7f0600aa
+            public const int LoginError = 2131099818;
+            
+            // aapt resource value: 0x7f0600ab
+            public const int MainMenu1_12_months = 2131099819;
+            
+            // aapt resource value: 0x7f0600ac
+            public const int MainMenu3_MelvaVoManager = 2131099820;
+            
+            // aapt resource value: 0x7f0600ad
+            public const int MainMenu4_12_months = 2131099821;
+            
+            // aapt resource value: 0x7f0600ae
+            public const int MainMenuTitle = 2131099822;
+            
+            // aapt resource value: 0x7f0600af
+            public const int menu_cashing_locations = 2131099823;
+            
+            // aapt resource value: 0x7f0600b0
+            public const int menu_charge_hist = 2131099824;
+            
+            // aapt resource value: 0x7f0600b1
+            public const int Menu_Charge_InProgress_Characters = 2131099825;
+            
+            // aapt resource value: 0x7f0600b2
+            public const int menu_sign_up = 2131099826;
+            
+            // aapt resource value: 0x7f0600b3
+            public const int more_fleetVehFormat = 2131099827;
+            
+            // aapt resource value: 0x7f0600b4
+            public const int more_Logout = 2131099828;
+            
+            // aapt resource value: 0x7f0600b5
+            public const int more_ownerCabFormat = 2131099829;
+            
+            // aapt resource value: 0x7f0600b6
+            public const int more_RideTestBooking = 2131099830;
+            
+            // aapt resource value: 0x7f0600b7
+            public const int more_takeTour = 2131099831;
+            
+            // aapt resource value: 0x7f0600b8
+            public const int NewMessage = 2131099832;
+            
+            // aapt resource value: 0x7f0600b9
+            public const int nocardreader = 2131099833;
+            
+            // aapt resource value: 0x7f0600ba
+            public const int pay_fare = 2131099834;
+            
+            // aapt resource value: 0x7f0600bb
+            public const int RateAppQuestion = 2131099835;
+            
+            // aapt resource value: 0x7f0600bc
+            public const int readerconnect = 2131099836;
+            
+            // aapt resource value: 0x7f0600bd
+            public const int readerdisconnected = 2131099837;
+            
+            // aapt resource value: 0x7f0600be
+            public const int ServerDidNotResposeErr = 2131099838;
+            
+            // aapt resource value: 0x7f0600bf
+            public const int Signature_NoSignature_message = 2131099839;
+            
+            // aapt resource value: 0x7f0600c0
+            public const int Signature_NoSignature_title = 2131099840;
+            
+            // aapt resource value: 0x7f0600c1
+            public const int strCancel = 2131099841;
+            
+            // aapt resource value: 0x7f0600c2
+            public const int strCashingLocations = 2131099842;
+            
+            // aapt resource value: 0x7f0600c3
+            public const int strEnterAdministratorPassword = 2131099843;
+            
+            public const int strHowToVideos = HelpHowToVideos;
+            
+            public const int strMyProfile = HelpMyProfile;
+            
+            public const int strNeedSwipe = HelpNeedSwipe;
+            
+            // aapt resource value: 0x7f0600c4
+            public const int strOk = 2131099844;
+            
+            // aapt resource value: 0x7f0600c5
+            public const int strPasswordError = 2131099845;
+            
+            // aapt resource value: 0x7f0600c6
+            public const int strPasswordErrorTitle = 2131099846;
+            
+            // aapt resource value: 0x7f0600c7
+            public const int strPracticeSwipe = 2131099847;
+            
+            // aapt resource value: 0x7f0600c8
+            public const int strRedemption = 2131099848;
+            
+            // aapt resource value: 0x7f0600c9
+            public const int swipeerror = 2131099849;
+            
+            // aapt resource value: 0x7f0600ca
+            public const int title_camera = 2131099850;
+            
+            public const int title_cashing_map = CashingLocationsMap;
+            
+            // aapt resource value: 0x7f0600cb
+            public const int title_cashing_menu = 2131099851;
+            
+            // aapt resource value: 0x7f0600cc
+            public const int TXT_TPFEE_TEXT = 2131099852;
+            
+            // aapt resource value: 0x7f0600cd
+            public const int Msg_UpdateNewSettings = 2131099853;
+            
+            // aapt resource value: 0x7f0600ce
+            public const int PopTitle_Hint = 2131099854;
             
             static String() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Android.InputMethodServices;
 using Android.Text;
-using Android.Text.Method;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;

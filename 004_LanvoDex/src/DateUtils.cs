@@ -9,6 +9,8 @@ namespace LanvoDex
   /// </summary>
   public static class DateUtils
   {
+    // Ride service date text, read back by StringUtils.ToDateTime.
+    public const string kRideServiceDateTemplate = "MM/dd/yyyy HH:mm:ss";
     public static bool IsWeekDay(DateTime oDate)
     {
       return ((int)oDate.DayOfWeek >= 1) && (oDate.DayOfWeek != DayOfWeek.Saturday);

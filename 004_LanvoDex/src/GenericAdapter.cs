@@ -1,12 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Android.App;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
 
 namespace LanvoDex
 {
+    public interface IViewFillable
+    {
+        void FillView(View view);
+    }
+
     /// <summary>
     /// Items come from the Binder delegate, and each item fills its own row view.
     /// </summary>
@@ -16,6 +22,15 @@ namespace LanvoDex
         private Func<IList<T>> Binder;
         private int mLayoutViewId;
         private bool mAlwaysUseNewView;
+
+        public GenericAdapter(Activity context, int layoutViewId, Func<IList<T>> binder, bool alwaysUseNewView = false)
+            : base(context, layoutViewId)
+        {
+            Binder = binder;
+            mLayoutViewId = layoutViewId;
+            mAlwaysUseNewView = alwaysUseNewView;
+            Bind();
+        }
 
         /// <summary>
         /// Re-fetches the whole list from Binder. Whatever the items reference held is replaced.

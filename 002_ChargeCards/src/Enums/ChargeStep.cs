@@ -153,8 +153,9 @@ namespace ChargeCards.Enums
         BookingFee,
         MiscFee, //135
         /// <summary>
-        /// Logout is the last member at 136, so a new step added after it takes 137.
+        /// Logout is at 136, so a new step added after it takes 137.
         /// </summary>
-        Logout // 136
+        Logout, // 136
+        NewDriverSignUpCompleteMarker_Unused // 137
     }
 }

@@ -12,8 +12,8 @@ namespace ChargeCards.Forms
     /// </summary>
     public class AdminMenu
     {
-        private List<GridItem> menuItems;
-        private Activity activity;
+        private List<GridItem> menuItems = new List<GridItem>();
+        private Activity activity = Application.MyApplication;
         protected TextView lblVersion;
         protected ImageView imgLogo;
         protected ImageView btnBack;

@@ -17,6 +17,11 @@ namespace ChargeCards.Forms
         private Activity _context;
         public static Android.Net.Uri PhotoUri;
 
+        public BankDeposit(ChargeStep pLastChargeStep)
+        {
+            mLastChargeStep = pLastChargeStep;
+            _context = Application.MyApplication;
+        }
         
 		protected ImageView imgLogo, btnBack, btnOk;
 		protected TextView tvMessage,tvTitle;

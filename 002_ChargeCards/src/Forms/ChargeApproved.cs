@@ -8,9 +8,7 @@ using Android.Graphics;
 using Android.Media;
 using ChargeCards.Utils;
 using ChargeCards.Enums;
-using ChargeCards.Models;
 using Android.Util;
-using Java.Security;
 using Com.Flurry.Android;
 using Android.Webkit;
 

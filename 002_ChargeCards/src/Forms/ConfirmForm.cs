@@ -34,6 +34,13 @@ namespace ChargeCards.Forms
         protected ImageView  btnCancel;
         protected ImageView  btnOk;
 
+        public ConfirmForm()
+        {
+            _chargeInfo = Application.ChargeInfo;
+            _Activity = Application.MyApplication;
+            init_title();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Show()
         {
@@ -56,7 +63,7 @@ namespace ChargeCards.Forms
             // split fee again; the fee message below uses the same adjusted amount.
             if (_chargeInfo.WhoPaysTPFee == (int)ChargeInfo.WhoPaysFee.Split)   // Split Fee
                 _chargeInfo.TPFee = _chargeInfo.TPFee / 2;
-            else if (_chargeInfo.WhoPaysTPFee == (int) ChargeInfo.WhoPaysFee.DriverPaysAll)
+            else if (_chargeInfo.WhoPaysTPFee == (int) ChargeInfo.WhoPaysFee.Driver)
                 _chargeInfo.TPFee = 0;
 
             // strFee is kept because the fee message later reuses the same currency text.

@@ -32,6 +32,15 @@ namespace ChargeCards.Forms
 		
 		private int textSize =30;
 		
+		public DataEntryFrm(string pTitle, string pMessage, bool pProcessStep, string pValue, KeyPadType pKeyPadType)
+		{
+			formTitle = pTitle;
+			formMessage = pMessage;
+			shouldProcessStep = pProcessStep;
+			Value = pValue;
+			KeyPadType = pKeyPadType;
+		}
+		
 		#region designer vars
 
 		protected ImageView imgLogo;
@@ -109,7 +118,7 @@ namespace ChargeCards.Forms
 		
 		private void OnCancelButtonClick(object b, EventArgs c)
 		{
-			btnCancel.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobal);
+			btnCancel.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobalSetting);
 			
 			//clear the keyboard from view before returning back to previous context
 			InputMethodManager imm = (InputMethodManager)MyActivity.GetSystemService(Context.InputMethodService);
@@ -121,7 +130,7 @@ namespace ChargeCards.Forms
 		}
 		private void OnOkButtonClick(object b, EventArgs c)
 		{
-			btnOk.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobal);
+			btnOk.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobalSetting);
 			
 			//validate that there is some text
 			if (!StringUtils.IsAlphaNumeric(editDataEntry.Text))

@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Widget;
 using Android.Views;
 using ChargeCards.Utils;
-using ChargeCards.Entity;
 
 namespace ChargeCards.Forms
 {

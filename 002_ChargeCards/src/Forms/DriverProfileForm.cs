@@ -5,14 +5,12 @@ using System.Text;
 
 using Android.App;
 using Android.Content;
-using Android.Os;
 using Android.Views;
 using Android.Widget;
 
 using LanvoDex;
 using MobileTransWebAPI.Controllers;
 using ChargeCards.Utils;
-using MelvaVoDriver;
 
 namespace ChargeCards.Forms
 {
@@ -28,7 +26,7 @@ namespace ChargeCards.Forms
 
 		#region Controls
 
-		private Activity mActivity;
+		private Activity mActivity = Application.MyApplication;
 
         protected ImageView imgLogo;
 		protected TextView tvTitle;

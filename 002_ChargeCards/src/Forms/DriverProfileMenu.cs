@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using ChargeCards.Enums;
 using ChargeCards.Utils;
 using Common = LanvoDex;
-using Application = ChargeCards.Utils.Application;
+using Application = ChargeCards.Application;
 
 namespace ChargeCards.Forms
 {

@@ -52,7 +52,7 @@ namespace ChargeCards.Forms
             _items = new List<ListItem>();
 
             DriverProfile driverProfile = Application.NewDriverProfile;
-            Pricing cPricing = driverProfile.Pricing;
+            CabRideEngineEF.DriverPricing cPricing = driverProfile.Pricing;
 
             ChargeResult cResult = Application.ChargeResult;
             ChargeInfo cInfo = Application.ChargeInfo;

@@ -40,7 +40,7 @@ namespace ChargeCards.Forms
             btnBack.Click += (b, c) =>
             {
                 // Runs before DisplayStep so that the step is redrawn after this call's effects.
-                AppInfo.UnleashKraken();
+                AppInfo.ReturnToPreviousStep();
                 Application.DisplayStep();
             };
 

@@ -13,7 +13,7 @@ namespace ChargeCards.Forms
 	/// </summary>
 	public class GetTheSwipe
 	{
-		Activity mContext = ChargeCards.Forms.Application.MyApplication;
+		Activity mContext = ChargeCards.Application.MyApplication;
 		protected ImageView imgLogo;
 		protected TextView tvTitle;
 		protected View viewLine;

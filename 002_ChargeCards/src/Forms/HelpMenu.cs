@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 
 using Android.Media;
-using Android.Hardware;
 using Android.Graphics;
 using System.IO;
 
 using ChargeCards.Utils;
-using ChargeCards.DataUtils;
 using ChargeCards.Enums;
-using ChargeCards.Readers;
 
 using Android.App;
 using Android.OS;
@@ -19,13 +16,9 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using Android.Content;
-using ChargeCardsReaders;
 
 using LanvoDex;
-using LanvoDex.Banking;
-using MobileTransWebAPI.Classes;
 using MobileTransWebAPI.Controllers;
-using MobileTransWebAPI.Forms;
 
 using ChargeCards.Forms;
 

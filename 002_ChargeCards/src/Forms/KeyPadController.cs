@@ -11,10 +11,9 @@ using Android.Widget;
 using Android.OS;
 using ChargeCards.Forms;
 using ChargeCards.Enums;
-using ChargeCards.Receivers;
 using ChargeCards.Utils;
 using LanvoDex;
-using Application = ChargeCards.Forms.Application;
+using Application = ChargeCards.Application;
 
 namespace ChargeCards.Forms
 {
@@ -58,6 +57,25 @@ namespace ChargeCards.Forms
 		protected ImageButton btnOk ;
 
 		protected TextView lblVersion ;
+
+        public KeyPadController(string pTitle, KeyPadType pKeyPadType, int pMaxLength, string pCurrencyString)
+            : this(pTitle, pKeyPadType, pMaxLength, true, "", pCurrencyString) { }
+
+        public KeyPadController(string pTitle, KeyPadType pKeyPadType, int pMaxLength, bool pIsDecimal, string pCurrencyString)
+            : this(pTitle, pKeyPadType, pMaxLength, pIsDecimal, "", pCurrencyString) { }
+
+        public KeyPadController(string pTitle, KeyPadType pKeyPadType, int pMaxLength, bool pIsDecimal, string pStartingValue, string pCurrencyString, bool pDisableCancel = false)
+        {
+            updatedTitle = pTitle;
+            keyPadType = pKeyPadType;
+            maxLength = pMaxLength;
+            isDecimal = pIsDecimal;
+            startingValue = pStartingValue;
+            currencyString = pCurrencyString;
+            DisableCancel = pDisableCancel;
+            activity = Application.MyApplication;
+            FillKeyPad();
+        }
 
         private void FillKeyPad()
         {
@@ -114,7 +132,7 @@ namespace ChargeCards.Forms
                 var strings = updatedTitle.Split(' ');
                 if (strings.Length == 2)
                 {
-                    updatedTitle = string.Join(Environment.NewLine, strings);
+                    updatedTitle = string.Join(System.Environment.NewLine, strings);
                 }
                 tvTitle.Text = updatedTitle;
             }

@@ -7,7 +7,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using ChargeCards.Controllers;
 using LanvoDex;
 using RestSharp;
 using Newtonsoft.Json;

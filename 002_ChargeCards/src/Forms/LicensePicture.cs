@@ -13,9 +13,7 @@ using ChargeCards.Enums;
 using System.Net;
 using ChargeCards.Utils;
 using Android.Net;
-using LanvoDex.Banking;
 using System.IO;
-using ChargeCards.CustomControls;
 
 using ChargeCards;
 

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 using LanvoDex;
-using ChargeCards.CustomControls;
 
 using ChargeCards;
 

@@ -22,7 +22,7 @@ namespace ChargeCards.Forms
 		private static List<GridItem> MenuItems = new List<GridItem> ();
 
         private DriverInfo MyDriverInfo;
-        private Activity Activity;
+        private Activity Activity = Application.MyApplication;
         protected TextView tvAppInfo;
         protected ImageView imgLogo;
         protected TextView tvTitle;

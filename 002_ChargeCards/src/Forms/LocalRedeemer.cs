@@ -10,7 +10,6 @@ using Android.Graphics.Drawables;
 using MobileTransWebAPI.Models;
 using LanvoDex;
 using ChargeCards.Utils;
-using ChargeCards.Models;
 using ChargeCards.Enums;
 using Newtonsoft.Json;
 
@@ -31,11 +30,16 @@ namespace ChargeCards.Forms
 		protected Button btnMainMenu;
 		private DisplayMetrics mMetrics = new DisplayMetrics();
 		/// <summary>
-		/// Neither flag is set in this class, so both stay false here and the back and main-menu
-		/// buttons stay visible.
+		/// IsTakingCash comes from the constructor and hides the main-menu and how-to-get-paid
+		/// buttons; HideBackBtn is never set, and the back button stays visible.
 		/// </summary>
 		private bool HideBackBtn = false, IsTakingCash = false;
     private ChargeStep step;
+
+		public LocalRedeemer(bool pIsTakingCash)
+		{
+			IsTakingCash = pIsTakingCash;
+		}
 
 		public void Show() {
 			findViewsById();
@@ -47,7 +51,7 @@ namespace ChargeCards.Forms
         Application.LogEvent("Back to Charge Popup from redeemers popup list");
         // The previous step must be restored before DisplayStep, which draws whatever step is
         // current.
-        AppInfo.RestorePreviousStep();
+        AppInfo.ReturnToPreviousStep();
 				Application.DisplayStep();
 			};
 			btnMainMenu.Click += (s, e) =>
@@ -91,7 +95,7 @@ namespace ChargeCards.Forms
           btnHowToGetPaid.PerformHapticFeedback(FeedbackConstants.KeyboardTap, FeedbackFlags.IgnoreGlobalSetting);
           // Steps back before the message opens, so closing the message returns to the earlier
           // step, not to this list.
-          AppInfo.RestorePreviousStep();
+          AppInfo.ReturnToPreviousStep();
           Application.LogEvent("Show How To Get Paid popup from redeemers popup");
           MessageForm form = new MessageForm("How To Get Paid", AppInfo.HowToGetPaidMsg());
           form.Show();

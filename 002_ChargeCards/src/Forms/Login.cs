@@ -11,7 +11,6 @@ using Android.Util;
 using ChargeCards.Utils;
 using LanvoDex;
 using Newtonsoft.Json;
-using ChargeCards.Models;
 
 namespace ChargeCards.Forms
 {

@@ -11,7 +11,6 @@ using Android.Views;
 using Android.Widget;
 using ChargeCards.Enums;
 using ChargeCards.Utils;
-using ChargeCards.Receipts;
 using LanvoDex;
 
 namespace ChargeCards.Forms

@@ -39,6 +39,15 @@ namespace ChargeCards.Forms
 		private int		gButtonTappedCount;
 		private Activity gParentActivity;
 
+		public MessageForm(string pTitle, string pMessage, bool pShowYesButton = false, bool pShowBackButton = false)
+		{
+			gMsgTitle = pTitle;
+			gMessage = pMessage;
+			gShowYesButton = pShowYesButton;
+			gShowBackButton = pShowBackButton;
+			gParentActivity = Application.MyApplication;
+		}
+
 		//---------------------------------------------------------------
 		public void Show() { Show(false); }
 

@@ -5,7 +5,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Android.Graphics;
-using ChargeCards.Resources.Properties;
+using ChargeCards.Properties;
 using ChargeCards.Utils;
 using ChargeCards.Enums;
 
@@ -27,6 +27,12 @@ namespace ChargeCards.Forms
 
 		private string		gMsgBody = "";
 		private Activity	gParentActivity;
+
+		public NewDriverSignUp()
+		{
+			gParentActivity = Application.MyApplication;
+			InitViewObjects();
+		}
 
 		//---------------------------------------------------------------
 		public void Show()
@@ -63,7 +69,7 @@ namespace ChargeCards.Forms
 			((View)btnCancel).PerformHapticFeedback(FeedbackConstants.KeyboardTap,
 										FeedbackFlags.IgnoreGlobalSetting);
 
-			AppInfo.M9lSL8EBUe();
+			AppInfo.ReturnToPreviousStep();
 
 			Application.DisplayStep();
 		}

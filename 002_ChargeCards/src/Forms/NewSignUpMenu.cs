@@ -10,9 +10,6 @@ using Android.Widget;
 using ChargeCards.Utils;
 using ChargeCards.Enums;
 
-using Android.Speech;
-using Java.Util;
-using ChargeCards.Dialogs;
 
 namespace ChargeCards.Forms
 {
@@ -22,7 +19,7 @@ namespace ChargeCards.Forms
     /// </summary>
     public class NewSignUpMenu
     {
-        Activity myActivity = Utils.Application.MyApplication;
+        Activity myActivity = Application.MyApplication;
 
         // Use an enum to provide strong type called myMenuItem (i.e. int)
         enum myMenuItem
@@ -78,10 +75,10 @@ namespace ChargeCards.Forms
             bindControls();
 
             // Log the menu display
-            Utils.Application.LogEvent("NewSignUpMenu");
+            Application.LogEvent("NewSignUpMenu");
 
             // Get the application version
-            lblAppInfo.Text = Utils.Application.VersionLabel;
+            lblAppInfo.Text = Application.VersionLabel;
 
             // Clear the grid
             mGridData = new List<GridItem>();
@@ -121,7 +118,7 @@ namespace ChargeCards.Forms
             LogMsg = string.Format("NewMenu_{0}", MenuChoice.ToString());
             // Logged before navigating, so the press is recorded even if displaying the next step
             // fails.
-            Utils.Application.LogEvent(LogMsg);
+            Application.LogEvent(LogMsg);
 
             // Go to the appropriate form on the selected menu option
             switch (MenuChoice)
@@ -140,7 +137,7 @@ namespace ChargeCards.Forms
             }
             // Runs for every value, including one matching no case; CurrentStep is then unchanged
             // and the current step is shown again.
-            Utils.Application.DisplayStep();
+            Application.DisplayStep();
         }
     }
 }

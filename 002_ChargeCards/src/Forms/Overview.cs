@@ -43,7 +43,7 @@ namespace ChargeCards.Forms
         /// Captured when the object is created; a later change to MyApplication is not seen by this
         /// instance.
         /// </summary>
-        Activity myActivity = Utils.Application.MyApplication;
+        Activity myActivity = Application.MyApplication;
 
         // <summary>
         // Go back to the previous step.
@@ -55,10 +55,10 @@ namespace ChargeCards.Forms
                 FeedbackConstants.KeyboardTap,
                 FeedbackFlags.IgnoreGlobalSetting);
 
-            Utils.Application.LogEvent("BackButtonClick");
+            Application.LogEvent("BackButtonClick");
 
             // The false argument is passed as shown; its meaning lies in ProcessStep.
-            Utils.Application.ProcessStep(false);
+            Application.ProcessStep(false);
         }
 
         // <summary>
@@ -69,7 +69,7 @@ namespace ChargeCards.Forms
         {
             // The step is set before DisplayStep, which reads CurrentStep to pick the screen.
             AppInfo.CurrentStep = ChargeCards.Enums.ChargeStep.LearnMore;
-            ChargeCards.Utils.Application.DisplayStep();
+            ChargeCards.Application.DisplayStep();
         }
 
         // <summary>
@@ -85,7 +85,7 @@ namespace ChargeCards.Forms
             // The current step is passed so the web view form can be given the step it was opened
             // from.
             WebViewForm frmWebView = new WebViewForm(
-                ChargeCards.Utils.Application.MyDriverInfo.URL_NATIONAL_NETWORK, null, AppInfo.CurrentStep);
+                ChargeCards.Application.MyDriverInfo.URL_NATIONAL_NETWORK, null, AppInfo.CurrentStep);
             frmWebView.Show(false);
         }
 
@@ -101,7 +101,7 @@ namespace ChargeCards.Forms
             ((View)btnNewDriverSignUp).PerformHapticFeedback(
               FeedbackConstants.KeyboardTap,
               FeedbackFlags.IgnoreGlobalSetting);
-            ChargeCards.Utils.Application.DisplayStep();
+            ChargeCards.Application.DisplayStep();
         }
 
         // <summary>
@@ -143,7 +143,7 @@ namespace ChargeCards.Forms
             ((View)btnNewDriverSignUp).Click += btnNewDriverSignUp_Click;
 
             // Get the application version
-            lblVersion.Text = Utils.Application.VersionLabel;
+            lblVersion.Text = Application.VersionLabel;
 
             // Allow JavaScript
             webView.Settings.JavaScriptEnabled = true;

@@ -43,6 +43,13 @@ namespace ChargeCards.Forms
         protected Button buttonMainMenu;
         #endregion
 
+        public PayCardTransfer(PayCardResult pPayCardResult)
+        {
+            PayCardResult = pPayCardResult;
+            thisForm = Application.MyApplication;
+            InitializeControls();
+        }
+
         #region public methods
         /// <summary>
         /// Fills the labels from PayCardResult and hooks up the buttons.
@@ -78,7 +85,7 @@ namespace ChargeCards.Forms
                         buttonTransfer.Visibility = ViewStates.Visible;
                         buttonTransfer.Click += (b, c) =>
 						{
-                            imgLogo.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.Virtual);
+                            imgLogo.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.IgnoreGlobalSetting);
 							DoTransfer();
 						};
 					}
@@ -88,7 +95,7 @@ namespace ChargeCards.Forms
             buttonMainMenu.Click += (b, c) =>
             {
                 AppInfo.CurrentStep = ChargeStep.MainMenu;
-                imgLogo.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.Virtual);
+                imgLogo.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.IgnoreGlobalSetting);
                 Application.DisplayStep();
             };
         }

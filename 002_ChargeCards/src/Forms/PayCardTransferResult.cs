@@ -38,6 +38,12 @@ namespace ChargeCards.Forms
         protected Button buttonMainMenu;
         #endregion
 
+        public PayCardTransferResult(PayCardResult pPayCardResult)
+        {
+            PayCardResult = pPayCardResult;
+            thisForm = Application.MyApplication;
+        }
+
         #region public methods
 		public void Show()
         {

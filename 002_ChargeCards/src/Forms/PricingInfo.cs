@@ -4,15 +4,9 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Views;
-using Android.Views.Animations;
 using Android.Widget;
 
 using LanvoDex;
-using LanvoDex.Banking;
-using LanvoDex.Enums;
-using LanvoDex.Interfaces;
-using LanvoDex.Net;
-using LanvoDex.Driver;
 using CabRideEngineEF;
 
 using ChargeCards.Utils;

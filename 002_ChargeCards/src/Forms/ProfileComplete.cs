@@ -4,7 +4,6 @@ using Android.Content;
 
 using ChargeCards;
 using LanvoDex;
-using LanvoDex.Banking;
 
 namespace ChargeCards.Forms
 {	

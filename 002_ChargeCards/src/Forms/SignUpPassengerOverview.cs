@@ -4,14 +4,11 @@ using Android.Content;
 using Android.Widget;
 using Android.Views;
 using Android.Webkit;
-using ChargeCards.Framework;
 
 using LanvoDex;
 
 using ChargeCards.Enums;
 using ChargeCards.Utils;
-using ChargeCards.Help;
-using LanvoDex.MelvaVo;
 using Android.Gms.Common;
 
 namespace ChargeCards.Forms

@@ -9,6 +9,7 @@ using Android.Widget;
 using Android.Views;
 using Android.Graphics;
 using ChargeCards.Controls;
+using SignatureView = LanvoDex.Controls.SignatureView;
 using Android.Util;
 using System.Threading;
 using ChargeCards.Enums;

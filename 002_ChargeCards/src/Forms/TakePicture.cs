@@ -39,6 +39,13 @@ namespace ChargeCards.Forms
         private Bitmap _bitmap = null;
         private Activity _actitvity = Application.MyApplication;
 
+        public TakePicture(PictureTypes pPicType, Bitmap pBitmap)
+        {
+            _picType = pPicType;
+            _bitmap = pBitmap;
+            FindViews();
+        }
+
         /// <summary>
         /// Show this instance.
         /// </summary>

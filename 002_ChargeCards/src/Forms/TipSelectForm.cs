@@ -61,6 +61,12 @@ namespace ChargeCards.Forms
 
         private static Activity m_MyActivity = global::ChargeCards.Application.MyApplication;
 
+        public TipSelectForm()
+        {
+            m_ChargeInfo = global::ChargeCards.Application.ChargeInfo;
+            InitializeComponent();
+        }
+
         public void Show()
         {
             // Clear any tip left from an earlier charge, so a new visit starts at 0 until a button

@@ -26,6 +26,12 @@ namespace ChargeCards.Forms
 
         protected WebView webview1;
 
+        public TransHistory(TransListResult pTransListResult)
+        {
+            m_TransListResult = pTransListResult;
+            InitializeComponent();
+        }
+
         public void Show()
         {
             // The 0xC2C2C2 value has no alpha byte, so the colour it makes may be transparent

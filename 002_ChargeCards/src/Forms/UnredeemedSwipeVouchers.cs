@@ -24,6 +24,12 @@ namespace ChargeCards.Forms
         protected Button btnCreate;
         protected WebView webview1;
 
+        public UnredeemedSwipeVouchers(TransListResult pResp)
+        {
+            m_Resp = pResp;
+            InitializeComponent();
+        }
+
         public void Show()
         {
             // The create button stays visible only when there are unpaid vouchers and the driver

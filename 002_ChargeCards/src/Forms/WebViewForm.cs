@@ -5,7 +5,6 @@ using ChargeCards.Utils;
 using Android.Widget;
 using Android.OS;
 using Android.Webkit;
-using ChargeCards.Framework;
 using Android.Views;
 using ChargeCards.Enums;
 
@@ -14,7 +13,7 @@ namespace ChargeCards.Forms
     public class WebViewForm
     {
         /// <summary>
-        /// Never assigned in this class, so Show loads whatever value it already holds.
+        /// The page Show loads, given to the constructor.
         /// </summary>
         private string _url;
         private string _title;
@@ -42,6 +41,14 @@ namespace ChargeCards.Forms
 
         public WebViewForm()
         {
+        }
+
+        public WebViewForm(string pUrl, string pTitle = null, ChargeStep pReturnStep = 0)
+        {
+            _url = pUrl;
+            _title = pTitle;
+            _returnStep = pReturnStep;
+            _activity = Application.MyApplication;
         }
 
         public void Show()

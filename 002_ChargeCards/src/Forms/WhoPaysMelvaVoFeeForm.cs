@@ -3,7 +3,6 @@ using Android.App;
 using Android.Content;
 using ChargeCards.Utils;
 using Android.Widget;
-using ChargeCards.Framework;
 using Android.OS;
 using Android.Views;
 using LanvoDex;

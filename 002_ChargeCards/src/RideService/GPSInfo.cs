@@ -380,7 +380,7 @@ namespace RideService
                 return;
             }
 
-            Application.MyApplication.JobOfferForm.JobSafterRemoved();
+            Application.MyApplication.JobOfferForm.StopTimers();
             Application.MyApplication.JobOfferForm = null;
 
             if (Application.CurrentJob == null || Utils.AppInfo.CurrentStep == ChargeStep.DriverTotal)

@@ -9,7 +9,6 @@ using Android.Views;
 using LanvoDex;
 using Android.Content;
 using Android.Net;
-using LanvoDex.Views;
 
 namespace ChargeCards.Utils
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using Android.App;
 using ChargeCards;
 using ChargeCards.Forms;
-using ChargeCards.Model;
 using ChargeCards.Utils;
 using Android.Content;
 using Android.OS;
@@ -14,9 +13,6 @@ using Android.Content.PM;
 using RestSharp;
 using Newtonsoft.Json;
 using LanvoDex;
-using LanvoDex.Banking;
-using LanvoDex.Banking.Models;
-using LanvoDex.Passenger;
 using LanvoDex.GPS;
 
 namespace ChargeCards.Utils
@@ -83,6 +79,18 @@ namespace ChargeCards.Utils
         public RideService.CalculatedCharge RideCharge;
         public JobDetail JobDetail { get; set; }
         public List<ClassSettings> SettingsDict { get; set; }
+
+        /// <summary>
+        /// A new charge for the given driver and vehicle, with no settings yet.
+        /// </summary>
+        public ChargeInfo(MobileTransWebAPI.Controllers.DriverInfo pDriverInfo)
+        {
+            DriverID = pDriverInfo.DriverID;
+            AffiliateID = pDriverInfo.AffiliateID;
+            AffDriverID = pDriverInfo.AffiliateDriverID;
+            VehicleNo = pDriverInfo.VehicleNo;
+            SettingsDict = new List<ClassSettings>();
+        }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool FillCardExpMonth(int pExpMonth)

@@ -7,5 +7,11 @@ namespace ChargeCards.Utils
     {
         public string Key { get; set; }
         public string Value { get; set; }
+
+        public ClassSettings(string pKey, string pValue)
+        {
+            Key = pKey;
+            Value = pValue;
+        }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.Widget;
 using Android.Views;
-using LanvoDex.Views;
 using LanvoDex;
 
 namespace ChargeCards.Utils

@@ -26,7 +26,7 @@ namespace ChargeCards.Utils
             {
                 if (socketThreadStart == null)
                 {
-                    socketThreadStart = new ThreadStart(ConnectSocket);
+                    socketThreadStart = new ThreadStart(ReconnectSocket);
                 }
                 new Thread(socketThreadStart).Start();
             }
@@ -754,7 +754,7 @@ namespace ChargeCards.Utils
                 AppInfo.CurrentStep = ChargeStep.DownLoadNewVersion;
                 if (appVersion < Application.MyDriverInfo.MinAppVersion)
                 {
-                    ForceAppUpdate();
+                    EmvCardInsertHandle();
                 }
                 else
                 {
@@ -768,7 +768,7 @@ namespace ChargeCards.Utils
             // case the method does not return, and the menu below is still shown.
             if (LanvoDex.PhoneInfo.AppVersion < Application.MyDriverInfo.MinAppVersion)
             {
-                ForceAppUpdate();
+                EmvCardInsertHandle();
             }
 
             // The push-message timer starts only once every earlier check has passed.

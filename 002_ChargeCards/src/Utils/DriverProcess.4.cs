@@ -187,7 +187,7 @@ namespace ChargeCards.Utils
                     case Enums.ChargeStep.LocalRedeemer:
                         if (!pOkPressed)
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -435,7 +435,7 @@ namespace ChargeCards.Utils
                         }
                         else
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -565,7 +565,7 @@ namespace ChargeCards.Utils
                         }
                         else
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -632,8 +632,8 @@ namespace ChargeCards.Utils
                                 _ChargeInfo.VoucherNo = _VoucherNo;
                                 // The voucher request is kept in a field so the card-number
                                 // validation step that follows can use it.
-                                kXj70WFZL = new MobileTransWebAPI.Models.ValidateVoucherRequest();
-                                kXj70WFZL.VoucherNo = _VoucherNo;
+                                mValidateVoucherRequest = new MobileTransWebAPI.Models.ValidateVoucherRequest();
+                                mValidateVoucherRequest.VoucherNo = _VoucherNo;
                                 AppInfo.CurrentStep = Enums.ChargeStep.ValidateVoucherByCardNo;
                             }
                             else
@@ -1070,7 +1070,7 @@ namespace ChargeCards.Utils
                         }
                         else
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -1089,7 +1089,7 @@ namespace ChargeCards.Utils
                         }
                         else
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -1100,7 +1100,7 @@ namespace ChargeCards.Utils
                         }
                         else
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -1114,7 +1114,7 @@ namespace ChargeCards.Utils
                         }
                         else
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -1126,7 +1126,7 @@ namespace ChargeCards.Utils
                     case Enums.ChargeStep.PaymentInfo:
                         if (!pOkPressed)
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -1152,7 +1152,7 @@ namespace ChargeCards.Utils
                         }
                         else
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
 
                         break;
@@ -1171,7 +1171,7 @@ namespace ChargeCards.Utils
                         else
                         {
                             Application.DispatchProfileUpdate = false;
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -1193,7 +1193,7 @@ namespace ChargeCards.Utils
                         }
                         else
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -1216,7 +1216,7 @@ namespace ChargeCards.Utils
                         }
                         else
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -1240,7 +1240,7 @@ namespace ChargeCards.Utils
                         }
                         else
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -1267,7 +1267,7 @@ namespace ChargeCards.Utils
                         }
                         else
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -1289,7 +1289,7 @@ namespace ChargeCards.Utils
                         }
                         else
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -1303,7 +1303,7 @@ namespace ChargeCards.Utils
                             {
                                 if (_ChargeInfo.AskForCardInfo)
                                 {
-                                    cI25syV9J();
+                                    SetCardEntryStep();
                                     Application.DisplayStep();
                                     return;
                                 }
@@ -1316,7 +1316,7 @@ namespace ChargeCards.Utils
                                 // neither a keyed number nor swipe data.
                                 if (StringUtils.IsNullOrEmpty(_ChargeInfo.CardNo) && StringUtils.IsNullOrEmpty(_ChargeInfo.SwipeData))
                                 {
-                                    cI25syV9J();
+                                    SetCardEntryStep();
                                 }
                                 else
                                 {
@@ -1326,7 +1326,7 @@ namespace ChargeCards.Utils
                         }
                         else
                         {
-                            AppInfo.M9lSL8EBUe();
+                            AppInfo.ReturnToPreviousStep();
                         }
                         break;
 
@@ -1416,7 +1416,7 @@ namespace ChargeCards.Utils
                                 }
                                 else if (_ChargeInfo.AskForCardInfo)
                                 {
-                                    cI25syV9J();
+                                    SetCardEntryStep();
                                     Application.DisplayStep();
                                     return;
                                 }
@@ -1444,7 +1444,7 @@ namespace ChargeCards.Utils
                                 }
                                 else
                                 {
-                                    cI25syV9J();
+                                    SetCardEntryStep();
                                 }
                             }
                         }
@@ -1674,7 +1674,7 @@ namespace ChargeCards.Utils
                             // takes effect straight away.
                             Application.InitSwipe();
                         }
-                        AppInfo.M9lSL8EBUe();
+                        AppInfo.ReturnToPreviousStep();
                         break;
 
                     case Enums.ChargeStep.BreakTime:

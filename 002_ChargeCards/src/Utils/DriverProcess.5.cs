@@ -1,12 +1,9 @@
 using System;
+using System.Threading;
 using Android.Runtime;
 using ChargeCards.Forms;
 using ChargeCards.Enums;
 using MobileTransWebAPI.Models;
-using MilaRex.BluePad35;
-using Com.DbTanken.Android.Fdmslib.MTranskeygen;
-using IPaymentCategoryCodes = ChargeCards.RenveDex.Model.IPaymentCategoryCodes;
-using Com.RenveDex.Mpos.Helper;
 using Java.IO;
 
 namespace ChargeCards.Utils
@@ -15,8 +12,8 @@ namespace ChargeCards.Utils
     {
         static DriverProcess()
         {
-            DriverProcess.kXj70WFZL = new MobileTransWebAPI.Models.ValidateVoucherRequest();
-            DriverProcess.j7ARS7lto = 0;
+            DriverProcess.mValidateVoucherRequest = new MobileTransWebAPI.Models.ValidateVoucherRequest();
+            DriverProcess.mReadCardRetryTimes = 0;
         }
 
         private static void SetCardEntryStep()
@@ -50,9 +47,51 @@ namespace ChargeCards.Utils
             }
         }
 
-        private static void DisplayStep()
+        private static ThreadStart socketThreadStart;
+        private static int gpsInitAttempts;
+
+        // The fare confirmation's "No" shows the fare keypad again.
+        private static void rGOj62BG0()
         {
             Application.DisplayStep();
+        }
+
+        // The settings entry that holds the ride job's reservation number.
+        private static bool NpGenLg3G(ClassSettings pSetting)
+        {
+            return pSetting.Key.Equals("JobId", StringComparison.CurrentCultureIgnoreCase);
+        }
+
+        private sealed class y
+        {
+            public ChargeInfo charge;
+
+            // The confirmed fare of a ride job goes on as ConfirmBase's OK does.
+            public void pd()
+            {
+                if (charge.AskForCardInfo)
+                {
+                    SetCardEntryStep();
+                    Application.DisplayStep();
+                    return;
+                }
+                Application.ShowPleaseWaitASync();
+                charge.ChargeCard();
+            }
+        }
+
+        private sealed class z
+        {
+            public y pf;
+            public string cardNo;
+
+            // Validates the voucher entered at ChargeVoucher against the keyed card number.
+            public void pg()
+            {
+                pf.charge.CardNo = cardNo;
+                mValidateVoucherRequest.CardNo = cardNo;
+                mValidateVoucherRequest.ValidateVoucher();
+            }
         }
     }
 }

@@ -5,18 +5,10 @@ using Android.Widget;
 
 using Newtonsoft.Json;
 
-using ChargeCards.MyReader;
-using ChargeCards.MyReader.BaseClass;
-using ChargeCards.WebApi;
-
 using MobileTransWebAPI.Models;
 using LanvoDex;
-using LanvoDex.Banking.Models;
-using LanvoDex.COF.Models;
 using ChargeCards.Enums;
 using ChargeCards.Forms;
-using ChargeCards.CashRegister.Models;
-using MTSCommon.Models;
 using System.Net.NetworkInformation;
 using MilaRex.MSR.XMLManager;
 

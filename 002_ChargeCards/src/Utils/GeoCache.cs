@@ -12,5 +12,13 @@ namespace ChargeCards.Utils
         public string Address { get; set; }
 
         public string ZipCode { get; set; }
+
+        public GeoCache(decimal pLatitude, decimal pLongitude, string pAddress, string pZipCode)
+        {
+            Latitude = pLatitude;
+            Longitude = pLongitude;
+            Address = pAddress;
+            ZipCode = pZipCode;
+        }
     }
 }

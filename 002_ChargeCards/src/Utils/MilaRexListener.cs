@@ -6,7 +6,6 @@ using System.Text;
 using ChargeCards.Forms;
 using ChargeCards.Enums;
 using LanvoDex;
-using LanvoDex.Web;
 
 namespace ChargeCards.Utils
 {

@@ -20,8 +20,8 @@ namespace ChargeCards.Utils
 			new AlertDialog.Builder(Application.MyApplication).
 				SetTitle(pTitle).
 				SetMessage(pMessage).
-				SetPositiveButton(ChargeCards.Languages.German.ButtonYes, (sender, args) => pNegativeCallback   ()).
-				SetNegativeButton(ChargeCards.Languages.German.ButtonNo , (sender, args) => pPositiveCallback   ()).
+				SetPositiveButton(ChargeCards.Languages.German.ButtonYes, (sender, args) => pPositiveCallback   ()).
+				SetNegativeButton(ChargeCards.Languages.German.ButtonNo , (sender, args) => pNegativeCallback   ()).
 				Show();
 		}
     }

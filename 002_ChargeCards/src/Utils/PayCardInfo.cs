@@ -1,5 +1,4 @@
 using System;
-using LocationApp;
 using Newtonsoft.Json;
 using RestSharp;
 using LanvoDex;
@@ -11,6 +10,12 @@ namespace ChargeCards.Utils
     [Serializable]
     public class PayCardInfo
     {
+        public PayCardInfo(MobileTransWebAPI.Controllers.DriverInfo pDriverInfo)
+        {
+            AffiliateDriverID = pDriverInfo.AffiliateDriverID;
+            DriverID = pDriverInfo.DriverID;
+        }
+
         #region Methods
         public String toJSon()
         {

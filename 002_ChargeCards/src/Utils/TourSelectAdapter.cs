@@ -88,17 +88,17 @@ namespace ChargeCards.Utils
 
                 // Bitmap and text are only set when the title differs, so a cached card is not
                 // reloaded each time.
-                if (tour.TourTitle.Text != td.Title)
+                if (tour.TitleTextView.Text != td.Title)
                 {
-                    tour.TourTitle.Text = td.Title;
-                    tour.TourDescription.Text = td.Message;
-                    tour.TourImage.SetImageResource(td.ImageID);
+                    tour.TitleTextView.Text = td.Title;
+                    tour.DescriptionTextView.Text = td.Message;
+                    tour.TourImageView.SetImageResource(td.ImageID);
                     td.TourCardView = tour;
                 }
 
                 // The card is drawn 70 pixels narrower than the screen, e.g. 650 on a
                 // 720-pixel-wide display.
-                tour.LytTour.LayoutParameters.Width = AppInfo.MyMetrics.WidthPixels - 70;
+                tour.TourCardLayout.LayoutParameters.Width = AppInfo.MyMetrics.WidthPixels - 70;
             }
             return convertView;
         }

@@ -3,6 +3,7 @@ using System.Net;
 using Android.App;
 using Newtonsoft.Json;
 using LanvoDex;
+using RestSharp;
 
 namespace ChargeCards.Utils
 {

@@ -13,6 +13,12 @@ namespace ChargeCards.Utils
 	{
 		public string Text;
 		public int Tag;
+
+		public GridItem(int pTag, string pText)
+		{
+			Tag = pTag;
+			Text = pText;
+		}
 	}
 
 	/// <summary>
@@ -28,7 +34,7 @@ namespace ChargeCards.Utils
 
 		public void OnDecodeCompleted(string formatID, string ksn, string encTrack1AndTrack2, int track1Length, int track2Length, string maskedPAN, string expiryDate, string cardHolderName)
 		{
-			LanvoDex.Passenger.ChargeInfo lCharge = Application.ChargeInfo;
+			ChargeInfo lCharge = Application.ChargeInfo;
 
 			lCharge.renveDexEncrypted = true;
 			lCharge.SwipeData = encTrack1AndTrack2;

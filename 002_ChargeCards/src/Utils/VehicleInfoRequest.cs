@@ -15,7 +15,6 @@ using Android.Graphics;
 using Android.Provider;
 using ChargeCards.Enums;
 using LanvoDex;
-using ChargeCards.Classes;
 using ChargeCards.Forms;
 
 

@@ -21,9 +21,9 @@ namespace ChargeCards.Views
         public String Value;
         TextView TextViewMonthYear;
         /// <summary>
-        /// Used as the inflater and dialog context; it must be assigned before Show is called.
+        /// Used as the inflater and dialog context: the app's single activity.
         /// </summary>
-        Activity activity;
+        Activity activity = Application.MyApplication;
 
         public void Show(TextView pTextView)
         {

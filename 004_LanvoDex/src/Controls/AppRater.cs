@@ -2,7 +2,6 @@ using System;
 using Android.OS;
 using Android.App;
 using Android.Content;
-using Android.Text.Method;
 using Android.Views;
 using Android.Widget;
 using Android.Net;

@@ -3,7 +3,6 @@ using Android.Locations;
 using Android.OS;
 using Android.Content;
 using Newtonsoft.Json;
-using Android.Hardware;
 
 namespace LanvoDex.GPS
 {
@@ -15,6 +14,10 @@ namespace LanvoDex.GPS
     {
         public List<Route> routes { get; set; }
         public string status { get; set; }
+    }
+    public class Route
+    {
+        public List<Leg> legs { get; set; }
     }
     /// <summary>
     /// value holds the raw number and text the display string. The unit is set by the service.

@@ -38,6 +38,8 @@ namespace LanvoDex.GPS
         /// </summary>
         public static string Bing_Key = "";
 
+        public enum UnitsOfLength { Miles, Kilometer, NauticalMiles }
+
         #region distance l
 
         /// <summary>
@@ -104,7 +106,7 @@ namespace LanvoDex.GPS
             try
             {
                 string vResponse = "";
-                HttpWebRequest request = new HttpWebRequest(new Uri(requestUri));
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(requestUri));
                 using (var response = request.GetResponse() as HttpWebResponse)
                 {
 
@@ -152,7 +154,7 @@ namespace LanvoDex.GPS
 
             string requestUri = string.Format(URL_DRIVING_DISTANCE_BING, Origin, Destination, Bing_Key);
 
-            HttpWebRequest request = new HttpWebRequest(new Uri(requestUri));
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(requestUri));
             var response = request.GetResponse() as HttpWebResponse;
             StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
             string vResponse = reader.ReadToEnd();
@@ -205,7 +207,7 @@ namespace LanvoDex.GPS
             List<DrivingDistance> vResult = new List<DrivingDistance>();
             try
             {
-                HttpWebRequest request = new HttpWebRequest(new Uri(requestUri));
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(requestUri));
                 var response = request.GetResponse() as HttpWebResponse;
                 StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
                 string vResponse = reader.ReadToEnd();
@@ -269,7 +271,7 @@ namespace LanvoDex.GPS
             {
                 Uri address = new Uri(string.Format(URL_REVERSE_GEOCODE, pLat, pLng));
 
-                HttpWebRequest request = new HttpWebRequest(address);
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(address);
                 var response = request.GetResponse() as HttpWebResponse;
                 StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
                 string vResponse = reader.ReadToEnd();
@@ -297,7 +299,7 @@ namespace LanvoDex.GPS
             {
                 Uri address = new Uri(string.Format(URL_REVERSE_GEOCODE_BING, pLat, pLng, Bing_Key));
 
-                HttpWebRequest request = new HttpWebRequest(address);
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(address);
                 var response = request.GetResponse() as HttpWebResponse;
                 StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
                 string vResponse = reader.ReadToEnd();
@@ -456,7 +458,7 @@ namespace LanvoDex.GPS
             try
             {
                 string vResponse = "";
-                HttpWebRequest request = new HttpWebRequest(new Uri(requestUri));
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new Uri(requestUri));
                 using (var response = request.GetResponse() as HttpWebResponse)
                 {
                     StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);

@@ -17,6 +17,28 @@ namespace Android.Runtime
 		/// <summary>Toast texts shown since the last time the host read them.</summary>
 		public static readonly List<string> Toasts = new List<string> ();
 
+		/// <summary>The hardware features the device has (PackageManager.HasSystemFeature); it has a camera.</summary>
+		public static readonly HashSet<string> SystemFeatures = new HashSet<string> { "android.hardware.camera" };
+
+		/// <summary>The installed app's package name (the host sets it from the manifest).</summary>
+		public static string PackageName;
+
+		/// <summary>Dialogs being shown, oldest first (the host answers the last one).</summary>
+		public static readonly List<Android.App.Dialog> Dialogs = new List<Android.App.Dialog> ();
+
+		/// <summary>Intents the app asked to start an activity with (camera, dialer, browser, settings...), for the host to act on.</summary>
+		public static readonly List<Android.Content.Intent> StartedActivities = new List<Android.Content.Intent> ();
+
+		static Android.Locations.Location location;
+
+		/// <summary>The device's current location fix (null: none yet). Setting it tells the LocationChanged listeners.</summary>
+		public static Android.Locations.Location Location {
+			get { return location; }
+			set { location = value; LocationChanged?.Invoke (value); }
+		}
+
+		public static event Action<Android.Locations.Location> LocationChanged;
+
 		public static void Post (Action action)
 		{
 			lock (uiQueue)

@@ -117,6 +117,7 @@ namespace MobileTransWebAPI.Controllers
 		public bool CreateMasterVoucher { get; set; }
 		public bool DispatchCarmel { get; set; }
         public bool DispatchCCSi { get; set; }
+        public bool DispatchWelvifen { get; set; }
 		public decimal DriverPaySwipeFee { get; set; }
 		public decimal DriverPaySwipeFeePerAmount { get; set; }
 		public string FleetName { get; set; }

@@ -23,9 +23,9 @@ using XSockets.ClientAndroid;
 using XSockets.ClientAndroid.Common.Event.Arguments;
 using RestSharp;
 using Android.Views;
-using QualeVik.Enums;
+using ChargeCards.Enums;
 
-namespace QualeVik.Utils
+namespace ChargeCards.Utils
 {
     public static class AppInfo
     {
@@ -85,11 +85,11 @@ namespace QualeVik.Utils
 
         public static int WebServiceTimeOut = 45000;
 
-        public static List<QualeVik.Enums.ChargeStep> PreviousStepList = new List<Enums.ChargeStep>();
+        public static List<ChargeCards.Enums.ChargeStep> PreviousStepList = new List<Enums.ChargeStep>();
 
-        private static QualeVik.Enums.ChargeStep mCurrentStep = Enums.ChargeStep.AppStartUp;
+        private static ChargeCards.Enums.ChargeStep mCurrentStep = Enums.ChargeStep.AppStartUp;
 
-        public static QualeVik.Enums.ChargeStep ForceReturnToStep = QualeVik.Enums.ChargeStep.NoAction;
+        public static ChargeCards.Enums.ChargeStep ForceReturnToStep = ChargeCards.Enums.ChargeStep.NoAction;
 
         public static DateTime CurrentStepDateTime;
 
@@ -114,6 +114,10 @@ namespace QualeVik.Utils
         private static string mLastLoginRequest = "";
 
         private static DateTime mLastBackgroundPulse;
+
+        public static Android.Content.Res.Resources MyResources { get { return Application.MyApplication.Resources; } }
+
+        public static readonly AppTexts LANG = new AppTexts();
 
         public static string ProfilePictureMsg = "We also need to make sure that the driver listed on your payment card matches the photo of the driver seen in your vehicle. Please point your phone's camera toward the driver's identification as shown on the sample below:";
         #endregion 
@@ -310,12 +314,12 @@ namespace QualeVik.Utils
         #endregion
 
         #region charge step
-        public static QualeVik.Enums.ChargeStep CurrentStep
+        public static ChargeCards.Enums.ChargeStep CurrentStep
         {
             get { return mCurrentStep; }
             set
             {
-                while (mCurrentStep != QualeVik.Enums.ChargeStep.NoAction)
+                while (mCurrentStep != ChargeCards.Enums.ChargeStep.NoAction)
                 {
                     PreviousStepList.Add(mCurrentStep);
                     break;
@@ -360,6 +364,17 @@ namespace QualeVik.Utils
                 mCurrentStep = ChargeStep.MainMenu;
             }
         }
+
+        internal static void CloseAdminMenu()
+        {
+            ReturnToPreviousStep();
+        }
+
+        // The app has no passenger pledge screen, so the passenger sign-up ends at the main menu.
+        internal static void SetPassengerPledgeStep()
+        {
+            CurrentStep = ChargeStep.MainMenu;
+        }
         #endregion
 
         #region restsharp service functions
@@ -380,6 +395,12 @@ namespace QualeVik.Utils
 
             var lClient = new RestClient(lUrl);
             return lClient;
+        }
+
+        // The MelvaVo web api's requests, relative to GetWebService's base.
+        public static string GetMelvaVoWebApiUri()
+        {
+            return "api/";
         }
         #endregion
 
@@ -418,7 +439,7 @@ namespace QualeVik.Utils
                     lEndApp = false;
                 }
 
-                QualeVik.Forms.MessageForm lMsg = new QualeVik.Forms.MessageForm("Login Error", Application.MyDriverInfo.ErrorMsg);
+                ChargeCards.Forms.MessageForm lMsg = new ChargeCards.Forms.MessageForm("Login Error", Application.MyDriverInfo.ErrorMsg);
                 lMsg.Show(lEndApp);
                 return;
             }
@@ -433,7 +454,7 @@ namespace QualeVik.Utils
                 StringBuilder lFrozenMsg = new StringBuilder("This device has been frozen. Please contact support.");
                 lFrozenMsg.AppendFormat("\nDriver ID: {0}", Application.MyDriverInfo.DriverID);
                 lFrozenMsg.AppendFormat("\nCell: {0}", Application.MyDriverInfo.Cell);
-                QualeVik.Forms.MessageForm lMsg = new QualeVik.Forms.MessageForm("Device Frozen", lFrozenMsg.ToString());
+                ChargeCards.Forms.MessageForm lMsg = new ChargeCards.Forms.MessageForm("Device Frozen", lFrozenMsg.ToString());
                 lMsg.Show(true);
                 return;
             }
@@ -457,7 +478,7 @@ namespace QualeVik.Utils
                 StringBuilder lInactiveMsg = new StringBuilder("This account is not active. Please contact support.");
                 lInactiveMsg.AppendFormat("\nDriver ID: {0}", Application.MyDriverInfo.DriverID);
                 lInactiveMsg.AppendFormat("\nCell: {0}", Application.MyDriverInfo.Cell);
-                QualeVik.Forms.MessageForm lMsg = new QualeVik.Forms.MessageForm("Not Active", lInactiveMsg.ToString());
+                ChargeCards.Forms.MessageForm lMsg = new ChargeCards.Forms.MessageForm("Not Active", lInactiveMsg.ToString());
                 lMsg.Show(true);
                 return;
             }
@@ -537,7 +558,7 @@ namespace QualeVik.Utils
                 {
                     CurrentStep = ChargeStep.EndApp;
                 }
-                QualeVik.Forms.MessageForm lMsg = new QualeVik.Forms.MessageForm("Frozen", lFrozenMsg.ToString());
+                ChargeCards.Forms.MessageForm lMsg = new ChargeCards.Forms.MessageForm("Frozen", lFrozenMsg.ToString());
                 lMsg.Show(true);
                 return;
             }
@@ -631,7 +652,7 @@ namespace QualeVik.Utils
                     CurrentStep = ChargeStep.EndApp;
                 }
 
-                QualeVik.Forms.MessageForm lMsg1 = new QualeVik.Forms.MessageForm("Something went wrong.", lError);
+                ChargeCards.Forms.MessageForm lMsg1 = new ChargeCards.Forms.MessageForm("Something went wrong.", lError);
                 lMsg1.Show(true);
                 return;
             }
@@ -654,7 +675,7 @@ namespace QualeVik.Utils
                     }
 
                     Application.LogIt("service_GetDriverInfoCompleted login error");
-                    QualeVik.Forms.MessageForm lMsg1 = new QualeVik.Forms.MessageForm("Something went wrong.", lInfo.ErrorMsg);
+                    ChargeCards.Forms.MessageForm lMsg1 = new ChargeCards.Forms.MessageForm("Something went wrong.", lInfo.ErrorMsg);
                     lMsg1.Show(true);
                 }
             }
@@ -968,7 +989,7 @@ namespace QualeVik.Utils
                     }
                     else
                     {
-                        QualeVik.Forms.MessageForm lMsg = new QualeVik.Forms.MessageForm("Sorry, we're having technical difficulties.", string.Format("The server returned error {0} {1}.", response.StatusDescription, response.ErrorMessage));
+                        ChargeCards.Forms.MessageForm lMsg = new ChargeCards.Forms.MessageForm("Sorry, we're having technical difficulties.", string.Format("The server returned error {0} {1}.", response.StatusDescription, response.ErrorMessage));
                         lMsg.Show();
                         CurrentStep = ChargeStep.EndApp;
                     }
@@ -1339,5 +1360,22 @@ namespace QualeVik.Utils
             Android.Widget.Toast.MakeText(Application.MyApplication, String.Format("Error Socket {0}", e.Exception.Message), ToastLength.Long);
         }
         #endregion
+    }
+
+    /// <summary>
+    /// The app's texts by LangKey, read from its string resources.
+    /// </summary>
+    public class AppTexts
+    {
+        public string GetText(LangKey pKey)
+        {
+            return Application.GetText((int)pKey);
+        }
+    }
+
+    public enum LangKey
+    {
+        PopTitle_Hint = Resource.String.PopTitle_Hint,
+        Msg_UpdateNewSettings = Resource.String.Msg_UpdateNewSettings
     }
 }

@@ -17,6 +17,7 @@ namespace ChargeCards.Ride.Enums
         RideRevoked = 110,
         FutureRide = 200,
         ConfirmingDriver = 210,
+        SightingTrip = 220,
         RideCompleted = 1000,
         /// <summary>
         /// Unknown is 53, between DriverRideStarted and DriverRideEnded, and no member is 0, so a

@@ -13,7 +13,6 @@ using Android.Util;
 using ChargeCards.Utils;
 using RideService;
 using ChargeCards.Enums;
-using Google.Android.M4b.Maps.Model;
 
 namespace ChargeCards.Ride.Forms
 {
@@ -39,7 +38,7 @@ namespace ChargeCards.Ride.Forms
 
 		private static int mScreenColumns = 2;
 
-		private Activity mActivity;
+		private Activity mActivity = Application.MyApplication;
 
 		protected ImageView imgHeaderBar;
 		protected TextView lblTitle;
@@ -259,8 +258,7 @@ namespace ChargeCards.Ride.Forms
 
 		private void ResetUI ()
 		{
-			// mActivity is never assigned in this class, so this must only run once that field
-			// holds the hosting activity.
+			// mActivity is the app's single activity, set where the field is declared.
 			mActivity.SetContentView (Resource.Layout.SetBreakTime);
 
 			gridMenuButtons = mActivity.FindViewById<GridView> (Resource.Id.gridMenu);

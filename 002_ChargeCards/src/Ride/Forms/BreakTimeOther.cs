@@ -2,6 +2,7 @@ namespace ChargeCards.Ride.Forms
 {
 	using System;
 	using Android.App;
+	using Application = ChargeCards.Application;
 	using Android.Content;
 	using Android.OS;
 	using Android.Runtime;
@@ -10,7 +11,6 @@ namespace ChargeCards.Ride.Forms
 	using Android.Graphics.Drawables;
 	using ChargeCards.Enums;
 	using ChargeCards.Utils;
-	using ChargeCards.Ride.Utils;
 	using ChargeCards.Forms;
 
 	

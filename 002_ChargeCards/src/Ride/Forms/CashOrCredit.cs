@@ -2,6 +2,7 @@ namespace ChargeCards.Ride.Forms
 {
 	using System;
 	using Android.App;
+	using Application = ChargeCards.Application;
 	using Android.Content;
 	using Android.OS;
 	using Android.Runtime;
@@ -11,7 +12,6 @@ namespace ChargeCards.Ride.Forms
 	using ChargeCards.Enums;
 	using ChargeCards.Forms;
 	using ChargeCards.Utils;
-	using ChargeCards.Ride.Utils;
 	using ChargeCards.Ride.Enums;
 
 	

@@ -2,6 +2,7 @@ namespace ChargeCards.Ride.Forms
 {
 	using System;
 	using Android.App;
+	using Application = ChargeCards.Application;
 	using Android.Content;
 	using Android.OS;
 	using Android.Provider;

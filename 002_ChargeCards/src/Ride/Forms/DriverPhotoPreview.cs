@@ -5,7 +5,7 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 using ChargeCards.Enums;
-using ChargeCards.RideService;
+using RideService;
 using ChargeCards.Utils;
 using LanvoDex;
 
@@ -93,7 +93,7 @@ namespace ChargeCards.Ride.Forms
 
                     // The bitmap is encoded as Base64 text before being attached to the driver
                     // record for upload.
-                    driver.Picture = RideImage.SetPic(BitMapUtils.ToBase64String(Application.MyBitmap));
+                    driver.Picture = RideImage.SetPic(BitMapUtils.ToBase64String(Application.MyBitmap), null, null);
                     driver.UploadProfileImage();
                 }
             };

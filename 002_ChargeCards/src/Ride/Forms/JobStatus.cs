@@ -11,7 +11,6 @@ using Android.Telephony;
 using Android.Views;
 using Android.Widget;
 using LanvoDex;
-using ChargeCards.Ride.Print;
 using ChargeCards.Ride.Enums;
 using ChargeCards.Enums;
 using ChargeCards.Utils;
@@ -20,7 +19,6 @@ using System.IO;
 using Android.Support.V4.App;
 using System.Timers;
 using Android.Locations;
-using ChargeCards.Utils.Push;
 using LanvoDex.GPS;
 
 namespace ChargeCards.Ride.Forms
@@ -86,7 +84,7 @@ namespace ChargeCards.Ride.Forms
         DateTime lastDrivingUpdate = new DateTime();
 
         protected static View MyView;
-        private Android.Support.V4.App.FragmentActivity MyActivity;
+        private Android.Support.V4.App.FragmentActivity MyActivity = Application.MyApplication;
         protected ImageView imgHeaderBar;
         protected ImageView imgLogo;
         protected ImageButton btnCancel;

@@ -401,12 +401,12 @@ namespace ChargeCards.Ride.Forms
             AlertDialog dialog = sender as AlertDialog;
             Application.HideKeyboard(dialog.GetButton(eventArgs.Which));
 
-            // Which PIN is compared depends on DisplayLogout: JalraRexPin when it is set,
+            // Which PIN is compared depends on DisplayLogout: TaxiPayPin when it is set,
             // DriverPin otherwise. A mismatch shows an alert and ends the flow, and nextStep is
             // not reset.
             if (Application.MyDriverInfo.DisplayLogout)
             {
-                if (editText.Text != Application.MyDriverInfo.JalraRexPin)
+                if (editText.Text != Application.MyDriverInfo.TaxiPayPin)
                 {
                     Application.MyApplication.ShowAlert(Application.GetExtraText(0x39F0), Application.GetExtraText(0x3A16));
                     return;

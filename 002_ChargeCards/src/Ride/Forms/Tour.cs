@@ -27,6 +27,12 @@ namespace ChargeCards.Ride.Forms
         protected TextView lblTitle;
 		protected ChargeCards.Controls.ExtendedGallery gallery1;
         protected TextView txtVersion;
+
+        public Tour(bool pIsBack)
+        {
+            isBack = pIsBack;
+            parentActivity = Application.MyApplication;
+        }
 		
 		
         private void btnStart_Click(object sender, EventArgs e)
@@ -49,7 +55,7 @@ namespace ChargeCards.Ride.Forms
 
             // Recorded before the panels are built so any code that reads CurrentStep during
             // display already sees the tour step.
-            AppInfo.CurrentStep = Enums.ChargeStep.Tour;
+            AppInfo.CurrentStep = ChargeCards.Enums.ChargeStep.Tour;
             Application.LogEvent("TourDisplayed");
 
 			txtVersion.Text = Application.VersionLabel;	

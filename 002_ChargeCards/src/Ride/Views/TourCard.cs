@@ -7,7 +7,6 @@ using Android.Widget;
 using ChargeCards.Ride.Forms;
 using ChargeCards.Controls;
 using ChargeCards.Utils;
-using ChargeCards.Ride.Utils;
 using LanvoDex;
 
 namespace ChargeCards.Ride.Views
@@ -39,5 +38,19 @@ namespace ChargeCards.Ride.Views
         /// The ride tour card view
         /// </summary>
         public View TourCardView;
+
+		public TourCard()
+		{
+			if (_layoutInflater == null)
+				_layoutInflater = LayoutInflater.From(Application.MyApplication);
+			TourCardView = _layoutInflater.Inflate(Resource.Layout.TourCard, null);
+			TourCardLayout = TourCardView.FindViewById<LinearLayout>(Resource.Id.TourCardLayout);
+			TickImageView = TourCardView.FindViewById<ImageView>(Resource.Id.TickImageView);
+			CloseTourCardImageView = TourCardView.FindViewById<ImageView>(Resource.Id.CloseTourCardImageView);
+			TourImageView = TourCardView.FindViewById<ImageView>(Resource.Id.TourImageView);
+			DescriptionTextView = TourCardView.FindViewById<TextView>(Resource.Id.DescriptionTextView);
+			TitleTextView = TourCardView.FindViewById<TextView>(Resource.Id.TitleTextView);
+			TourCard_LinearLayout = TourCardView.FindViewById<RelativeLayout>(Resource.Id.TourCard_LinearLayout);
+		}
 	}
 }

@@ -6,7 +6,6 @@ using Java.Interop;
 using Android.Views;
 using Android.Graphics;
 using Android.Text;
-using Android.Bluetooth;
 using Java.Lang;
 using Android.OS;
 using Android.Media;

@@ -4,7 +4,6 @@ using Com.Mivoto.Unimagsdk.IO;
 using MilaRex.MSR.UniMag;
 using MilaRex.MSR.XMLManager;
 using Java.Lang;
-using Java.Util;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 

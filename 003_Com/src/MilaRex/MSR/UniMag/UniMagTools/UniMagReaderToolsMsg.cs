@@ -3,25 +3,6 @@ using Android.Runtime;
 
 namespace MilaRex.MSR.UniMag.UniMagTools
 {
-	[Register ("MilaRex/MSR/uniMag/UniMagTools/uniMagReaderToolsMsg", "", "MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsgInvoker")]
-	public partial interface IUniMagReaderToolsMsg : IJavaObject
-	{
-
-		/// <summary>
-		/// The JNI signature string must match the Java method exactly: int and byte[] in, void
-		/// out. Otherwise registration of the handler fails.
-		/// </summary>
-		[Register ("onReceiveMsgChallengeResult", "(I[B)V", "GetOnReceiveMsgChallengeResult_IarrayBHandler:MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsgInvoker, MilaRex")]
-		void OnReceiveMsgChallengeResult (int p0, byte[] p1);
-
-		[Register ("onReceiveMsgUpdateFirmwareProgress", "(I)V", "GetOnReceiveMsgUpdateFirmwareProgress_IHandler:MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsgInvoker, MilaRex")]
-		void OnReceiveMsgUpdateFirmwareProgress (int p0);
-
-		[Register ("onReceiveMsgUpdateFirmwareResult", "(I)V", "GetOnReceiveMsgUpdateFirmwareResult_IHandler:MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolsMsgInvoker, MilaRex")]
-		void OnReceiveMsgUpdateFirmwareResult (int p0);
-
-	}
-
 	/// <summary>
 	/// DoNotGenerateAcw: this invoker only wraps Java objects that already exist, so no Java-side
 	/// subclass is generated for it.

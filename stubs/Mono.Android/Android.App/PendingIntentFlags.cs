@@ -1,0 +1,11 @@
+// Stand-in for Xamarin.Android's Android.App.PendingIntentFlags.
+using System;
+
+namespace Android.App
+{
+	[Flags]
+	public enum PendingIntentFlags
+	{
+		UpdateCurrent = 134217728,
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for Xamarin.Android's Android.App.Result.
+namespace Android.App
+{
+	public enum Result
+	{
+		Canceled = 0,
+		FirstUser = 1,
+		Ok = -1,
+	}
+}

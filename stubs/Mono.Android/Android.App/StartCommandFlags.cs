@@ -1,0 +1,12 @@
+// Stand-in for Xamarin.Android's Android.App.StartCommandFlags.
+using System;
+
+namespace Android.App
+{
+	[Flags]
+	public enum StartCommandFlags
+	{
+		Redelivery = 1,
+		Retry = 2,
+	}
+}

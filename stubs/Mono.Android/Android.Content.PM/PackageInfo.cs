@@ -1,0 +1,12 @@
+// Stand-in for Xamarin.Android's Android.Content.PM.PackageInfo: an installed package's name and version.
+namespace Android.Content.PM
+{
+	public class PackageInfo : Java.Lang.Object
+	{
+		public string PackageName { get; set; }
+
+		public string VersionName { get; set; }
+
+		public int VersionCode { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for Xamarin.Android's Android.Content.FileCreationMode.
+namespace Android.Content
+{
+	public enum FileCreationMode
+	{
+		Private = 0,
+		Append = 32768,
+	}
+}

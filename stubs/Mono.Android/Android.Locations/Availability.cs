@@ -1,0 +1,10 @@
+// Stand-in for Xamarin.Android's Android.Locations.Availability.
+namespace Android.Locations
+{
+	public enum Availability
+	{
+		OutOfService = 0,
+		TemporarilyUnavailable = 1,
+		Available = 2,
+	}
+}

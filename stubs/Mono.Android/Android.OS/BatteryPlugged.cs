@@ -1,0 +1,10 @@
+// Stand-in for Xamarin.Android's Android.OS.BatteryPlugged.
+namespace Android.OS
+{
+	public enum BatteryPlugged
+	{
+		Ac = 1,
+		Usb = 2,
+		Wireless = 4,
+	}
+}

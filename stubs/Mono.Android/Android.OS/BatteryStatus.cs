@@ -1,0 +1,12 @@
+// Stand-in for Xamarin.Android's Android.OS.BatteryStatus.
+namespace Android.OS
+{
+	public enum BatteryStatus
+	{
+		Unknown = 1,
+		Charging = 2,
+		Discharging = 3,
+		NotCharging = 4,
+		Full = 5,
+	}
+}

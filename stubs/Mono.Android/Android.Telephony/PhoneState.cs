@@ -1,0 +1,11 @@
+// Stand-in for Xamarin.Android's Android.Telephony.PhoneState.
+namespace Android.Telephony
+{
+	public enum PhoneState
+	{
+		InService = 0,
+		OutOfService = 1,
+		EmergencyOnly = 2,
+		PowerOff = 3,
+	}
+}

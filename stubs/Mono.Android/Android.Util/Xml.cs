@@ -1,0 +1,14 @@
+// Stand-in for Xamarin.Android's Android.Util.Xml (only its Encoding names).
+namespace Android.Util
+{
+	public sealed class Xml
+	{
+		public enum Encoding
+		{
+			UsAscii,
+			Utf16,
+			Utf8,
+			Iso88591,
+		}
+	}
+}

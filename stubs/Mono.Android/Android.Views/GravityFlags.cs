@@ -1,0 +1,22 @@
+// Stand-in for Xamarin.Android's Android.Views.GravityFlags.
+using System;
+
+namespace Android.Views
+{
+	[Flags]
+	public enum GravityFlags
+	{
+		NoGravity = 0,
+		CenterHorizontal = 1,
+		Left = 3,
+		Right = 5,
+		FillHorizontal = 7,
+		CenterVertical = 16,
+		Center = 17,
+		Top = 48,
+		Bottom = 80,
+		FillVertical = 112,
+		VerticalGravityMask = 112,
+		Fill = 119,
+	}
+}

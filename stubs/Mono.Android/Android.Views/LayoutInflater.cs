@@ -1,0 +1,47 @@
+// Stand-in for Xamarin.Android's Android.Views.LayoutInflater: turns a layout id into a view tree (the one place inflation happens).
+using System;
+using Android.Content;
+using Android.Widget;
+
+namespace Android.Views
+{
+	public class LayoutInflater : Java.Lang.Object
+	{
+		LayoutInflater (Context context)
+		{
+			Context = context;
+		}
+
+		public Context Context { get; }
+
+		public static LayoutInflater From (Context context)
+		{
+			return new LayoutInflater (context);
+		}
+
+		public View Inflate (int resource, ViewGroup root)
+		{
+			return Inflate (resource, root, root != null);
+		}
+
+		/// <summary>Builds the layout's view tree; attached to root (and root returned) when attachToRoot.</summary>
+		public View Inflate (int resource, ViewGroup root, bool attachToRoot)
+		{
+			var view = CreateViewTree (resource);
+			if (root != null && attachToRoot) {
+				root.AddView (view);
+				return root;
+			}
+			return view;
+		}
+
+		View CreateViewTree (int resource)
+		{
+			// The platform's simple list rows are a single TextView with the id text1.
+			if (resource == Android.Resource.Layout.SimpleSpinnerItem || resource == Android.Resource.Layout.SimpleSpinnerDropDownItem)
+				return new TextView (Context) { Id = Android.Resource.Id.Text1 };
+			// The app's own layouts (Resources/layout/<name>.xml) are read by the layout XML reader (issue 4), not written yet.
+			throw new InvalidOperationException ("Cannot inflate layout " + (Android.Content.Res.Resources.NameOf ("Layout", resource) ?? "#0x" + resource.ToString ("x")) + " yet: layout XML reading is not written.");
+		}
+	}
+}

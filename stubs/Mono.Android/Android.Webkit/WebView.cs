@@ -1,0 +1,73 @@
+// Stand-in for Xamarin.Android's Android.Webkit.WebView: keeps what it was asked to show (a URL or HTML data); nothing is fetched or rendered.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Widget;
+
+namespace Android.Webkit
+{
+	public class WebView : AbsoluteLayout
+	{
+		public WebView (Context context) : base (context)
+		{
+		}
+
+		public WebView (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+		}
+
+		protected WebView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		public WebSettings Settings { get; } = new WebSettings ();
+
+		public WebViewClient Client { get; private set; }
+
+		/// <summary>The URL shown (null while HTML data is shown).</summary>
+		public string Url { get; private set; }
+
+		/// <summary>The HTML data shown (null while a URL is shown).</summary>
+		public string Data { get; private set; }
+
+		/// <summary>How many times the page was loaded (Reload counts).</summary>
+		public int LoadCount { get; private set; }
+
+		public void SetWebViewClient (WebViewClient client)
+		{
+			Client = client;
+		}
+
+		public void LoadUrl (string url)
+		{
+			Url = url;
+			Data = null;
+			LoadCount++;
+		}
+
+		public void LoadData (string data, string mimeType, string encoding)
+		{
+			Url = null;
+			Data = data;
+			LoadCount++;
+		}
+
+		public void LoadDataWithBaseURL (string baseUrl, string data, string mimeType, string encoding, string historyUrl)
+		{
+			LoadData (data, mimeType, encoding);
+		}
+
+		public void Reload ()
+		{
+			LoadCount++;
+		}
+
+		/// <summary>The user follows a link on the page: the client may take it, else the view loads it (as Android does).</summary>
+		public void FollowLink (string url)
+		{
+			if (Client == null || !Client.ShouldOverrideUrlLoading (this, url))
+				LoadUrl (url);
+		}
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for Xamarin.Android's Android.Widget.IListAdapter.
+namespace Android.Widget
+{
+	public interface IListAdapter : IAdapter
+	{
+	}
+}

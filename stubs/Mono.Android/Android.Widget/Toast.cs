@@ -1,0 +1,38 @@
+// Stand-in for Xamarin.Android's Android.Widget.Toast: showing one adds its text to AndroidDevice.Toasts.
+using Android.Content;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.Widget
+{
+	public class Toast : Java.Lang.Object
+	{
+		Toast (string text, ToastLength duration)
+		{
+			Text = text;
+			Duration = duration;
+		}
+
+		public string Text { get; }
+
+		public ToastLength Duration { get; }
+
+		public static Toast MakeText (Context context, string text, ToastLength duration)
+		{
+			return new Toast (text, duration);
+		}
+
+		public GravityFlags Gravity { get; private set; }
+
+		public void SetGravity (GravityFlags gravity, int xOffset, int yOffset)
+		{
+			Gravity = gravity;
+		}
+
+		public void Show ()
+		{
+			lock (AndroidDevice.Toasts)
+				AndroidDevice.Toasts.Add (Text);
+		}
+	}
+}

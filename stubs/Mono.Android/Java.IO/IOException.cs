@@ -1,0 +1,14 @@
+// Stand-in for Xamarin.Android's Java.IO.IOException.
+namespace Java.IO
+{
+	public class IOException : Java.Lang.Exception
+	{
+		public IOException ()
+		{
+		}
+
+		public IOException (string message) : base (message)
+		{
+		}
+	}
+}
