@@ -4,7 +4,6 @@ using System.Timers;
 using Android.App;
 using Android.OS;
 using Android.Content;
-using Java.Util;
 using System.Threading.Tasks;
 using Xamarin.Geolocation;
 using ChargeCards.Utils;

@@ -7,7 +7,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 
-using Android.Preferences;
 using Android.Content.Res;
 using Android.Util;
 using PushSharp.Client;

@@ -1,5 +1,4 @@
 using Android.Content;
-using Android.Nfc;
 using Android.Views;
 using Android.Widget;
 

@@ -3,7 +3,6 @@ using ChargeCards.Utils;
 using Am = Android.Media;
 using Android.Graphics;
 using Color = Android.Graphics.Color;
-using Android.Graphics.Drawables.Shapes;
 using Android.Graphics.Drawables;
 using Android.Content.PM;
 

@@ -56,8 +56,12 @@ namespace Android.App
 			IsFinishing = true;
 		}
 
+		/// <summary>The request code of the last StartActivityForResult (-1: none), for the host to answer through DispatchActivityResult.</summary>
+		public int LastRequestCode { get; private set; } = -1;
+
 		public virtual void StartActivityForResult (Intent intent, int requestCode)
 		{
+			LastRequestCode = requestCode;
 			AndroidDevice.StartedActivities.Add (intent);
 		}
 

@@ -6,7 +6,7 @@ using Android.Views;
 
 namespace Android.App
 {
-	public class Dialog : Java.Lang.Object, IDialogInterface
+	public class Dialog : Java.Lang.Object
 	{
 		public Dialog (Context context) : this (context, 0)
 		{
@@ -26,8 +26,6 @@ namespace Android.App
 		public bool Cancelable { get; private set; } = true;
 
 		public bool IsShowing { get; private set; }
-
-		public event EventHandler DismissEvent;
 
 		public virtual void SetContentView (int layoutResID)
 		{
@@ -68,15 +66,9 @@ namespace Android.App
 				return;
 			IsShowing = false;
 			AndroidDevice.Dialogs.Remove (this);
-			DismissEvent?.Invoke (this, EventArgs.Empty);
 		}
 
 		public void Hide ()
-		{
-			Dismiss ();
-		}
-
-		public void Cancel ()
 		{
 			Dismiss ();
 		}

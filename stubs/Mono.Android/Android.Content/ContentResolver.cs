@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Android's Android.Content.ContentResolver: the media store's image rows are files under <AndroidDevice.Root>/media; file: URIs are plain files.
+// Stand-in for Xamarin.Android's Android.Content.ContentResolver: the data of a content://authority/path row is the file <AndroidDevice.Root>/content/authority/path; file: URIs are plain files.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -64,7 +64,7 @@ namespace Android.Content
 		{
 			var text = uri.ToString ();
 			if (uri.Scheme == "content")
-				return Path.Combine (AndroidDevice.Root, "media", text.Substring ("content://".Length).Replace ('/', Path.DirectorySeparatorChar));
+				return Path.Combine (AndroidDevice.Root, "content", text.Substring ("content://".Length).Replace ('/', Path.DirectorySeparatorChar));
 			return uri.Path;
 		}
 	}

@@ -87,12 +87,6 @@ namespace Android.Content
 			return this;
 		}
 
-		public Intent SetFlags (ActivityFlags flags)
-		{
-			Flags = flags;
-			return this;
-		}
-
 		public Intent PutExtra (string name, string value) { ExtrasToPut.Put (name, value); return this; }
 		public Intent PutExtra (string name, bool value) { ExtrasToPut.Put (name, value); return this; }
 		public Intent PutExtra (string name, int value) { ExtrasToPut.Put (name, value); return this; }

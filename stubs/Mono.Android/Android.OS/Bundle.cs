@@ -13,10 +13,6 @@ namespace Android.OS
 			values [key] = value;
 		}
 
-		public void PutString (string key, string value) => Put (key, value);
-		public void PutInt (string key, int value) => Put (key, value);
-		public void PutBoolean (string key, bool value) => Put (key, value);
-
 		public bool ContainsKey (string key) => values.ContainsKey (key);
 
 		public ICollection<string> KeySet () => values.Keys.ToList ();

@@ -10,10 +10,16 @@ namespace Android.Runtime
 			this.value = value;
 		}
 
-		/// <summary>value itself if it is a Java object, else value wrapped; null stays null.</summary>
+		/// <summary>value itself if it is a Java object, an int or long as java.lang.Integer/Long, else value wrapped; null stays null.</summary>
 		public static Java.Lang.Object Of (object value)
 		{
-			return value == null ? null : value as Java.Lang.Object ?? new JavaValue (value);
+			switch (value) {
+			case null: return null;
+			case Java.Lang.Object o: return o;
+			case int i: return i;
+			case long l: return l;
+			default: return new JavaValue (value);
+			}
 		}
 
 		public override string ToString () => value.ToString ();

@@ -40,8 +40,8 @@ namespace Android.Views
 			// The platform's simple list rows are a single TextView with the id text1.
 			if (resource == Android.Resource.Layout.SimpleSpinnerItem || resource == Android.Resource.Layout.SimpleSpinnerDropDownItem)
 				return new TextView (Context) { Id = Android.Resource.Id.Text1 };
-			// The app's own layouts (Resources/layout/<name>.xml) are read by the layout XML reader (issue 4), not written yet.
-			throw new InvalidOperationException ("Cannot inflate layout " + (Android.Content.Res.Resources.NameOf ("Layout", resource) ?? "#0x" + resource.ToString ("x")) + " yet: layout XML reading is not written.");
+			// The app's own layouts: Resources/layout/<name>.xml.
+			return LayoutXml.Inflate (Context, resource);
 		}
 	}
 }

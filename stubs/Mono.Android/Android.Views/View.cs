@@ -127,8 +127,6 @@ namespace Android.Views
 		public IBinder WindowToken => null;
 
 		public event EventHandler Click;
-		public event EventHandler<LongClickEventArgs> LongClick;
-		public event EventHandler<TouchEventArgs> Touch;
 
 		/// <summary>Calls the click handlers (as Android's performClick); true if there was one.</summary>
 		public virtual bool PerformClick ()
@@ -139,24 +137,9 @@ namespace Android.Views
 			return true;
 		}
 
-		public virtual bool PerformLongClick ()
-		{
-			if (LongClick == null)
-				return false;
-			var e = new LongClickEventArgs (true);
-			LongClick (this, e);
-			return e.Handled;
-		}
-
-		/// <summary>Gives a touch to the Touch handlers, else to OnTouchEvent.</summary>
+		/// <summary>Gives a touch (from the host) to the view.</summary>
 		public virtual bool DispatchTouchEvent (MotionEvent e)
 		{
-			if (Touch != null && Enabled) {
-				var args = new TouchEventArgs (true, e);
-				Touch (this, args);
-				if (args.Handled)
-					return true;
-			}
 			return OnTouchEvent (e);
 		}
 
@@ -208,12 +191,6 @@ namespace Android.Views
 			PaddingBottom = bottom;
 		}
 
-		public bool Post (Action action)
-		{
-			AndroidDevice.Post (action);
-			return true;
-		}
-
 		public T FindViewById<T> (int id) where T : View
 		{
 			return (T) FindViewById (id);
@@ -233,31 +210,6 @@ namespace Android.Views
 		public static class MeasureSpec
 		{
 			public static int GetSize (int measureSpec) => measureSpec & 0x3fffffff;
-
-			public static int MakeMeasureSpec (int size, MeasureSpecMode mode) => (size & 0x3fffffff) | (int) mode;
-		}
-
-		public class LongClickEventArgs : EventArgs
-		{
-			public LongClickEventArgs (bool handled)
-			{
-				Handled = handled;
-			}
-
-			public bool Handled { get; set; }
-		}
-
-		public class TouchEventArgs : EventArgs
-		{
-			public TouchEventArgs (bool handled, MotionEvent e)
-			{
-				Handled = handled;
-				Event = e;
-			}
-
-			public bool Handled { get; set; }
-
-			public MotionEvent Event { get; }
 		}
 	}
 }

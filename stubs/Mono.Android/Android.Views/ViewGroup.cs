@@ -42,12 +42,6 @@ namespace Android.Views
 			children.Add (child);
 		}
 
-		public virtual void RemoveView (View view)
-		{
-			if (children.Remove (view))
-				view.Parent = null;
-		}
-
 		public virtual void RemoveAllViews ()
 		{
 			foreach (var child in children)

@@ -31,9 +31,6 @@ namespace Android.Webkit
 		/// <summary>The HTML data shown (null while a URL is shown).</summary>
 		public string Data { get; private set; }
 
-		/// <summary>How many times the page was loaded (Reload counts).</summary>
-		public int LoadCount { get; private set; }
-
 		public void SetWebViewClient (WebViewClient client)
 		{
 			Client = client;
@@ -43,14 +40,12 @@ namespace Android.Webkit
 		{
 			Url = url;
 			Data = null;
-			LoadCount++;
 		}
 
 		public void LoadData (string data, string mimeType, string encoding)
 		{
 			Url = null;
 			Data = data;
-			LoadCount++;
 		}
 
 		public void LoadDataWithBaseURL (string baseUrl, string data, string mimeType, string encoding, string historyUrl)
@@ -58,9 +53,9 @@ namespace Android.Webkit
 			LoadData (data, mimeType, encoding);
 		}
 
+		/// <summary>Loads the same page again; nothing is fetched, so nothing changes.</summary>
 		public void Reload ()
 		{
-			LoadCount++;
 		}
 
 		/// <summary>The user follows a link on the page: the client may take it, else the view loads it (as Android does).</summary>

@@ -64,9 +64,21 @@ namespace Android.Widget
 			ItemSelected?.Invoke (this, new ItemSelectedEventArgs (this, GetChildAt (selectedPosition), selectedPosition, RawAdapter.GetItemId (selectedPosition)));
 		}
 
-		/// <summary>Makes the children again from the adapter's rows (what a layout pass does), handing the old rows back for reuse.</summary>
-		internal void Populate ()
+		bool layoutRequested;
+
+		/// <summary>Asks for a layout pass, which runs on the UI thread after the work now running (as in Android).</summary>
+		internal void RequestPopulate ()
 		{
+			if (layoutRequested)
+				return;
+			layoutRequested = true;
+			AndroidDevice.Post (Populate);
+		}
+
+		/// <summary>Makes the children again from the adapter's rows (what a layout pass does), handing the old rows back for reuse.</summary>
+		void Populate ()
+		{
+			layoutRequested = false;
 			var old = new List<View> ();
 			for (int i = 0; i < ChildCount; i++)
 				old.Add (GetChildAt (i));
@@ -131,11 +143,11 @@ namespace Android.Widget
 			get => adapter;
 			set {
 				if (adapter is BaseAdapter oldBase)
-					oldBase.DataSetChanged -= Populate;
+					oldBase.DataSetChanged -= RequestPopulate;
 				adapter = value;
 				if (adapter is BaseAdapter newBase)
-					newBase.DataSetChanged += Populate;
-				Populate ();
+					newBase.DataSetChanged += RequestPopulate;
+				RequestPopulate ();
 			}
 		}
 	}

@@ -21,12 +21,5 @@ namespace Android.Widget
 		protected EditText (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
-
-		public int SelectionStart { get; private set; }
-
-		public void SetSelection (int index)
-		{
-			SelectionStart = index;
-		}
 	}
 }

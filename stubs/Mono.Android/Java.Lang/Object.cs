@@ -22,6 +22,11 @@ namespace Java.Lang
 
 		public IntPtr Handle => handle;
 
+		// Xamarin boxes primitives as java.lang.Integer / java.lang.Long and unboxes them with an explicit cast.
+		public static implicit operator Object (int value) => new Integer (value);
+		public static implicit operator Object (long value) => new Long (value);
+		public static explicit operator int (Object value) => value is Long l ? (int) l.Value : ((Integer) value).Value;
+
 		protected virtual IntPtr ThresholdClass => JNIEnv.FindClass ("java/lang/Object", ref java_class_handle);
 
 		static IntPtr java_class_handle;

@@ -48,7 +48,7 @@ namespace ChargeCards.Ride.Forms
         /// </summary>
         float gz;
 
-		Activity HAc;
+		Activity HAc = Application.MyApplication;
         #endregion
         #region objects
 		

@@ -1,9 +1,0 @@
-// Stand-in for Xamarin.Android's Android.Content.IDialogInterface.
-namespace Android.Content
-{
-	public interface IDialogInterface : Android.Runtime.IJavaObject
-	{
-		void Cancel ();
-		void Dismiss ();
-	}
-}
