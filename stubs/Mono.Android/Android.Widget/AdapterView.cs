@@ -40,6 +40,8 @@ namespace Android.Widget
 
 		public Java.Lang.Object GetItemAtPosition (int position) => RawAdapter?.GetItem (position);
 
+		public long GetItemIdAtPosition (int position) => RawAdapter?.GetItemId (position) ?? long.MinValue;
+
 		/// <summary>Calls the ItemClick handlers for the row (as Android's performItemClick); true if there was one.</summary>
 		public bool PerformItemClick (View view, int position, long id)
 		{

@@ -1,0 +1,293 @@
+// Stand-in for the Android OS and the person holding the phone: installs the app from its manifest, runs the launcher activity's
+// lifecycle, carries out typed commands (tap, type, pick, dialog answers, back, broadcasts, GCM, GPS, card reader) and tells the screen.
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Xml.Linq;
+using Android.App;
+using Android.Content;
+using Android.Content.Res;
+using Android.Locations;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using ChargeCards.Utils;
+using PushSharp.Client;
+using Readers;
+
+namespace AndroidHost
+{
+	public class Device
+	{
+		static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
+
+		/// <summary>The app's folder (Properties/AndroidManifest.xml, Resources/), found above the host's own folder.</summary>
+		public static readonly string AppDir = FindAppDir (AppContext.BaseDirectory);
+
+		readonly string server;
+		readonly StringBuilder log = new StringBuilder ();
+		string label, reader;
+
+		/// <summary>server: scheme, host and port of the replacement server, e.g. http://127.0.0.1:5080.</summary>
+		public Device (string server)
+		{
+			this.server = server.TrimEnd ('/');
+		}
+
+		public Activity Activity { get; private set; }
+
+		static string FindAppDir (string dir) => System.IO.Directory.Exists (System.IO.Path.Combine (dir, "002_ChargeCards"))
+			? System.IO.Path.Combine (dir, "002_ChargeCards") : FindAppDir (System.IO.Path.GetDirectoryName (dir.TrimEnd ('/')));
+
+		/// <summary>Installs and starts the app: its service URLs on the server, the launcher activity created, started and resumed, the manifest's receivers registered.</summary>
+		public string Launch ()
+		{
+			var app = typeof (ChargeCards.Resource).Assembly;
+			Resources.ResourceClass = typeof (ChargeCards.Resource);
+			Resources.ResourceDirectory = System.IO.Path.Combine (AppDir, "Resources");
+			var manifest = XDocument.Load (System.IO.Path.Combine (AppDir, "Properties", "AndroidManifest.xml")).Root;
+			var application = manifest.Element ("application");
+			AndroidDevice.PackageName = (string) manifest.Attribute ("package");
+			label = Name (application, "label");
+			label = label.StartsWith ("@string/") ? Application.Context.GetString ((int) typeof (ChargeCards.Resource.String).GetField (label.Substring (8)).GetValue (null)) : label;
+			AppInfo.REST_URL = OnServer (AppInfo.REST_URL);
+			AppInfo.REST_URL_TEST = OnServer (AppInfo.REST_URL_TEST);
+			AppInfo.REST_RIDE_URL = OnServer (AppInfo.REST_RIDE_URL);
+			AppInfo.REST_RIDE_URL_TEST = OnServer (AppInfo.REST_RIDE_URL_TEST);
+			AppInfo.REST_RIDE_GPS_URL = OnServer (AppInfo.REST_RIDE_GPS_URL);
+			AppInfo.REST_RIDE_GPS_URL_TEST = OnServer (AppInfo.REST_RIDE_GPS_URL_TEST);
+			RenveDexDevice.Define ();
+			UniMagDevice.Define ();
+			var main = application.Elements ("activity").First (a => a.Descendants ("action").Any (x => Name (x, "name") == Intent.ActionMain)
+				&& a.Descendants ("category").Any (x => Name (x, "name") == Intent.CategoryLauncher));
+			Run (() => {
+				Activity = (Activity) Activator.CreateInstance (app.GetType (Name (main, "name")));
+				Activity.Intent = new Intent (Intent.ActionMain).AddCategory (Intent.CategoryLauncher);
+				Activity.PerformCreate (null);
+				Activity.PerformStart ();
+				Activity.PerformResume ();
+			});
+			// The services start by explicit intents (Context.StartService/BindService), so only the receivers need registering.
+			foreach (var receiver in application.Elements ("receiver").Where (r => r.Descendants ("action").Any ())) {
+				var filter = new IntentFilter ();
+				foreach (var action in receiver.Descendants ("action"))
+					filter.AddAction (Name (action, "name"));
+				Run (() => Application.Context.RegisterReceiver ((BroadcastReceiver) Activator.CreateInstance (app.GetType (Name (receiver, "name"))), filter));
+			}
+			return Screen ();
+		}
+
+		static string Name (XElement e, string attribute) => (string) e.Attribute (AndroidNs + attribute);
+
+		// The URL's scheme, host and port replaced by the server's; its path kept.
+		string OnServer (string url) => Regex.Replace (url, "^[a-z]+://[^/]+", server);
+
+		/// <summary>Carries out one typed command and returns the screen after it (with what the app reported, if it stopped).</summary>
+		public string Command (string line)
+		{
+			var words = line.Trim ().Split (' ', 2, StringSplitOptions.RemoveEmptyEntries);
+			try {
+				Run (Parse (words.Length > 0 ? words [0] : "screen", words.Length > 1 ? words [1].Trim () : ""));
+			} catch (Exception e) when (e is ArgumentException || e is FormatException || e is InvalidCastException || e is IndexOutOfRangeException) {
+				log.AppendLine ("? " + e.Message);
+			}
+			return Screen ();
+		}
+
+		// What the person or the device does, found (view, dialog button, reader) before the app runs.
+		Action Parse (string verb, string arg)
+		{
+			var a = arg.Split (' ', 2);
+			string rest = a.Length > 1 ? a [1] : "";
+			switch (verb) {
+			case "screen":
+				return () => { };
+			case "tap": {
+				var v = Find (arg);
+				return () => v.PerformClick ();
+			}
+			case "longtap": {
+				var v = Find (arg);
+				return () => v.PerformLongClick ();
+			}
+			case "type": {
+				var v = (TextView) Find (a [0]);
+				return () => v.Text = rest;
+			}
+			case "pick": {
+				var v = (AdapterView) Find (a [0]);
+				int n = int.Parse (rest);
+				return v is AbsSpinner ? () => v.SetSelection (n) : () => v.PerformItemClick (v.GetChildAt (n), n, v.GetItemIdAtPosition (n));
+			}
+			case "answer": {
+				var button = (AndroidDevice.Dialogs.LastOrDefault () as AlertDialog)?.GetButton ((int) Enum.Parse<DialogButtonType> (arg, true))
+					?? throw new ArgumentException ("no open dialog has a " + arg + " button");
+				return () => button.PerformClick ();
+			}
+			case "back":
+				return Back;
+			case "broadcast": {
+				var intent = WithExtras (new Intent (a [0]), rest);
+				return () => Application.Context.SendBroadcast (intent);
+			}
+			case "gcm-register":
+				return () => PushClient.DeliverRegistration (Activity, arg);
+			case "gcm-message": {
+				var data = WithExtras (new Intent (), arg).Extras;
+				return () => PushClient.DeliverMessage (Activity, data?.KeySet ().ToDictionary (k => k, data.GetString) ?? new System.Collections.Generic.Dictionary<string, string> ());
+			}
+			case "gps": {
+				var f = arg.Split (' ');
+				var fix = new Location (LocationManager.GpsProvider) { Latitude = double.Parse (f [0], CultureInfo.InvariantCulture),
+					Longitude = double.Parse (f [1], CultureInfo.InvariantCulture), Time = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds () };
+				return () => AndroidDevice.Location = fix;
+			}
+			// The card readers exist once the app has created them (Application.InitSwipe); the last one plugged takes the swipes.
+			case "plug":
+				reader = arg;
+				return arg == "renvedex" ? RenveDex ().Plug : UniMag ().PlugIn;
+			case "unplug":
+				return reader == "renvedex" ? RenveDex ().Unplug : UniMag ().Unplug;
+			case "swipe":
+				if (reader == "renvedex") {
+					// RenveDex reports what it decoded: formatID ksn encTracks track1Length track2Length maskedPAN expiry cardholder name.
+					var f = arg.Split (' ', 8);
+					var device = RenveDex ();
+					int track1 = int.Parse (f [3]), track2 = int.Parse (f [4]);
+					return () => device.Swipe (f [0], f [1], f [2], track1, track2, f [5], f [6], f [7]);
+				} else {
+					var device = UniMag ();
+					return () => device.Swipe (0, Encoding.UTF8.GetBytes (arg));
+				}
+			case "wait": {
+				var until = DateTime.Now.AddSeconds (double.Parse (arg, CultureInfo.InvariantCulture));
+				return () => {
+					while (DateTime.Now < until) {
+						Thread.Sleep (100);
+						Run (() => { });
+					}
+				};
+			}
+			default:
+				throw new ArgumentException ("commands: screen | tap ID | longtap ID | type ID TEXT | pick ID N | answer positive|negative|neutral | back"
+					+ " | broadcast ACTION [key=value...] | gcm-register ID | gcm-message [key=value...] | gps LAT LON | plug renvedex|unimag"
+					+ " | swipe TRACKDATA | unplug | wait SECONDS | quit");
+			}
+		}
+
+		RenveDexDevice RenveDex () => RenveDexDevice.Last ?? throw new ArgumentException ("the app has not opened a RenveDex reader");
+
+		UniMagDevice UniMag () => UniMagDevice.Last ?? throw new ArgumentException ("the app has not opened a UniMag reader");
+
+		// Extras as key=value or key="value with spaces", strings all.
+		static Intent WithExtras (Intent intent, string extras)
+		{
+			foreach (Match m in Regex.Matches (extras, "([^\\s=]+)=(\"[^\"]*\"|\\S*)"))
+				intent.PutExtra (m.Groups [1].Value, m.Groups [2].Value.Trim ('"'));
+			return intent;
+		}
+
+		/// <summary>The shown view of that id: in the open dialog if there is one (it takes the touches), else in the activity.</summary>
+		View Find (string name)
+		{
+			var id = typeof (ChargeCards.Resource.Id).GetField (name) ?? throw new ArgumentException ("no view id " + name);
+			var dialog = AndroidDevice.Dialogs.LastOrDefault ();
+			var v = (dialog != null ? dialog.ContentView ?? (dialog as AlertDialog)?.View : Activity?.ContentView)?.FindViewById ((int) id.GetValue (null));
+			if (v == null || !Shown (v) || !v.Enabled)
+				throw new ArgumentException (name + " is not on the screen" + (v == null ? "" : " or is disabled"));
+			return v;
+		}
+
+		static bool Shown (View v) => v == null || v.Visibility == ViewStates.Visible && Shown (v.Parent);
+
+		// Back cancels the open dialog (if it lets itself be), else goes to the activity, which may finish.
+		void Back ()
+		{
+			var dialog = AndroidDevice.Dialogs.LastOrDefault ();
+			if (dialog != null) {
+				if (dialog.Cancelable)
+					dialog.Cancel ();
+				return;
+			}
+			Activity.OnBackPressed ();
+			if (Activity.IsFinishing) {
+				Activity.PerformPause ();
+				Activity.PerformStop ();
+				Activity.PerformDestroy ();
+			}
+		}
+
+		/// <summary>Runs the app's work, then its UI thread's queue; an exception stops that work as Android stops the app, and the device goes on.</summary>
+		void Run (Action action)
+		{
+			try {
+				action ();
+			} catch (Exception e) {
+				Stopped (e);
+			}
+			while (true) {
+				try {
+					AndroidDevice.RunPending ();
+					return;
+				} catch (Exception e) {
+					Stopped (e);
+				}
+			}
+		}
+
+		void Stopped (Exception e)
+		{
+			log.AppendLine ("FATAL EXCEPTION: main\n" + (e is TargetInvocationException ? e.InnerException : e) + "\n" + label + " has stopped.");
+		}
+
+		/// <summary>What the screen shows: the activity's shown views with an id (type, text), open dialogs, toasts, notifications, other apps started.</summary>
+		public string Screen ()
+		{
+			var sb = new StringBuilder (log.ToString ());
+			log.Clear ();
+			Walk (Activity?.ContentView, sb, "");
+			foreach (var dialog in AndroidDevice.Dialogs.ToList ()) {
+				var alert = dialog as AlertDialog;
+				sb.AppendLine ("dialog \"" + dialog.Title + "\"" + (alert?.Message != null ? " \"" + alert.Message + "\"" : ""));
+				foreach (var which in Enum.GetValues<DialogButtonType> ())
+					if (alert?.GetButton ((int) which) is Button button)
+						sb.AppendLine ("  " + which.ToString ().ToLower () + " \"" + button.Text + "\"");
+				Walk (dialog.ContentView ?? alert?.View, sb, "  ");
+			}
+			lock (AndroidDevice.Toasts) {
+				foreach (var toast in AndroidDevice.Toasts)
+					sb.AppendLine ("toast \"" + toast + "\"");
+				AndroidDevice.Toasts.Clear ();
+			}
+			var notifications = ((NotificationManager) Application.Context.GetSystemService (Context.NotificationService)).Shown;
+			lock (notifications)
+				foreach (var n in notifications)
+					sb.AppendLine ("notification " + n.Key + " \"" + (n.Value.ContentTitle ?? n.Value.TickerText) + "\" \"" + n.Value.ContentText + "\"");
+			foreach (var intent in AndroidDevice.StartedActivities)
+				sb.AppendLine ("started " + intent);
+			AndroidDevice.StartedActivities.Clear ();
+			if (Android.OS.Process.Killed)
+				sb.AppendLine (label + " ended its process.");
+			return sb.ToString ();
+		}
+
+		// Each shown view with an id: "<id> <Type> "<text>"", an adapter view's rows as [N] under it.
+		static void Walk (View v, StringBuilder sb, string indent)
+		{
+			if (v == null || v.Visibility != ViewStates.Visible)
+				return;
+			if (v.Id != -1)
+				sb.AppendLine (indent + (Resources.NameOf ("Id", v.Id) ?? v.Id.ToString ()) + " " + v.GetType ().Name + (v is TextView t ? " \"" + t.Text + "\""
+					+ (t.Error != null ? " error \"" + t.Error + "\"" : "") : "") + (v.Enabled ? "" : " (disabled)"));
+			for (int i = 0; v is ViewGroup g && i < g.ChildCount; i++) {
+				if (v is AdapterView)
+					sb.AppendLine (indent + "  [" + i + "]");
+				Walk (((ViewGroup) v).GetChildAt (i), sb, v is AdapterView ? indent + "    " : indent);
+			}
+		}
+	}
+}
