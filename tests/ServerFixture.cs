@@ -19,13 +19,19 @@ public sealed class ServerFixture : IDisposable
 	public ServerFixture()
 	{
 		AndroidDevice.Root = Path.Combine(Path.GetTempPath(), "srvtest-" + Guid.NewGuid().ToString("N"));
+		Android.Content.Res.Resources.ResourceClass = typeof(ChargeCards.Resource);
+		Android.Content.Res.Resources.ResourceDirectory = Path.Combine(AppDir(AppContext.BaseDirectory), "Resources");
+		// The card readers' SDK classes the app opens at its first main menu.
+		Readers.RenveDexDevice.Define();
+		Readers.UniMagDevice.Define();
 		App = Server.Start("http://127.0.0.1:0");
 		State = App.Services.GetRequiredService<ServerState>();
 		var url = App.Urls.First();
 		AppInfo.REST_URL = url + "/MobileTransService.svc/AndroidMJson/{0}";
 		AppInfo.REST_URL_TEST = url + "/MobileTransService.svc/AndroidMJson/{0}{1}";
 		AppInfo.REST_RIDE_URL = AppInfo.REST_RIDE_URL_TEST = AppInfo.REST_RIDE_GPS_URL = AppInfo.REST_RIDE_GPS_URL_TEST = url + "/TaxiRideService.svc/json/{0}";
-		ChargeCards.Application.MyApplication = new ChargeCards.Application();
+		var activity = new ChargeCards.Application();
+		activity.PerformCreate(null);
 		ChargeCards.Application.MyDriverInfo = new MobileTransWebAPI.Controllers.DriverInfo();
 		ChargeCards.Application.CurrentJob = null;
 		AppInfo.CurrentStep = ChargeCards.Enums.ChargeStep.AppStartUp;
@@ -34,6 +40,8 @@ public sealed class ServerFixture : IDisposable
 		PhoneInfo.CarrierName = phone.NetworkOperatorName;
 		PhoneInfo.AskIfPhoneNoIsCorrect = false;
 	}
+
+	static string AppDir(string pDir) => Directory.Exists(Path.Combine(pDir, "002_ChargeCards")) ? Path.Combine(pDir, "002_ChargeCards") : AppDir(Path.GetDirectoryName(pDir.TrimEnd('/')));
 
 	// Runs the app's UI queue until pDone holds (bounded: the app's requests time out after 10 s).
 	public static void Until(Func<bool> pDone)
@@ -46,6 +54,29 @@ public sealed class ServerFixture : IDisposable
 				Thread.Sleep(20);
 		}
 	}
+
+	// The device's automatic login (A1): DoMobileLoginJ with the phone number and the PIN saved on the device.
+	public void DeviceLogin(string pPhone)
+	{
+		PhoneInfo.DevicePhoneNo = pPhone;
+		AppInfo.GetDriverInfo(false);
+		Until(() => AppInfo.CurrentStep != ChargeCards.Enums.ChargeStep.AppStartUp);
+	}
+
+	// Logs the driver in as the app does the first time on a device: device login, then phone and PIN on the Login screen.
+	public void LogIn(string pPhone, string pPin)
+	{
+		DeviceLogin(pPhone);
+		new MobileTransWebAPI.Models.AffDriverLoginInfo { Phone = pPhone, PIN = pPin }.Login();
+		Until(() => AppInfo.CurrentStep == ChargeCards.Enums.ChargeStep.MainMenu);
+	}
+
+	// Whether the screen shows the text (a message form's views).
+	public static bool Shows(string pText) => Shows(ChargeCards.Application.MyApplication.ContentView, pText);
+
+	static bool Shows(Android.Views.View v, string pText) => v is Android.Widget.TextView t && (t.Text ?? "").Contains(pText)
+		|| v is Android.Webkit.WebView w && (w.Data ?? "").Contains(pText)
+		|| v is Android.Views.ViewGroup g && Enumerable.Range(0, g.ChildCount).Any(i => Shows(g.GetChildAt(i), pText));
 
 	public void Dispose()
 	{

@@ -110,10 +110,6 @@ namespace AndroidHost
 				var v = Find (arg);
 				return () => v.PerformClick ();
 			}
-			case "longtap": {
-				var v = Find (arg);
-				return () => v.PerformLongClick ();
-			}
 			case "type": {
 				var v = (TextView) Find (a [0]);
 				return () => v.Text = rest;
@@ -173,7 +169,7 @@ namespace AndroidHost
 				};
 			}
 			default:
-				throw new ArgumentException ("commands: screen | tap ID | longtap ID | type ID TEXT | pick ID N | answer positive|negative|neutral | back"
+				throw new ArgumentException ("commands: screen | tap ID | type ID TEXT | pick ID N | answer positive|negative|neutral | back"
 					+ " | broadcast ACTION [key=value...] | gcm-register ID | gcm-message [key=value...] | gps LAT LON | plug renvedex|unimag"
 					+ " | swipe TRACKDATA | unplug | wait SECONDS | quit");
 			}
@@ -210,7 +206,7 @@ namespace AndroidHost
 			var dialog = AndroidDevice.Dialogs.LastOrDefault ();
 			if (dialog != null) {
 				if (dialog.Cancelable)
-					dialog.Cancel ();
+					dialog.Dismiss ();
 				return;
 			}
 			Activity.OnBackPressed ();

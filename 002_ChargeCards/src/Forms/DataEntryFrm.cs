@@ -118,7 +118,7 @@ namespace ChargeCards.Forms
 		
 		private void OnCancelButtonClick(object b, EventArgs c)
 		{
-			btnCancel.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobalSetting);
+			btnCancel.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobal);
 			
 			//clear the keyboard from view before returning back to previous context
 			InputMethodManager imm = (InputMethodManager)MyActivity.GetSystemService(Context.InputMethodService);
@@ -130,7 +130,7 @@ namespace ChargeCards.Forms
 		}
 		private void OnOkButtonClick(object b, EventArgs c)
 		{
-			btnOk.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobalSetting);
+			btnOk.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobal);
 			
 			//validate that there is some text
 			if (!StringUtils.IsAlphaNumeric(editDataEntry.Text))

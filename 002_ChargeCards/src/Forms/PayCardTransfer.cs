@@ -85,7 +85,7 @@ namespace ChargeCards.Forms
                         buttonTransfer.Visibility = ViewStates.Visible;
                         buttonTransfer.Click += (b, c) =>
 						{
-                            imgLogo.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.IgnoreGlobalSetting);
+                            imgLogo.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.Virtual);
 							DoTransfer();
 						};
 					}
@@ -95,7 +95,7 @@ namespace ChargeCards.Forms
             buttonMainMenu.Click += (b, c) =>
             {
                 AppInfo.CurrentStep = ChargeStep.MainMenu;
-                imgLogo.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.IgnoreGlobalSetting);
+                imgLogo.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.Virtual);
                 Application.DisplayStep();
             };
         }

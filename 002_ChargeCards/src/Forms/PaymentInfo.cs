@@ -58,7 +58,7 @@ namespace ChargeCards.Forms
 			
             btnBack.Click += (b, c) =>
             {
-                btnBack.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.IgnoreGlobalSetting);
+                btnBack.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.Virtual);
                 Application.ProcessStep(false);
             };
 			
@@ -68,7 +68,7 @@ namespace ChargeCards.Forms
 			{
 				btnDirectToBankAccount.Click += (b, c) =>
 				{
-					btnDirectToBankAccount.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.IgnoreGlobalSetting);
+					btnDirectToBankAccount.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.Virtual);
 					// Bank setup starts from a new, empty DriverProfile before moving to the
 					// routing step.
 					Application.NewDriverProfile = new DriverProfile();
@@ -83,7 +83,7 @@ namespace ChargeCards.Forms
 			
             btnLocalReedemer.Click += (b, c) =>
             {
-                btnLocalReedemer.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.IgnoreGlobalSetting);
+                btnLocalReedemer.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.Virtual);
                 // The step is recorded first, then LocalRedeemer is shown directly instead of
                 // going through DisplayStep.
                 AppInfo.CurrentStep = ChargeStep.LocalRedeemer;
@@ -95,7 +95,7 @@ namespace ChargeCards.Forms
             btnMainMenu.Click += (b, c) =>
             {
                 AppInfo.CurrentStep = ChargeStep.MainMenu;
-                btnMainMenu.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.IgnoreGlobalSetting);
+                btnMainMenu.PerformHapticFeedback(FeedbackConstants.VirtualKey, FeedbackFlags.Virtual);
                 Application.DisplayStep();
             };
 			

@@ -8,5 +8,7 @@ namespace Android.Views
 	{
 		IgnoreViewSetting = 1,
 		IgnoreGlobalSetting = 2,
+		IgnoreGlobal = IgnoreGlobalSetting,
+		Virtual = 4,
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in only (no Xamarin counterpart): reads the app's layout files (Resources/layout/<name>.xml) into view trees, as Android's
-// LayoutInflater does with the compiled layouts: element name → view class, android:id/text/visibility → the view's Id, Text, Visibility.
+// LayoutInflater does with the compiled layouts: element name → view class, android:id/text/tag/visibility → the view's Id, Text, Tag, Visibility.
 using System;
 using System.IO;
 using System.Linq;
@@ -34,6 +34,8 @@ namespace Android.Views
 				view.Id = IdOf ("Id", id.Substring (id.IndexOf ('/') + 1));
 			if (attrs.Get ("text") is string text)
 				((TextView) view).Text = text.StartsWith ("@string/") ? context.Resources.GetString (IdOf ("String", text.Substring (8))) : text;
+			if (attrs.Get ("tag") is string tag)
+				view.Tag = new Java.Lang.String (tag);
 			if (attrs.Get ("visibility") is string visibility)
 				view.Visibility = Enum.Parse<ViewStates> (visibility, true);
 			foreach (var child in e.Elements ())
