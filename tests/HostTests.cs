@@ -7,46 +7,52 @@ using Android.Runtime;
 using AndroidHost;
 using Xunit;
 
-// The stand-in device: the app's layouts inflate, and a typed session runs the app through the host's own launch code.
-public class HostTests
+namespace EnterpriseApplications.Tests
 {
-	[Fact]
-	public void EveryLayoutTheCodeNamesInflates ()
+	// The stand-in device: the app's layouts inflate, and a typed session runs the app through the host's own launch code.
+	[Collection ("App statics")]
+	public class HostTests
 	{
-		Resources.ResourceClass = typeof (ChargeCards.Resource);
-		Resources.ResourceDirectory = Path.Combine (Device.AppDir, "Resources");
-		var names = new [] { Device.AppDir, Path.Combine (Device.AppDir, "..", "004_LanvoDex") }
-			.SelectMany (dir => Directory.GetFiles (Path.Combine (dir, "src"), "*.cs", SearchOption.AllDirectories))
-			.SelectMany (file => Regex.Matches (File.ReadAllText (file), @"Resource\.Layout\.(\w+)").Select (m => m.Groups [1].Value))
-			.Distinct ().ToList ();
-		var activity = new Activity ();
-		foreach (var name in names) {
-			var field = typeof (ChargeCards.Resource.Layout).GetField (name) ?? typeof (Android.Resource.Layout).GetField (name);
-			activity.SetContentView ((int) field.GetValue (null));
-			Assert.NotNull (activity.ContentView);
+		[Fact]
+		public void EveryLayoutTheCodeNamesInflates ()
+		{
+			Resources.ResourceClass = typeof (ChargeCards.Resource);
+			Resources.ResourceDirectory = Path.Combine (Device.AppDir, "Resources");
+			var names = new [] { Device.AppDir, Path.Combine (Device.AppDir, "..", "004_LanvoDex") }
+				.SelectMany (dir => Directory.GetFiles (Path.Combine (dir, "src"), "*.cs", SearchOption.AllDirectories))
+				.SelectMany (file => Regex.Matches (File.ReadAllText (file), @"Resource\.Layout\.(\w+)").Select (m => m.Groups [1].Value))
+				.Distinct ().ToList ();
+			var activity = new Activity ();
+			foreach (var name in names) {
+				var field = typeof (ChargeCards.Resource.Layout).GetField (name) ?? typeof (Android.Resource.Layout).GetField (name);
+				activity.SetContentView ((int) field.GetValue (null));
+				Assert.NotNull (activity.ContentView);
+			}
 		}
-	}
 
-	[Fact]
-	public void GcmRegistrationBringsUpTheCellNumberKeypadThatTakesTaps ()
-	{
-		AndroidDevice.Root = Directory.CreateTempSubdirectory ().FullName;
-		var server = Server.Start ("http://127.0.0.1:0");
-		try {
-			// A device whose phone number the app does not know yet (InitApp, which reads it, stops at the hidden telephony service name).
-			LanvoDex.PhoneInfo.DevicePhoneNo = null;
-			var device = new Device (server.Urls.First ());
-			device.Launch ();
-			Assert.Contains ("btnKey5 ImageButton", device.Command ("gcm-register reg-1"));
-			device.Command ("tap btnKey5");
-			device.Command ("tap btnKey5");
-			Assert.Contains ("txtValue TextView \"$(555.\"", device.Command ("tap btnKey5"));
-			// OK with fewer than ten digits keeps the driver at the cell number, with a message instead of a login.
-			var screen = device.Command ("tap btnOk");
-			Assert.DoesNotContain ("has stopped", screen);
-			Assert.Contains ("webview1 WebView", screen);
-		} finally {
-			server.StopAsync ().Wait ();
+		[Fact]
+		public void GcmRegistrationBringsUpTheCellNumberKeypadThatTakesTaps ()
+		{
+			AndroidDevice.Root = Directory.CreateTempSubdirectory ().FullName;
+			var server = Server.Start ("http://127.0.0.1:0");
+			try {
+				// What InitApp leaves for a SIM that tells no number (InitApp itself stops at the hidden telephony service name).
+				LanvoDex.PhoneInfo.DevicePhoneNo = "";
+				var device = new Device (server.Urls.First ());
+				device.Launch ();
+				Assert.Contains ("btnKey5 ImageButton", device.Command ("gcm-register reg-1"));
+				device.Command ("tap btnKey5");
+				device.Command ("tap btnKey5");
+				Assert.Contains ("txtValue TextView \"$(555.\"", device.Command ("tap btnKey5"));
+				// OK with fewer than ten digits keeps the driver at the cell number, with a message instead of a login.
+				var screen = device.Command ("tap btnOk");
+				Assert.DoesNotContain ("has stopped", screen);
+				Assert.DoesNotContain ("btnKey5", screen);
+				Assert.Contains ("webview1 WebView", screen);
+				Assert.Equal (ChargeCards.Enums.ChargeStep.GetDriverCell, ChargeCards.Utils.AppInfo.CurrentStep);
+			} finally {
+				server.StopAsync ().Wait ();
+			}
 		}
 	}
 }

@@ -39,6 +39,10 @@ public sealed class ServerFixture : IDisposable
 		var phone = (Android.Telephony.TelephonyManager)ChargeCards.Application.MyApplication.GetSystemService(Android.Content.Context.TelephonyService);
 		PhoneInfo.CarrierName = phone.NetworkOperatorName;
 		PhoneInfo.AskIfPhoneNoIsCorrect = false;
+		// The app asks for GPS providers by hidden names, which the device lacks; the driver skips its "enable GPS" prompt.
+		ChargeCards.Application.DriverSkippedGPS = true;
+		// A device that has shown the tour once goes to the ride menu.
+		ChargeCards.Application.CurrentFileInfo = new MyFileInfo { TourDisplayed = true };
 	}
 
 	static string AppDir(string pDir) => Directory.Exists(Path.Combine(pDir, "002_ChargeCards")) ? Path.Combine(pDir, "002_ChargeCards") : AppDir(Path.GetDirectoryName(pDir.TrimEnd('/')));
@@ -49,7 +53,7 @@ public sealed class ServerFixture : IDisposable
 		var end = DateTime.UtcNow.AddSeconds(15);
 		while (!pDone())
 		{
-			Assert.True(DateTime.UtcNow < end, "timed out");
+			Assert.True(DateTime.UtcNow < end, "timed out at step " + AppInfo.CurrentStep);
 			if (AndroidDevice.RunPending() == 0)
 				Thread.Sleep(20);
 		}
@@ -80,7 +84,9 @@ public sealed class ServerFixture : IDisposable
 
 	public void Dispose()
 	{
+		AndroidDevice.RunPending();
 		App.StopAsync().Wait();
 		AndroidDevice.RunPending();
+		Directory.Delete(AndroidDevice.Root, true);
 	}
 }

@@ -111,7 +111,7 @@ namespace AndroidHost
 				return () => v.PerformClick ();
 			}
 			case "type": {
-				var v = (TextView) Find (a [0]);
+				var v = (EditText) Find (a [0]);
 				return () => v.Text = rest;
 			}
 			case "pick": {

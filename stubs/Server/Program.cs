@@ -34,6 +34,9 @@ public static class Server
 		var app = builder.Build();
 		app.Urls.Add(pUrl);
 
+		// Without a carrier name the app lower-cases the URL and puts "svc/mserv1/" for "svc": the same services.
+		app.Use((c, next) => { c.Request.Path = c.Request.Path.Value.Replace(".svc/mserv1//", ".svc/", StringComparison.OrdinalIgnoreCase); return next(c); });
+		app.UseRouting();
 		// RestSharp sends the base URL's {0} (or {0}{1}) as a path segment, and {StrMsg}/{country} literally.
 		var mt = app.MapGroup("/MobileTransService.svc/AndroidMJson/{seg}");
 		mt.MapGet("GetServerTime", () => DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString());

@@ -70,7 +70,8 @@ namespace ChargeCards.Forms
             keyPadType = pKeyPadType;
             maxLength = pMaxLength;
             isDecimal = pIsDecimal;
-            startingValue = pStartingValue;
+            // A profile value not entered yet (null) starts the entry empty, as the field's own default does.
+            startingValue = pStartingValue ?? "";
             currencyString = pCurrencyString;
             DisableCancel = pDisableCancel;
             activity = Application.MyApplication;
