@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using Android.Runtime;
-using AndroidHost;
-using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 public class JobsRideTests
@@ -13,25 +11,48 @@ public class JobsRideTests
 	[Fact]
 	public void Scratch ()
 	{
-		AndroidDevice.Root = Directory.CreateTempSubdirectory ().FullName;
-		var server = Server.Start ("http://127.0.0.1:0");
 		var log = new System.Text.StringBuilder ();
+		var pre = File.ReadAllLines ("/tmp/wf/pre.txt");
+		var state0 = (Action<ServerState>) (st => { foreach (var c in pre) Exec (st, c, log); });
+		using var s = Start (state0, log);
 		try {
-			LanvoDex.PhoneInfo.DevicePhoneNo = "2125550101"; LanvoDex.PhoneInfo.CarrierName = "Carrier";
-			var state = server.Services.GetRequiredService<ServerState> ();
-			((Newtonsoft.Json.Linq.JObject) state.Drivers [0] ["Settings"]) ["HackLicense"] = "{\"LicenseNo\":\"5551234\",\"LicenseValidated\":true}";
-			var device = new Device (server.Urls.First ());
-			log.AppendLine (device.Launch ());
 			foreach (var c in File.ReadAllLines ("/tmp/wf/cmds.txt"))
-				if (c.StartsWith ("!book"))
-					log.AppendLine ("BOOKED " + state.Book (1001, Newtonsoft.Json.Linq.JObject.Parse (c.Substring (6))));
-				else if (c.StartsWith ("!state"))
-					log.AppendLine ("STATE " + string.Join ("\n", state.Reservations));
-				else
-				log.AppendLine ("> " + c + "\n" + device.Command (c) + Web (device.Activity.ContentView));
+				if (c.StartsWith ("keys "))
+					foreach (var d in c.Substring (5))
+						log.AppendLine ("> key " + d + "\n" + s.Command ("tap btnKey" + d));
+				else if (!Exec (s.State, c, log))
+					log.AppendLine ("> " + c + "\n" + s.Command (c) + Web (s.Device.Activity.ContentView));
 		} finally {
 			File.WriteAllText ("/tmp/wf/out.txt", log.ToString ());
-			server.StopAsync ().Wait ();
 		}
+	}
+
+	static AppSession Start (Action<ServerState> pre, System.Text.StringBuilder log)
+	{
+		var s = new AppSession ("2125550101");
+		pre (s.State);
+		log.AppendLine (s.LogIn ("2125550101", "1234"));
+		return s;
+	}
+
+	static bool Exec (ServerState state, string c, System.Text.StringBuilder log)
+	{
+		if (c.StartsWith ("!book"))
+			log.AppendLine ("BOOKED " + state.Book (1001, Newtonsoft.Json.Linq.JObject.Parse (c.Substring (6))));
+		else if (c.StartsWith ("!state"))
+			log.AppendLine ("STATE " + string.Join ("\n", state.Reservations) + "\nDRIVER " + state.Drivers [0]);
+		else if (c.StartsWith ("!cancel"))
+			state.PassengerCancel (c.Substring (8));
+		else if (c.StartsWith ("!pulses"))
+			log.AppendLine ("PULSES " + string.Join ("\n", state.LastPulse.Values));
+		else if (c.StartsWith ("!charges"))
+			log.AppendLine ("CHARGES " + string.Join ("\n", state.Charges));
+		else if (c.StartsWith ("!lic"))
+			((Newtonsoft.Json.Linq.JObject) state.Drivers [0] ["Settings"]) ["HackLicense"] = "{\"LicenseNo\":\"5551234\",\"LicenseValidated\":true}";
+		else if (c.StartsWith ("!set "))
+			state.Drivers [0] [c.Split (' ') [1]] = Newtonsoft.Json.Linq.JToken.Parse (c.Split (' ', 3) [2]);
+		else
+			return false;
+		return true;
 	}
 }

@@ -1,28 +1,190 @@
+using System;
 using System.IO;
-using System.Linq;
-using Android.Runtime;
-using AndroidHost;
+using ChargeCards.Enums;
+using ChargeCards.Utils;
+using LanvoDex;
+using Newtonsoft.Json.Linq;
 using Xunit;
-using Xunit.Abstractions;
 
+// Jobs A1-A6 (start-up, logins, logout, cab number) and G4-G5 (GCM push, server messages) on the stand-in host.
 public class JobsStartTests
 {
-	readonly ITestOutputHelper o;
-	public JobsStartTests(ITestOutputHelper o) { this.o = o; }
+	// The app on the phone of pPhone, its GCM registration done: the device login has answered.
+	static AppSession Started(string pPhone, string pUntil)
+	{
+		var s = new AppSession(pPhone);
+		s.Command("gcm-register reg-1");
+		s.Until(pUntil);
+		return s;
+	}
+
+	// What the shown message form says (its web view).
+	static string Message(AppSession s) => s.Device.Activity.FindViewById<Android.Webkit.WebView>(ChargeCards.Resource.Id.webview1)?.Data ?? "";
+
+	// Keypad taps; '<' is the delete key.
+	static void Key(AppSession s, string pDigits)
+	{
+		foreach (var c in pDigits)
+			s.Command("tap btnKey" + (c == '<' ? "Delete" : c.ToString()));
+	}
 
 	[Fact]
-	public void JobsStartScratch()
+	public void A1_DeviceLogsInByItsNumberAndAsksForTheLoginItLacks()
 	{
-		AndroidDevice.Root = Directory.CreateTempSubdirectory().FullName;
-		var server = Server.Start("http://127.0.0.1:0");
-		try {
-			LanvoDex.PhoneInfo.DevicePhoneNo = File.ReadAllText("/tmp/wa_phone.txt").Trim(); LanvoDex.PhoneInfo.AskIfPhoneNoIsCorrect = false;
-			var d = new Device(server.Urls.First());
-			o.WriteLine("LAUNCH\n" + d.Launch()); o.WriteLine("carrier=[" + LanvoDex.PhoneInfo.CarrierName + "] url=" + ChargeCards.Utils.AppInfo.GetWebService().BaseUrl);
-			foreach (var c in File.ReadAllLines("/tmp/wa_cmds.txt"))
-				o.WriteLine("> " + c + "\n" + d.Command(c));
-		} finally {
-			server.StopAsync().Wait();
+		// No PIN saved on the device: a DisplayLogout driver gets the Login screen with the vehicles of the driver's affiliate.
+		using (var s = Started("2125550101", "btnLogin"))
+		{
+			var screen = s.Command("screen");
+			Assert.Contains("TextView \"3C45\"", screen);
+			Assert.DoesNotContain("7H10", screen);
+			Assert.Equal(1001, ChargeCards.Application.MyDriverInfo.DriverID);
+		}
+	}
+
+	[Fact]
+	public void A1_UnknownNumberAsksForTheCellAndAFrozenDeviceEndsTheApp()
+	{
+		using (var s = Started("3125550199", "Login Error"))
+		{
+			Assert.Contains("Phone number not found", Message(s));
+			Assert.Contains("btnKey0", s.Command("tap btnOk"));
+		}
+		using (var s = new AppSession("2125550101"))
+		{
+			s.State.Drivers[0]["DeviceFrozen"] = true;
+			s.Command("gcm-register reg-1");
+			s.Until("btnOk");
+			Assert.Contains("This device has been frozen", Message(s));
+			Assert.Contains("ended its process", s.Command("tap btnOk"));
+		}
+	}
+
+	[Fact]
+	public void A2_CellNumberTypedIsSavedAndUsedForTheLogin()
+	{
+		using (var s = Started("", "btnKey0"))
+		{
+			Key(s, "2125550101");
+			// Saving the number restarts InitApp, which stops at its hidden telephony service name; GCM's next registration logs in.
+			s.Command("tap btnOk");
+			var saved = Newtonsoft.Json.JsonConvert.DeserializeObject<MyFileInfo>(StringUtils.Decrypt(File.ReadAllText(ChargeCards.Application.MyPhoneFile)));
+			Assert.Equal("2125550101", saved.PhoneNo);
+			s.Command("gcm-register reg-1");
+			s.Until("btnLogin");
+			Assert.Equal(1001, ChargeCards.Application.MyDriverInfo.DriverID);
+		}
+	}
+
+	[Fact]
+	public void A3_LoginWithPhonePinAndVehicle()
+	{
+		using (var s = Started("2125550101", "btnLogin"))
+		{
+			s.Command("type txtPhone 2125550101");
+			s.Command("type txtPIN 9999");
+			s.Command("tap btnLogin");
+			s.Until("Login Error");
+			Assert.Contains("Invalid PIN", Message(s));
+			s.Command("tap btnOk");
+			s.Command("type txtPhone 2125550101");
+			s.Command("type txtPIN 1234");
+			s.Command("pick spinnerVehicleNo 2");
+			s.Command("tap btnLogin");
+			s.Until("btnStart ");
+			Assert.Equal("3C45", (string)s.State.Drivers[0]["VehicleNo"]);
+			Assert.Equal(5001, ChargeCards.Application.MyDriverInfo.AffiliateDriverID);
+			s.Command("tap btnStart");
+			s.Until("btnCharge ");
+		}
+	}
+
+	[Fact]
+	public void A4_PinLoginOnANewDeviceTakesOnlyTheDriversPin()
+	{
+		using (var s = AppSession.AtMainMenu())
+		{
+			// DoLogin's step for a device whose saved PIN is not the driver's (SaveFileInfoToDevice copies it just before the check).
+			AppInfo.CurrentStep = ChargeStep.LoginNotification;
+			ChargeCards.Application.DisplayStep();
+			s.Command("tap btnOk");
+			Key(s, "9999");
+			Assert.DoesNotContain("btnKey0", s.Command("tap btnOk"));
+			s.Command("tap btnOk");
+			Key(s, "1234");
+			s.Command("tap btnOk");
+			s.Until("btnCharge ");
+			Assert.Equal("1234", ChargeCards.Application.CurrentFileInfo.PIN);
+		}
+	}
+
+	[Fact]
+	public void A5_LogoutMakesTheDriverUnavailableAndShowsTheLogin()
+	{
+		using (var s = AppSession.AtMainMenu())
+		{
+			Assert.Contains("dialog ", s.Command("tap btnLogout"));
+			// Confirming passes a break end whose text is hidden (GetExtraText), which cannot be read as a date: the call it makes, with a date.
+			s.Command("answer positive");
+			ChargeCards.Ride.Forms.BreakTime.SetUnavailableTimer(DateTime.Now.AddHours(8).ToString(), ChargeStep.Logout);
+			var screen = s.Until("btnLogin");
+			Assert.Contains("txtPhone EditText \"\"", screen);
+			Assert.False((bool)s.State.Drivers[0]["DispatchAvailable"]);
+			Assert.Equal(0, ChargeCards.Application.MyDriverInfo.AffiliateDriverID);
+		}
+	}
+
+	[Fact]
+	public void A6_CabNumberIsLookedUpAndAnUnknownOneKeepsTheVehicle()
+	{
+		using (var s = new AppSession("2125550101"))
+		{
+			s.State.Drivers[0]["AskForCabNo"] = true;
+			s.State.Vehicles.Add(JObject.FromObject(new { VehicleID = 305, VehicleNo = "4521", VehicleKeyCode = "K305", VehicleRFID = "RF0305", AffiliateID = 11 }));
+			s.LogIn("2125550101", "1234");
+			foreach (var cab in new[] { "4521", "9" })
+			{
+				s.Command("pick gridMenuButtons 3");
+				s.Command("tap btnMainMenu");
+				Key(s, "<<<<");
+				Key(s, cab);
+				s.Command("tap btnOk");
+				s.Until("btnCharge ");
+				Assert.Equal("4521", ChargeCards.Application.MyDriverInfo.VehicleNo);
+			}
+			Assert.Equal("4521", (string)s.State.Drivers[0]["VehicleNo"]);
+		}
+	}
+
+	[Fact]
+	public void G4_PushMessagesShowAsAlertOrNotificationAndAnErrorEndsTheApp()
+	{
+		using (var s = AppSession.AtMainMenu())
+		{
+			Assert.Contains("dialog \"New Message\" \"Shift change at 6\"", s.Command("gcm-message message=\"Shift change at 6\""));
+			s.Command("answer positive");
+			s.Command("home");
+			Assert.Contains("notification 1 \"message\" \"Queue open\"", s.Command("gcm-message message=\"Queue open\""));
+			s.Command("open");
+			PushSharp.Client.PushClient.DeliverError(s.Device.Activity, "INVALID_SENDER");
+			Assert.Contains("Push Message received an error", s.Command("screen"));
+			Assert.Contains("ended its process", s.Command("tap btnOk"));
+		}
+	}
+
+	[Fact]
+	public void G5_ServerMessageAtTheMainMenuIsMarkedRead()
+	{
+		using (var s = Started("2125550102", "btnLogin"))
+		{
+			s.Command("type txtPhone 2125550102");
+			s.Command("type txtPIN 5678");
+			s.Command("tap btnLogin");
+			s.Until("webview1");
+			Assert.Contains("The airport queue is open tonight.", Message(s));
+			s.Command("tap btnOk");
+			s.Until("btnStart ");
+			var read = Assert.Single(s.State.MessageReads);
+			Assert.Equal(701, (long)read["PushMessageID"]);
 		}
 	}
 }

@@ -34,6 +34,7 @@ public sealed class ServerFixture : IDisposable
 		activity.PerformCreate(null);
 		ChargeCards.Application.MyDriverInfo = new MobileTransWebAPI.Controllers.DriverInfo();
 		ChargeCards.Application.CurrentJob = null;
+		AppInfo.MyCurrentGpsInfo = null;
 		AppInfo.CurrentStep = ChargeCards.Enums.ChargeStep.AppStartUp;
 		// What InitApp reads from the device (its telephony service name is hidden, so it is asked for by Android's name).
 		var phone = (Android.Telephony.TelephonyManager)ChargeCards.Application.MyApplication.GetSystemService(Android.Content.Context.TelephonyService);
@@ -63,7 +64,7 @@ public sealed class ServerFixture : IDisposable
 	public void DeviceLogin(string pPhone)
 	{
 		PhoneInfo.DevicePhoneNo = pPhone;
-		AppInfo.GetDriverInfo(false);
+		AppInfo.GetDriverInfo(true);
 		Until(() => AppInfo.CurrentStep != ChargeCards.Enums.ChargeStep.AppStartUp);
 	}
 
@@ -88,5 +89,9 @@ public sealed class ServerFixture : IDisposable
 		App.StopAsync().Wait();
 		AndroidDevice.RunPending();
 		Directory.Delete(AndroidDevice.Root, true);
+		// Back to what a fresh process has, for the tests that launch the app through the host.
+		ChargeCards.Application.DriverSkippedGPS = false;
+		AppInfo.MyCurrentGpsInfo = null;
+		PhoneInfo.CarrierName = "";
 	}
 }

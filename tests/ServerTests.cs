@@ -123,12 +123,13 @@ public class ServerTests
 			// The device has a fix with its address, so no map service is asked.
 			AppInfo.MyCurrentGpsInfo = new GPSInfo { Latitude = 40.7527m, Longitude = -73.9772m, Address = "89 E 42nd St, New York" };
 
-			new RideReservation().DriverAcceptReservation(no);
+			// Accept on the offer screen: it stops the offer's countdown and sends RideReservation.DriverAcceptReservation.
+			Application.MyApplication.FindViewById(Resource.Id.JobOffer_btnAccept).PerformClick();
 			ServerFixture.Until(() => Application.CurrentJob.PushAlertCode == 20);
-			foreach (var step in new[] { (RideDriverStep.OnLocation, 40), (RideDriverStep.Start, 50), (RideDriverStep.EndRide, 60) })
+			foreach (var (step, code) in new[] { (RideDriverStep.OnLocation, 40), (RideDriverStep.Start, 50), (RideDriverStep.EndRide, 60) })
 			{
-				new RideReservation { DriverGPSLocation = AppInfo.MyCurrentGpsInfo }.UpdateReservationStatus(no, step.Item1);
-				ServerFixture.Until(() => Application.CurrentJob.PushAlertCode == step.Item2);
+				new RideReservation { DriverGPSLocation = AppInfo.MyCurrentGpsInfo }.UpdateReservationStatus(no, step);
+				ServerFixture.Until(() => Application.CurrentJob.PushAlertCode == code);
 			}
 			Assert.Equal("COMPLETED", (string)booked["Status"]);
 		}

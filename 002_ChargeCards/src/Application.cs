@@ -743,7 +743,7 @@ namespace ChargeCards
                 {
                     MyDriverInfo.DeviceSerial = PhoneInfo.SerialNo;
                     var sJsonData = StringUtils.Encrypt(JsonConvert.SerializeObject(MyDriverInfo));
-                    File.WriteAllText(AppInfo.MyGPSFile, sJsonData);
+                    File.WriteAllText(AppInfo.MyDriverInfoFile, sJsonData);
                     var prefs = MyApplication.GetSharedPreferences("MyPrefsFile", FileCreationMode.Private);
                     var prefEditor = prefs.Edit();
                     prefEditor.PutString("MyDriverInfo", sJsonData);

@@ -17,7 +17,7 @@ namespace ChargeCards {
         Xamarin.Geolocation.Geolocator mGeoLocator = null;
         DateTime mLastUpdate;
 
-        public LanvoDex.GPS.Location mLastLocation;
+        public LanvoDex.GPS.Location mLastLocation = new LanvoDex.GPS.Location ();
 
         public static int GPS_Pulse = 5;
         public static int GPS_Pulse_Battery_Saver = 60;
@@ -72,7 +72,7 @@ namespace ChargeCards {
             }
 
             StartAppInBackgroundTimer ();
-            if (mGeoLocator != null) {
+            if (mGeoLocator == null) {
                 Setup ();
             }
             RideService.GPSInfo.MyService = this;
@@ -572,8 +572,8 @@ namespace ChargeCards {
         internal void LoadDriverInfoFromDevice () {
             MobileTransWebAPI.Controllers.DriverInfo d = new MobileTransWebAPI.Controllers.DriverInfo ();
             try {
-                var prefs = GetSharedPreferences (Android.App.Application.Context.PackageName, Android.Content.FileCreationMode.Private);
-                string json = prefs.GetString ("DRIVER_INFO", "");
+                var prefs = GetSharedPreferences ("MyPrefsFile", Android.Content.FileCreationMode.Private);
+                string json = prefs.GetString ("MyDriverInfo", "");
                 if (!LanvoDex.StringUtils.IsNullOrEmpty (json)) {
                     d = Newtonsoft.Json.JsonConvert.DeserializeObject<MobileTransWebAPI.Controllers.DriverInfo> (LanvoDex.StringUtils.Decrypt (json));
                 }

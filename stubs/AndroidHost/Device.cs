@@ -1,5 +1,5 @@
 // Stand-in for the Android OS and the person holding the phone: installs the app from its manifest, runs the launcher activity's
-// lifecycle, carries out typed commands (tap, type, pick, dialog answers, back, broadcasts, GCM, GPS, card reader) and tells the screen.
+// lifecycle, carries out typed commands (tap, type, pick, draw, dialog answers, back, home, broadcasts, GCM, GPS, card reader, camera) and tells the screen.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -47,6 +47,7 @@ namespace AndroidHost
 		public string Launch ()
 		{
 			var app = typeof (ChargeCards.Resource).Assembly;
+			Android.OS.Process.Killed = false;
 			Resources.ResourceClass = typeof (ChargeCards.Resource);
 			Resources.ResourceDirectory = System.IO.Path.Combine (AppDir, "Resources");
 			var manifest = XDocument.Load (System.IO.Path.Combine (AppDir, "Properties", "AndroidManifest.xml")).Root;
@@ -117,7 +118,8 @@ namespace AndroidHost
 			case "pick": {
 				var v = (AdapterView) Find (a [0]);
 				int n = int.Parse (rest);
-				return v is AbsSpinner ? () => v.SetSelection (n) : () => v.PerformItemClick (v.GetChildAt (n), n, v.GetItemIdAtPosition (n));
+				// A row that is a button takes the touch itself (as on Android), so its Click runs and not the list's ItemClick.
+				return v is AbsSpinner ? () => v.SetSelection (n) : v.GetChildAt (n) is Button b ? () => b.PerformClick () : () => v.PerformItemClick (v.GetChildAt (n), n, v.GetItemIdAtPosition (n));
 			}
 			case "answer": {
 				var button = (AndroidDevice.Dialogs.LastOrDefault () as AlertDialog)?.GetButton ((int) Enum.Parse<DialogButtonType> (arg, true))
@@ -126,8 +128,15 @@ namespace AndroidHost
 			}
 			case "back":
 				return Back;
+			// Home puts the app in the background; open brings it back (from the launcher, or by a link: a VIEW intent with the URL).
+			case "home":
+				return () => { Activity.PerformPause (); Activity.PerformStop (); };
+			case "open": {
+				var link = arg == "" ? null : new Intent (Intent.ActionView, Android.Net.Uri.Parse (arg));
+				return () => { Activity.Intent = link ?? Activity.Intent; Activity.PerformRestart (); Activity.PerformStart (); Activity.PerformResume (); };
+			}
 			case "broadcast": {
-				var intent = WithExtras (new Intent (a [0]), rest);
+				var intent = WithExtras (new Intent (a [0]), rest, true);
 				return () => Application.Context.SendBroadcast (intent);
 			}
 			case "gcm-register":
@@ -150,15 +159,47 @@ namespace AndroidHost
 				return reader == "renvedex" ? RenveDex ().Unplug : UniMag ().Unplug;
 			case "swipe":
 				if (reader == "renvedex") {
-					// RenveDex reports what it decoded: formatID ksn encTracks track1Length track2Length maskedPAN expiry cardholder name.
+					// RenveDex reports what it decoded: formatID ksn encTracks track1Length track2Length maskedPAN expiry cardholder name;
+					// or, for a swipe it could not decode, the DecodeResult name alone (e.g. DECODE_SWIPE_FAIL).
 					var f = arg.Split (' ', 8);
 					var device = RenveDex ();
+					if (f.Length == 1)
+						return () => device.BadSwipe (f [0]);
 					int track1 = int.Parse (f [3]), track2 = int.Parse (f [4]);
 					return () => device.Swipe (f [0], f [1], f [2], track1, track2, f [5], f [6], f [7]);
 				} else {
 					var device = UniMag ();
 					return () => device.Swipe (0, Encoding.UTF8.GetBytes (arg));
 				}
+			// A finger drawn on a view: down at the first point, moved through the others, up at the last (a view not laid out yet fills the screen).
+			case "draw": {
+				var v = Find (a [0]);
+				var p = rest.Split (' ', StringSplitOptions.RemoveEmptyEntries).Select (xy => xy.Split (',').Select (n => float.Parse (n, CultureInfo.InvariantCulture)).ToArray ()).ToList ();
+				return () => {
+					if (v.Width == 0) {
+						var dm = new Android.Util.DisplayMetrics ();
+						Activity.WindowManager.DefaultDisplay.GetMetrics (dm);
+						v.Layout (0, 0, dm.WidthPixels, dm.HeightPixels);
+					}
+					for (int i = 0; i < p.Count; i++)
+						v.DispatchTouchEvent (MotionEvent.Obtain (0, i, i == 0 ? MotionEventActions.Down : i < p.Count - 1 ? MotionEventActions.Move : MotionEventActions.Up, p [i] [0], p [i] [1], 0));
+				};
+			}
+			// The camera app the activity started for a result takes a picture: a blank one written to the intent's EXTRA_OUTPUT, answered Ok with
+			// no data; the activity is paused and stopped meanwhile, and gets the result just before it resumes.
+			case "camera": {
+				var output = (Android.Net.Uri) Activity.LastRequest?.Extras?.Get (Android.Provider.MediaStore.ExtraOutput) ?? throw new ArgumentException ("no camera was asked for a picture");
+				return () => {
+					Activity.PerformPause ();
+					Activity.PerformStop ();
+					using (var stream = Application.Context.ContentResolver.OpenOutputStream (output))
+						Android.Graphics.Bitmap.CreateBitmap (640, 480, Android.Graphics.Bitmap.Config.Argb8888).Compress (Android.Graphics.Bitmap.CompressFormat.Jpeg, 90, stream);
+					Activity.PerformRestart ();
+					Activity.PerformStart ();
+					Activity.DispatchActivityResult (Activity.LastRequestCode, Result.Ok, null);
+					Activity.PerformResume ();
+				};
+			}
 			case "wait": {
 				var until = DateTime.Now.AddSeconds (double.Parse (arg, CultureInfo.InvariantCulture));
 				return () => {
@@ -169,9 +210,9 @@ namespace AndroidHost
 				};
 			}
 			default:
-				throw new ArgumentException ("commands: screen | tap ID | type ID TEXT | pick ID N | answer positive|negative|neutral | back"
+				throw new ArgumentException ("commands: screen | tap ID | type ID TEXT | pick ID N | answer positive|negative|neutral | back | home | open [URL]"
 					+ " | broadcast ACTION [key=value...] | gcm-register ID | gcm-message [key=value...] | gps LAT LON | plug renvedex|unimag"
-					+ " | swipe TRACKDATA | unplug | wait SECONDS | quit");
+					+ " | swipe TRACKDATA | unplug | draw ID X,Y X,Y... | camera | wait SECONDS | quit");
 			}
 		}
 
@@ -179,11 +220,18 @@ namespace AndroidHost
 
 		UniMagDevice UniMag () => UniMagDevice.Last ?? throw new ArgumentException ("the app has not opened a UniMag reader");
 
-		// Extras as key=value or key="value with spaces", strings all.
-		static Intent WithExtras (Intent intent, string extras)
+		// Extras as key=value or key="value with spaces", strings all; typed (a system broadcast's): numbers as int, true/false as bool.
+		static Intent WithExtras (Intent intent, string extras, bool typed = false)
 		{
-			foreach (Match m in Regex.Matches (extras, "([^\\s=]+)=(\"[^\"]*\"|\\S*)"))
-				intent.PutExtra (m.Groups [1].Value, m.Groups [2].Value.Trim ('"'));
+			foreach (Match m in Regex.Matches (extras, "([^\\s=]+)=(\"[^\"]*\"|\\S*)")) {
+				string k = m.Groups [1].Value, v = m.Groups [2].Value.Trim ('"');
+				if (typed && int.TryParse (v, out int n))
+					intent.PutExtra (k, n);
+				else if (typed && bool.TryParse (v, out bool b))
+					intent.PutExtra (k, b);
+				else
+					intent.PutExtra (k, v);
+			}
 			return intent;
 		}
 
@@ -281,7 +329,7 @@ namespace AndroidHost
 					+ (t.Error != null ? " error \"" + t.Error + "\"" : "") : "") + (v.Enabled ? "" : " (disabled)"));
 			for (int i = 0; v is ViewGroup g && i < g.ChildCount; i++) {
 				if (v is AdapterView)
-					sb.AppendLine (indent + "  [" + i + "]");
+					sb.AppendLine (indent + "  [" + i + "]" + (((ViewGroup) v).GetChildAt (i) is TextView row && row.Id == -1 ? " \"" + row.Text + "\"" : ""));
 				Walk (((ViewGroup) v).GetChildAt (i), sb, v is AdapterView ? indent + "    " : indent);
 			}
 		}

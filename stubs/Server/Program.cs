@@ -53,6 +53,7 @@ public static class Server
 		mt.MapPost("JsonPushMessageRead", async (HttpRequest r) => { var b = await Body(r); return Reply(s, () => s.MessageRead((JObject)b)); });
 		mt.MapPost("JsonRequestReceipt", async (HttpRequest r) => { var b = await Body(r); return Reply(s, () => s.Receipt((JObject)b)); });
 		mt.MapPost("JsonService.asmx/ChargeCard", async (HttpRequest r) => { var b = await Body(r); return Reply(s, () => s.Charge((JObject)b)); });
+		mt.MapGet("Cab.Business.BoKiosk/json", (HttpRequest r) => Reply(s, () => s.ValidateVoucher(Dec(r, "bKioskRec"))));
 		mt.MapGet("GetTransForCharge", (HttpRequest r) => Reply(s, () => s.TransList(Dec(r, "3da60e144edf55e69eefa07d4c55f999"))));
 		mt.MapGet("GetTransInfoForCharge", (HttpRequest r) => Reply(s, () => s.MasterVoucherInfo(Dec(r, "560c33967e65233bd0fc57c5080268bd"))));
 		mt.MapPost("CreateNewMasterVoucher", async (HttpRequest r) => { var f = await r.ReadFormAsync();

@@ -18,7 +18,7 @@ public class ServerState
 		["RIDE COMPLETED"] = 1000, ["DRIVER REJECTED"] = 90, ["Cancel"] = 90, ["RIDE CANCELLED"] = 100 };
 
 	readonly JObject mData;
-	public readonly List<JObject> Drivers, Vehicles;
+	public readonly List<JObject> Drivers, Vehicles, KioskVouchers;
 	public readonly List<JObject> Charges = new List<JObject>(), MasterVouchers = new List<JObject>(), Reservations = new List<JObject>(),
 		Receipts = new List<JObject>(), MessageReads = new List<JObject>(), PracticeBookings = new List<JObject>();
 	public readonly Dictionary<long, JObject> LastPulse = new Dictionary<long, JObject>();
@@ -34,6 +34,7 @@ public class ServerState
 		var merge = new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace, MergeNullValueHandling = MergeNullValueHandling.Merge };
 		Drivers = mData["Drivers"].Select(d => { var r = (JObject)mData["DriverDefaults"].DeepClone(); r.Merge(d, merge); return r; }).ToList();
 		Vehicles = mData["Vehicles"].Cast<JObject>().ToList();
+		KioskVouchers = mData["KioskVouchers"].Cast<JObject>().ToList();
 	}
 
 	static string Last10(string s) { var d = new string((s ?? "").Where(char.IsDigit).ToArray()); return d.Length > 10 ? d.Substring(d.Length - 10) : d; }
@@ -241,12 +242,27 @@ public class ServerState
 	// Luhn check of a keyed card number.
 	static bool Luhn(string pCard) => pCard.All(char.IsDigit) && pCard.Reverse().Select((ch, i) => i % 2 == 1 ? ((ch - '0') * 2 > 9 ? (ch - '0') * 2 - 9 : (ch - '0') * 2) : ch - '0').Sum() % 10 == 0;
 
+	// A kiosk voucher not charged yet, whose card ends in the digits given.
+	JObject Kiosk(string pVoucherNo, string pLast4) => KioskVouchers.FirstOrDefault(v => (string)v["VoucherNo"] == pVoucherNo && v["ChargeVoucherNo"] == null
+		&& pLast4.Length == 4 && ((string)v["CardNo"]).EndsWith(pLast4));
+
+	public object ValidateVoucher(JObject q)
+	{
+		if (!KioskVouchers.Any(v => (string)v["VoucherNo"] == S(q, "VoucherNo")))
+			return new { ErrorMsg = "Voucher not found", Valid = false };
+		if (Kiosk(S(q, "VoucherNo"), S(q, "CardNo")) == null)
+			return new { ErrorMsg = "The card does not match the voucher or the voucher was charged", Valid = false };
+		return new { ErrorMsg = "", VoucherNo = S(q, "VoucherNo"), Valid = true };
+	}
+
 	public object Charge(JObject c)
 	{
 		var d = Find("DriverID", (long?)c["DriverID"]) ?? Find("AffiliateDriverID", (long?)c["AffDriverID"]);
 		if (d == null)
 			return Error("Driver not found");
-		var card = S(c, "CardNo");
+		// A kiosk voucher charge carries the card's last 4 digits only; the card is the one the voucher was bought with.
+		var kiosk = Kiosk(S(c, "VoucherNo"), S(c, "CardNo"));
+		var card = kiosk != null ? (string)kiosk["CardNo"] : S(c, "CardNo");
 		if (card != "" && !Luhn(card))
 			return Error("Invalid card number");
 		decimal fee = M(c, "TPFee"), tip = M(c, "Gratuity");
@@ -270,6 +286,8 @@ public class ServerState
 		rec["Total"] = total;
 		rec["Created"] = DateTime.UtcNow;
 		Charges.Add(rec);
+		if (kiosk != null)
+			kiosk["ChargeVoucherNo"] = r["VoucherNo"];
 		// A ride job names its reservation in SettingsDict; charging it completes the ride.
 		var values = (c["SettingsDict"] as JArray ?? new JArray()).Select(x => (string)x["Value"]).ToList();
 		var job = Reservations.FirstOrDefault(x => values.Contains((string)x["ReservationNo"]) && (int)x["PushAlertCode"] == 60);
@@ -304,7 +322,8 @@ public class ServerState
 		var list = Charges.Where(c => (long)c["DriverID"] == (long?)d?["DriverID"] && c["MasterVoucher"] == null).ToList();
 		if (list.Count == 0)
 			return Error("There are no unredeemed vouchers");
-		var m = new JObject { ["TransNo"] = (1000000000 + ++mNextVoucher).ToString(), ["DriverID"] = d["DriverID"], ["CreatedDate"] = DateTime.UtcNow,
+		// Master voucher numbers have 9 digits: the app's Redemption keypad takes 9 and shows them as 3-3-3.
+		var m = new JObject { ["TransNo"] = (100000000 + ++mNextVoucher).ToString(), ["DriverID"] = d["DriverID"], ["CreatedDate"] = DateTime.UtcNow,
 			["Count"] = list.Count, ["Total"] = list.Sum(c => (decimal)c["Total"]) };
 		MasterVouchers.Add(m);
 		list.ForEach(c => c["MasterVoucher"] = m["TransNo"]);

@@ -62,6 +62,8 @@ namespace ChargeCards.Forms
             }
 
             CreateData();
+            // The adapter was made before DataList existed; it takes the new list now.
+            CreateDataInfoAdapter.Bind();
 
 
             // Handlers go onto the buttons fetched by this call's CreateViews, so each Show wires

@@ -22,7 +22,7 @@ namespace ChargeCards.Forms
     {
         protected ArrayAdapter<string> mAdapter;
 
-        List<DropDownListItem> mStateList;
+        List<DropDownListItem> mStateList = new List<DropDownListItem>();
 
 		#region Controls
 

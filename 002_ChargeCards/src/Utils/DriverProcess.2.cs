@@ -305,7 +305,7 @@ namespace ChargeCards.Utils
                     break;
 
                 case ChargeStep.JobDetail:
-                    new Ride.Forms.JobOffer().Show();
+                    (Application.MyApplication.JobOfferForm = new Ride.Forms.JobOffer()).Show();
                     break;
 
                 case ChargeStep.GPSDisabled:

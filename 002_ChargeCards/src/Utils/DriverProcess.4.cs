@@ -1527,8 +1527,8 @@ namespace ChargeCards.Utils
 
                             _ChargeInfo.CVV = _CVVNo;
                             // When the card reader is present the billing ZIP is never asked,
-                            // whatever the total.
-                            if (Application.RenveDexReaderController.IsDevicePresent)
+                            // whatever the total. Without a RenveDex controller (UniMag or no reader) it is not present.
+                            if (Application.RenveDexReaderController != null && Application.RenveDexReaderController.IsDevicePresent)
                             {
                                 AppInfo.CurrentStep = Enums.ChargeStep.Tip;
                             }

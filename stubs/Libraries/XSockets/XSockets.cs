@@ -1,4 +1,4 @@
-// Stand-in for the XSockets.NET Android client (XSockets.ClientAndroid): the real-time socket server is not rebuilt; the client records what it is given.
+// Stand-in for the XSockets.NET Android client (XSockets.ClientAndroid): the real-time socket server is not rebuilt; the client records what it is given and hands on what the host says the server sent.
 using System;
 using System.Collections.Concurrent;
 using System.Text.Json;
@@ -10,6 +10,15 @@ namespace XSockets.ClientAndroid
 	{
 		/// <summary>What the app sent through any client, oldest first.</summary>
 		public static readonly ConcurrentQueue<string> Recorded = new ConcurrentQueue<string> ();
+
+		internal static readonly ConcurrentDictionary<string, Action<object>> Handlers = new ConcurrentDictionary<string, Action<object>> ();
+
+		/// <summary>The socket server sends data on a controller's topic: the handler the app gave On for it runs (on the socket's thread).</summary>
+		public static void Receive (string controller, string topic, object data)
+		{
+			if (Handlers.TryGetValue (controller + "/" + topic, out var handler))
+				handler (data);
+		}
 
 		public XSocketClient (string url, string origin, params string[] controllers)
 		{
@@ -50,7 +59,11 @@ namespace XSockets.ClientAndroid
 
 		public void Invoke (string topic, object data) => XSocketClient.Recorded.Enqueue (name + ".Invoke " + topic + " " + JsonSerializer.Serialize (data));
 
-		public void On<T> (string topic, Action<T> handler) => XSocketClient.Recorded.Enqueue (name + ".On " + topic);
+		public void On<T> (string topic, Action<T> handler)
+		{
+			XSocketClient.Recorded.Enqueue (name + ".On " + topic);
+			XSocketClient.Handlers [name + "/" + topic] = data => handler ((T) data);
+		}
 	}
 
 	// The library's resource ids, which the app's Resource.UpdateIdValues sets to the app's own.

@@ -59,9 +59,13 @@ namespace Android.App
 		/// <summary>The request code of the last StartActivityForResult (-1: none), for the host to answer through DispatchActivityResult.</summary>
 		public int LastRequestCode { get; private set; } = -1;
 
+		/// <summary>The intent of the last StartActivityForResult (what the answering app is asked to do).</summary>
+		public Intent LastRequest { get; private set; }
+
 		public virtual void StartActivityForResult (Intent intent, int requestCode)
 		{
 			LastRequestCode = requestCode;
+			LastRequest = intent;
 			AndroidDevice.StartedActivities.Add (intent);
 		}
 

@@ -3,8 +3,8 @@ namespace Android.OS
 {
 	public static class Process
 	{
-		/// <summary>True once the app killed its own process.</summary>
-		public static bool Killed { get; private set; }
+		/// <summary>True once the app killed its own process (the host clears it when it starts the app again).</summary>
+		public static bool Killed { get; set; }
 
 		public static int MyPid () => System.Environment.ProcessId;
 

@@ -500,7 +500,7 @@ namespace ChargeCards.Ride.Forms
         {
             RideService.GPSInfo.GPSAddressRequired = true;
             Application.ChargeInfo = new ChargeInfo(Application.MyDriverInfo);
-            Application.ChargeInfo.SettingsDict.Add(new ClassSettings("Test1", Application.CurrentJob.ReservationNo));
+            Application.ChargeInfo.SettingsDict.Add(new ClassSettings("JobId", Application.CurrentJob.ReservationNo));
             // A card counts as on file only if it has a token; a card number alone is not enough.
             Application.ChargeInfo.AskForCardInfo = Application.CurrentJob.CCard == null || LanvoDex.StringUtils.IsNullOrEmpty(Application.CurrentJob.CCard.CardToken);
 

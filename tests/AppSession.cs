@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Android.Runtime;
+using AndroidHost;
+using ChargeCards.Utils;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+// The app launched through the host on a fresh stand-in device, with the replacement server on a free loopback port:
+// the start the job walkers' tests share. Dispose stops the server.
+public sealed class AppSession : IDisposable
+{
+	public readonly WebApplication Server;
+	public readonly ServerState State;
+	public readonly Device Device;
+
+	// pPhone: the number the SIM tells, which InitApp would have read had its telephony service name not been hidden.
+	public AppSession(string pPhone = "")
+	{
+		AndroidDevice.Root = Directory.CreateTempSubdirectory().FullName;
+		Server = global::Server.Start("http://127.0.0.1:0");
+		State = Server.Services.GetRequiredService<ServerState>();
+		// What a fresh process starts with (the app's statics outlive a test).
+		AppInfo.CurrentStep = ChargeCards.Enums.ChargeStep.AppStartUp;
+		ChargeCards.Application.MyDriverInfo = new MobileTransWebAPI.Controllers.DriverInfo();
+		ChargeCards.Application.CurrentFileInfo = new MyFileInfo();
+		ChargeCards.Application.CurrentJob = null;
+		// The card reader is opened at the first main menu; no bad swipes counted yet.
+		typeof(ChargeCards.Application).GetField("mInitSwipe", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, true);
+		ChargeCards.Application.BadSwipeCount = 0;
+		LanvoDex.PhoneInfo.DevicePhoneNo = pPhone;
+		LanvoDex.PhoneInfo.AskIfPhoneNoIsCorrect = false;
+		// The map services (LanvoDex MapHelper: geocoding, distances, directions) on the server too, so no test reaches outside.
+		foreach (var f in typeof(LanvoDex.GPS.MapHelper).GetFields().Where(f => f.Name.StartsWith("URL_")))
+			f.SetValue(null, System.Text.RegularExpressions.Regex.Replace((string)f.GetValue(null), "^[a-z]+://[^/]+", Server.Urls.First()));
+		Device = new Device(Server.Urls.First());
+		Device.Launch();
+		// Screens that keep the activity in a static field (RideMenu, TipSelectForm, ...) caught an earlier test's: a fresh process would have this one.
+		foreach (var f in typeof(ChargeCards.Application).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters).SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			.Where(f => !f.IsInitOnly && !f.IsLiteral && typeof(Android.App.Activity).IsAssignableFrom(f.FieldType) && f.FieldType.IsAssignableFrom(typeof(ChargeCards.Application))))
+			f.SetValue(null, Device.Activity);
+	}
+
+	// The app started on driver 1001's phone and taken to the main menu (RideMenu) as the driver does it.
+	public static AppSession AtMainMenu(string pPhone = "2125550101", string pPin = "1234")
+	{
+		var s = new AppSession(pPhone);
+		s.LogIn(pPhone, pPin);
+		return s;
+	}
+
+	public string Command(string pLine) => Device.Command(pLine);
+
+	// Lets the app run (its requests answer on other threads) until the screen shows pText; returns that screen.
+	public string Until(string pText)
+	{
+		var end = DateTime.UtcNow.AddSeconds(15);
+		var screen = Device.Screen();
+		while (!screen.Contains(pText))
+		{
+			Assert.True(DateTime.UtcNow < end, "timed out waiting for \"" + pText + "\"; the screen shows:\n" + screen);
+			screen = Device.Command("wait 0.1");
+		}
+		return screen;
+	}
+
+	// GCM registration starts the device login (InitDevice); a driver whose PIN the device does not hold gets the Login
+	// screen: phone, PIN, the first vehicle in the list. The first main menu shows the tour once; its Start leads on.
+	public string LogIn(string pPhone, string pPin)
+	{
+		Command("gcm-register reg-1");
+		Until("btnLogin");
+		Command("type txtPhone " + pPhone);
+		Command("type txtPIN " + pPin);
+		Command("pick spinnerVehicleNo 0");
+		Command("tap btnLogin");
+		Until("btnStart ");
+		Command("tap btnStart");
+		return Until("btnCharge ");
+	}
+
+	public void Dispose()
+	{
+		Server.StopAsync().Wait();
+	}
+}
