@@ -23,8 +23,16 @@ public sealed class AppSession : IDisposable
 		AndroidDevice.Root = Directory.CreateTempSubdirectory().FullName;
 		Server = global::Server.Start("http://127.0.0.1:0");
 		State = Server.Services.GetRequiredService<ServerState>();
-		// What a fresh process starts with (the app's statics outlive a test).
+		// What a fresh device and process start with (the stand-in device's and the app's statics outlive a test).
+		AndroidDevice.Dialogs.Clear();
+		AndroidDevice.Toasts.Clear();
+		AndroidDevice.StartedActivities.Clear();
+		// AppRater's own thresholds (a login error sets them from the driver info).
+		LanvoDex.Controls.AppRater.EventsUntilPrompt = 7;
+		LanvoDex.Controls.AppRater.RepeatDays = 30;
 		AppInfo.CurrentStep = ChargeCards.Enums.ChargeStep.AppStartUp;
+		AppInfo.PreviousStepList.Clear();
+		AppInfo.ForceReturnToStep = ChargeCards.Enums.ChargeStep.NoAction;
 		ChargeCards.Application.MyDriverInfo = new MobileTransWebAPI.Controllers.DriverInfo();
 		ChargeCards.Application.CurrentFileInfo = new MyFileInfo();
 		ChargeCards.Application.CurrentJob = null;
@@ -69,6 +77,7 @@ public sealed class AppSession : IDisposable
 
 	// GCM registration starts the device login (InitDevice); a driver whose PIN the device does not hold gets the Login
 	// screen: phone, PIN, the first vehicle in the list. The first main menu shows the tour once; its Start leads on.
+	// (A driver with a server message waiting, as 1002, gets that message before the tour: see JobsStartTests.G5.)
 	public string LogIn(string pPhone, string pPin)
 	{
 		Command("gcm-register reg-1");

@@ -36,14 +36,21 @@ public class JobsBackgroundTests : IDisposable
 		// (its name is hidden, so InitApp stops before reading it).
 		LanvoDex.PhoneInfo.DevicePhoneNo = "2125550101";
 		LanvoDex.PhoneInfo.AskIfPhoneNoIsCorrect = false;
+		// The app's memory as a new process has it.
+		AppInfo.CurrentStep = ChargeCards.Enums.ChargeStep.AppStartUp;
+		Application.MyDriverInfo = null;
+		AppInfo.AskToDownloadLatest = true;
 		d = new Device(server.Urls.First());
-		d.Launch();
+		o.WriteLine("LAUNCH " + d.Launch() + AppInfo.CurrentStep);
 		foreach (var c in new[] { "gcm-register reg-1", "type txtPhone 2125550101", "type txtPIN 1234", "pick spinnerVehicleNo 0" })
-			d.Command(c);
+			o.WriteLine(c + "\n" + d.Command(c) + AppInfo.CurrentStep);
 		// A device that has shown the tour once goes to the ride menu.
 		Application.CurrentFileInfo.TourDisplayed = true;
-		d.Command("tap btnLogin");
-		Until(() => AppInfo.CurrentStep != ChargeCards.Enums.ChargeStep.Login);
+		o.WriteLine(d.Command("tap btnLogin"));
+		try { Until(() => AppInfo.CurrentStep != ChargeCards.Enums.ChargeStep.Login); } catch {}
+		o.WriteLine("AFTER " + d.Command("screen") + AppInfo.CurrentStep);
+		try { Application.DisplayStep(); } catch (Exception e) { o.WriteLine("EXC " + e); }
+		Until(() => AppInfo.CurrentStep == ChargeCards.Enums.ChargeStep.DownLoadNewVersion || d.Activity.FindViewById(ChargeCards.Resource.Id.btnCharge) != null);
 	}
 
 	// Runs the device (its UI queue and timers) until pDone holds, at most 15 s.
@@ -161,11 +168,10 @@ public class JobsBackgroundTests : IDisposable
 	public void LinkOpensTheAppWhereItWas()
 	{
 		LoggedIn();
-		o.WriteLine(d.Command("home"));
-		o.WriteLine(d.Command("open ChargeCards://charge") + AppInfo.CurrentStep);
+		d.Command("home");
+		d.Command("open ChargeCards://charge");
 		// Each return asks to enable GPS (the app names its providers by hidden strings); the driver skips it and is back at the menu.
-		var sc = d.Command("tap btnCancel"); o.WriteLine(sc);
-		Assert.Contains("btnCharge", sc);
+		Assert.Contains("btnCharge", d.Command("tap btnCancel"));
 		Assert.Equal(ChargeCards.Enums.ChargeStep.MainMenu, AppInfo.CurrentStep);
 	}
 

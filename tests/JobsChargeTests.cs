@@ -28,14 +28,20 @@ public class JobsChargeTests
 	// The message form's text (it is shown in a web view).
 	static string Message() => ChargeCards.Application.MyApplication.FindViewById<Android.Webkit.WebView>(ChargeCards.Resource.Id.webview1)?.Data;
 
-	// From the main menu to the tip screen with a keyed card: fare, card number, expiry, CVV.
+	// A card keyed in: number, expiry, CVV; returns the tip screen.
+	static string Card(AppSession s, string pCardNo = "4111111111111111")
+	{
+		Key(s, pCardNo);
+		Key(s, "1230");
+		return Key(s, "123");
+	}
+
+	// From the main menu to the tip screen: the fare, then a keyed card.
 	static string KeyedCard(AppSession s, string pFareCents)
 	{
 		s.Command("tap btnCharge");
 		Key(s, pFareCents);
-		Key(s, "4111111111111111");
-		Key(s, "1230");
-		return Key(s, "123");
+		return Card(s);
 	}
 
 	// The passenger signs and the driver confirms the signature: the charge goes to the server.
@@ -47,16 +53,25 @@ public class JobsChargeTests
 	}
 
 	[Fact]
-	public void B1_ChargeAsksWhoPaysTheFeeThenTheFare()
+	public void B1_TheDriverPaysTheFeeOutOfHisTotalWhenHeSaysSo()
 	{
-		using (var s = Session("{ AskWhoPaysTPFee: true }"))
+		using (var s = Session("{ AskWhoPaysTPFee: true, Settings: { DisplayExtraFees: 'true' } }"))
 		{
 			var screen = s.Command("tap btnCharge");
 			Assert.Contains("who_pays_melvavo_fee_btn_passengerpays Button \"PASSENGER PAYS TO BACK SEAT\"", screen);
 			Assert.DoesNotContain("who_pays_melvavo_fee_btn_driverpays_split", screen);
-			Assert.Contains("btnKey0", s.Command("tap who_pays_melvavo_fee_btn_driverpays"));
-			Assert.Equal(ChargeStep.Fare, AppInfo.CurrentStep);
-			Assert.Equal((int)ChargeInfo.WhoPaysFee.Driver, ChargeCards.Application.ChargeInfo.WhoPaysTPFee);
+			s.Command("tap who_pays_melvavo_fee_btn_driverpays");
+			Key(s, "2500");
+			s.Command("tap btnConfirmBase");
+			Card(s);
+			screen = s.Command("tap btnTip1");
+			Assert.DoesNotContain("MelvaVo Fee", screen);
+			Assert.Matches("tvValue TextView \"\\D?30\\.00\"", screen);
+			s.Command("tap button_confirm");
+			Sign(s);
+			var charge = s.State.Charges.Single();
+			Assert.Equal((30m, 1.5m, 28.5m), ((decimal)charge["Total"], (decimal)charge["DriverFee"], (decimal)charge["DriverTotal"]));
+			Assert.Contains("tvValue TextView \"-1.50\"", s.Command("tap ivCancel"));
 		}
 	}
 
@@ -103,9 +118,9 @@ public class JobsChargeTests
 	}
 
 	[Fact]
-	public void B4_ShortCardNumberExpiredCardAndShortCvvKeepTheDriverAtTheStep()
+	public void B4_ShortCardNumberExpiredCardAndShortCvvKeepTheDriverAtTheStepAndAZipIsAskedOverTheVerificationAmount()
 	{
-		using (var s = Session())
+		using (var s = Session("{ PassengerVerificationAmt: 20 }"))
 		{
 			s.Command("tap btnCharge");
 			Key(s, "2500");
@@ -119,6 +134,12 @@ public class JobsChargeTests
 			Key(s, "1230");
 			Assert.Contains("tvTitle TextView \"We did not uderstund the input\"", Key(s, "12"));
 			Assert.Equal(ChargeStep.CardCVV, AppInfo.CurrentStep);
+			s.Command("tap btnOk");
+			Key(s, "123");
+			s.Command("tap btnOk");
+			Assert.Equal(ChargeStep.BillingZip, AppInfo.CurrentStep);
+			Assert.Contains("btnTip1", Key(s, "10001"));
+			Assert.Equal("10001", ChargeCards.Application.ChargeInfo.ZipCode);
 		}
 	}
 
@@ -130,9 +151,7 @@ public class JobsChargeTests
 			s.Command("tap btnCharge");
 			Key(s, "2500");
 			s.Command("tap btnConfirmBase");
-			Key(s, "4111111111111111");
-			Key(s, "1230");
-			Key(s, "123");
+			Card(s);
 			s.Command("tap btnTip4");
 			var screen = Key(s, "700");
 			Assert.Matches("tvValue TextView \"\\D?7\\.00\"", screen);
@@ -167,6 +186,8 @@ public class JobsChargeTests
 			KeyedCard(s, "2500");
 			Assert.Matches("txtTotal TextView \"Total:    \\D?30\\.00\"", s.Command("tap btnTip1"));
 			s.Command("tap btnOk");
+			s.Command("draw signaturePad 10,10 60,40");
+			s.Command("tap btnSigClear");
 			Assert.Contains("dialog \"No Signature\"", s.Command("tap btnOk"));
 			s.Command("answer positive");
 			Sign(s);
@@ -182,9 +203,7 @@ public class JobsChargeTests
 		{
 			s.Command("tap btnCharge");
 			Key(s, "2500");
-			Key(s, "4111111111111112");
-			Key(s, "1230");
-			Key(s, "123");
+			Card(s, "4111111111111112");
 			s.Command("tap btnTip1");
 			s.Command("tap btnOk");
 			s.Command("draw signaturePad 10,10 60,40 120,20");
@@ -212,7 +231,30 @@ public class JobsChargeTests
 			Assert.Contains("tvValue TextView \"30.00\"", screen);
 			Assert.Contains("tvValue TextView \"" + s.State.Charges.Single()["VoucherNo"] + "\"", screen);
 			Assert.Contains("btnCharge ", s.Command("tap btnOk"));
+			ServerFixture.Until(() => s.State.Receipts.Count > 0);
 			Assert.Equal("6465550199", (string)s.State.Receipts.Single()["ReceiptTo"]);
+		}
+	}
+
+	[Fact]
+	public void B7_ReceiptGoesOnlyToAValidEmailAddress()
+	{
+		using (var s = Session())
+		{
+			KeyedCard(s, "2500");
+			s.Command("tap btnTip1");
+			s.Command("tap btnOk");
+			Sign(s);
+			s.Command("tap ivSendEMail");
+			s.Command("type txtEMailAddress rider.example.com");
+			s.Command("tap btnOk");
+			Assert.Equal(ChargeStep.ReceiptToEMail, AppInfo.CurrentStep);
+			Assert.Contains("txtEMailAddress EditText", s.Command("tap btnOk"));
+			s.Command("type txtEMailAddress rider@example.com");
+			Assert.Contains("relLayout RelativeLayout", s.Command("tap btnOk"));
+			Assert.Equal(ChargeStep.ReceiptSent, AppInfo.CurrentStep);
+			ServerFixture.Until(() => s.State.Receipts.Count > 0);
+			Assert.Equal("rider@example.com", (string)s.State.Receipts.Single()["ReceiptTo"]);
 		}
 	}
 

@@ -29,15 +29,16 @@ public class JobsStartTests
 	}
 
 	[Fact]
-	public void A1_DeviceLogsInByItsNumberAndAsksForTheLoginItLacks()
+	public void A1_DeviceLogsInByItsNumberStraightToTheMainMenu()
 	{
-		// No PIN saved on the device: a DisplayLogout driver gets the Login screen with the vehicles of the driver's affiliate.
-		using (var s = Started("2125550101", "btnLogin"))
+		// A driver without the logout option: the device's number is enough (the tour comes first on a new device).
+		using (var s = new AppSession("2125550101"))
 		{
-			var screen = s.Command("screen");
-			Assert.Contains("TextView \"3C45\"", screen);
-			Assert.DoesNotContain("7H10", screen);
+			((JObject)s.State.Drivers[0]["Settings"])["DisplayLogout"] = "false";
+			s.Command("gcm-register reg-1");
+			s.Until("btnStart ");
 			Assert.Equal(1001, ChargeCards.Application.MyDriverInfo.DriverID);
+			Assert.Equal("1234", ChargeCards.Application.CurrentFileInfo.PIN);
 		}
 	}
 
@@ -53,7 +54,7 @@ public class JobsStartTests
 		{
 			s.State.Drivers[0]["DeviceFrozen"] = true;
 			s.Command("gcm-register reg-1");
-			s.Until("btnOk");
+			s.Until("Device Frozen");
 			Assert.Contains("This device has been frozen", Message(s));
 			Assert.Contains("ended its process", s.Command("tap btnOk"));
 		}
@@ -78,6 +79,8 @@ public class JobsStartTests
 	[Fact]
 	public void A3_LoginWithPhonePinAndVehicle()
 	{
+		// The login the device saved is read under another prefs name than it is written under (both hidden), so no PIN goes
+		// with its number: a driver with the logout option gets the Login screen, with the vehicles of the driver's affiliate.
 		using (var s = Started("2125550101", "btnLogin"))
 		{
 			s.Command("type txtPhone 2125550101");
@@ -103,7 +106,8 @@ public class JobsStartTests
 	{
 		using (var s = AppSession.AtMainMenu())
 		{
-			// DoLogin's step for a device whose saved PIN is not the driver's (SaveFileInfoToDevice copies it just before the check).
+			// The step DoLogin sets for a device that lacks the driver's PIN; its own path never gets there, since
+			// SaveFileInfoToDevice copies the driver's PIN into the device file just before the check.
 			AppInfo.CurrentStep = ChargeStep.LoginNotification;
 			ChargeCards.Application.DisplayStep();
 			s.Command("tap btnOk");
@@ -164,6 +168,8 @@ public class JobsStartTests
 			s.Command("answer positive");
 			s.Command("home");
 			Assert.Contains("notification 1 \"message\" \"Queue open\"", s.Command("gcm-message message=\"Queue open\""));
+			// A coded alert while hidden is only a notification (its extras kept in the prefs, which nothing reads).
+			Assert.Contains("notification 1 \"alert\" \"New ride\"", s.Command("gcm-message alertCode=10 alert=\"New ride\""));
 			s.Command("open");
 			PushSharp.Client.PushClient.DeliverError(s.Device.Activity, "INVALID_SENDER");
 			Assert.Contains("Push Message received an error", s.Command("screen"));

@@ -33,6 +33,9 @@ public class JobsSwipeTests
 		Assert.Equal(ChargeStep.Swipe, AppInfo.CurrentStep);
 	}
 
+	// The message form's text (it is shown in a web view).
+	static string Message() => App.MyApplication.FindViewById<Android.Webkit.WebView>(ChargeCards.Resource.Id.webview1)?.Data;
+
 	[Fact]
 	public void RenveDexSwipeFillsTheChargeAndMovesToTip()
 	{
@@ -62,9 +65,6 @@ public class JobsSwipeTests
 		Assert.False(charge.renveDexEncrypted);
 		Assert.Equal(ChargeStep.Tip, AppInfo.CurrentStep);
 	}
-
-	// The message form's text (it is shown in a web view).
-	static string Message() => App.MyApplication.FindViewById<Android.Webkit.WebView>(ChargeCards.Resource.Id.webview1)?.Data;
 
 	[Fact]
 	public void RenveDexBadSwipesEndInKeyedEntryAndUnplugGoesToTheMainMenu()
@@ -112,15 +112,15 @@ public class JobsSwipeTests
 		using var session = Start("5");
 		// With no fare the bad-swipe limit does not apply.
 		App.BadSwipeCount = 3;
-		session.Command("pick gridMenuButtons 3");
-		Assert.Contains("[2] \"Practice Swipe\"", session.Command("screen"));
+		// The main menu's Help offers Practice Swipe while a reader is present.
+		Assert.Contains("[2] \"Practice Swipe\"", session.Command("pick gridMenuButtons 3"));
 		session.Command("pick grid_menu_buttons 2");
 		Assert.Equal(ChargeStep.Swipe, AppInfo.CurrentStep);
 		Assert.Contains("tvTitle TextView \"Check Card\"", session.Command("swipe 1 FFFF0001 A1B2C3 40 37 4111********1111 1227 DOE/JOHN"));
-		Assert.Contains("DOE/JOHN<br/>4111********1111", Message().Replace("\n", "<br/>"));
+		Assert.Contains("DOE/JOHN\n4111********1111", Message());
 		Assert.Equal(ChargeStep.PracticeSwipe, AppInfo.CurrentStep);
+		// Yes starts the reader again for the next practice card.
 		session.Command("tap btnYes");
-		// OK starts the reader again for the next practice card.
 		Assert.Contains("tvTitle TextView \"Check Card\"", session.Command("swipe 1 FFFF0002 D4E5F6 40 37 5500********0004 0128 ROE/JANE"));
 	}
 }

@@ -46,6 +46,8 @@ namespace AndroidHost
 		/// <summary>Installs and starts the app: its service URLs on the server, the launcher activity created, started and resumed, the manifest's receivers registered.</summary>
 		public string Launch ()
 		{
+			// The device is a US phone: its locale formats the app's amounts and dates.
+			CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo ("en-US");
 			var app = typeof (ChargeCards.Resource).Assembly;
 			Android.OS.Process.Killed = false;
 			Resources.ResourceClass = typeof (ChargeCards.Resource);

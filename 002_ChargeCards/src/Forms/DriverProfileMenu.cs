@@ -100,6 +100,8 @@ namespace ChargeCards.Forms
 					}
 				case eventKeys.LicensePicture:
 					{
+						// The picture goes with the licence on file (the item is offered only when there is one).
+						Application.NewDriverProfile.HackLicense = Application.MyDriverInfo.HackLicense;
 						AppInfo.CurrentStep = ChargeStep.LicensePictureOnly;
 						break;
 					}
