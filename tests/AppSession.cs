@@ -33,6 +33,7 @@ public sealed class AppSession : IDisposable
 		AppInfo.CurrentStep = ChargeCards.Enums.ChargeStep.AppStartUp;
 		AppInfo.PreviousStepList.Clear();
 		AppInfo.ForceReturnToStep = ChargeCards.Enums.ChargeStep.NoAction;
+		AppInfo.AskToDownloadLatest = true;
 		ChargeCards.Application.MyDriverInfo = new MobileTransWebAPI.Controllers.DriverInfo();
 		ChargeCards.Application.CurrentFileInfo = new MyFileInfo();
 		ChargeCards.Application.CurrentJob = null;

@@ -1,59 +1,32 @@
 using System;
-using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Android.Runtime;
-using AndroidHost;
 using ChargeCards;
 using ChargeCards.Utils;
-using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
-using JObject = Newtonsoft.Json.Linq.JObject;
-using System.Text.RegularExpressions;
 using XSockets.ClientAndroid;
 using Xunit;
-using Xunit.Abstractions;
+using JObject = Newtonsoft.Json.Linq.JObject;
 
 // Background jobs (G1-G3, G7-G9): the GPS pulse service, real-time pulse and sockets, the keep-alive service, the receivers,
-// auto update and deep links, each driven through the stand-in host as the device and the driver would.
+// auto update and deep links, driven through the stand-in host as the device and the driver would.
 public class JobsBackgroundTests : IDisposable
 {
-	readonly ITestOutputHelper o;
-	WebApplication server;
-	ServerState state;
-	Device d;
+	AppSession s;
 
-	public JobsBackgroundTests(ITestOutputHelper o) { this.o = o; }
-
-	// A fresh device with the app launched and driver 1001 (his server record set up by pSetUp) logged in on the Login screen, at the main menu.
-	void LoggedIn(Action<JObject> pSetUp = null)
+	// Driver 1001 at the main menu, his server record first set up by pSetUp.
+	AppSession AtMainMenu(Action<JObject> pSetUp = null)
 	{
-		AndroidDevice.Root = Directory.CreateTempSubdirectory().FullName;
-		server = Server.Start("http://127.0.0.1:0");
-		state = server.Services.GetRequiredService<ServerState>();
-		pSetUp?.Invoke(state.Drivers.First(x => (long)x["DriverID"] == 1001));
-		// The phone's number and the driver's answer to "is this your number", as the telephony service would have given them
-		// (its name is hidden, so InitApp stops before reading it).
-		LanvoDex.PhoneInfo.DevicePhoneNo = "2125550101";
-		LanvoDex.PhoneInfo.AskIfPhoneNoIsCorrect = false;
-		// The app's memory as a new process has it.
-		AppInfo.CurrentStep = ChargeCards.Enums.ChargeStep.AppStartUp;
-		Application.MyDriverInfo = null;
-		AppInfo.AskToDownloadLatest = true;
-		d = new Device(server.Urls.First());
-		o.WriteLine("LAUNCH " + d.Launch() + AppInfo.CurrentStep);
-		foreach (var c in new[] { "gcm-register reg-1", "type txtPhone 2125550101", "type txtPIN 1234", "pick spinnerVehicleNo 0" })
-			o.WriteLine(c + "\n" + d.Command(c) + AppInfo.CurrentStep);
-		// A device that has shown the tour once goes to the ride menu.
-		Application.CurrentFileInfo.TourDisplayed = true;
-		o.WriteLine(d.Command("tap btnLogin"));
-		try { Until(() => AppInfo.CurrentStep != ChargeCards.Enums.ChargeStep.Login); } catch {}
-		o.WriteLine("AFTER " + d.Command("screen") + AppInfo.CurrentStep);
-		try { Application.DisplayStep(); } catch (Exception e) { o.WriteLine("EXC " + e); }
-		Until(() => AppInfo.CurrentStep == ChargeCards.Enums.ChargeStep.DownLoadNewVersion || d.Activity.FindViewById(ChargeCards.Resource.Id.btnCharge) != null);
+		s = new AppSession("2125550101");
+		pSetUp?.Invoke(s.State.Drivers.First(x => (long)x["DriverID"] == 1001));
+		s.LogIn("2125550101", "1234");
+		return s;
 	}
 
-	// Runs the device (its UI queue and timers) until pDone holds, at most 15 s.
+	// Lets the device run (its UI queue, timers and requests) until pDone holds, at most 15 s.
 	static void Until(Func<bool> pDone)
 	{
 		var end = DateTime.UtcNow.AddSeconds(15);
@@ -65,32 +38,39 @@ public class JobsBackgroundTests : IDisposable
 		}
 	}
 
+	static string[] RunningServices() => ((Android.App.ActivityManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.ActivityService))
+		.GetRunningServices(99).Select(x => x.Service.ShortClassName).ToArray();
+
+	// The foreground notification of the keep-alive service the activity is bound to.
+	static Android.App.Notification CCServiceNotification() => Application.MyApplication.Binder?.GetService().ForegroundNotification;
+
 	[Fact]
-	public void GpsPulseServiceSendsPulseAndOffersTheJobItWasTold()
+	public void GpsPulseServiceSendsPulseAndOffersTheJobItIsTold()
 	{
-		LoggedIn();
-		d.Command("gps 40.7527 -73.9772");
-		d.Command("wait 4");
-		var ride = state.Book(1001, JObject.Parse(@"{ ""Contact"": { ""Name"": ""Dana Park"" }, ""RouteAddresses"": [
+		AtMainMenu();
+		s.Command("gps 40.7527 -73.9772");
+		// The driver keeps the app open a moment (GPSInfo sends no pulse within 4 s of the last, or of its first use).
+		s.Command("wait 4");
+		var ride = s.State.Book(1001, JObject.Parse(@"{ ""Contact"": { ""Name"": ""Dana Park"" }, ""RouteAddresses"": [
 			{ ""Type"": ""PICKUP"", ""Street"": ""350 5th Ave"", ""City"": ""New York"", ""Latitude"": 40.7484, ""Longitude"": -73.9857 } ] }"));
-		// Home: OnPause starts the GPS service (PauseGPS); its timer pulses gps/SendGPSPulse, whose ALERTCODE=10 asks for the active rides.
-		d.Command("home");
+		// Home: OnPause starts the GPS service (PauseGPS); its first tick pulses gps/SendGPSPulse, whose ALERTCODE=10 asks for the active rides.
+		s.Command("home");
 		Until(() => Application.CurrentJob != null);
-		Assert.Equal(40.7527m, (decimal)state.LastPulse[1001]["Latitude"]);
+		Assert.Equal(40.7527m, (decimal)s.State.LastPulse[1001]["Latitude"]);
 		Assert.Equal((string)ride["ReservationNo"], Application.CurrentJob.ReservationNo);
-		Assert.Contains("JobOffer_lblPassName TextView \"Dana Park\"", d.Command("screen"));
+		s.Until("JobOffer_lblPassName TextView \"Dana Park\"");
 	}
 
 	[Fact]
 	public void ChargingSendsRealTimePulsesThroughTheSocket()
 	{
-		// The back-end names the driver's XSockets controller (a loopback address the recording client never dials).
 		XSocketClient.Recorded.Clear();
-		LoggedIn(x => x["Settings"]["GetRideSocketsController"] = server.Urls.First().Replace("http", "ws") + "/Driver");
+		// The back-end names the driver's XSockets controller (a loopback address the recording client never dials).
+		AtMainMenu(x => x["Settings"]["GetRideSocketsController"] = "ws://127.0.0.1:4502/Driver");
 		Assert.Contains("Driver.On AvailabilityUpdate", XSocketClient.Recorded);
-		d.Command("gps 40.7527 -73.9772");
-		// The charger is plugged in: the battery broadcast reaches PowerConnectionReceiver, which starts the 1-s real-time pulse.
-		d.Command("broadcast android.intent.action.ACTION_POWER_CONNECTED status=2 plugged=1 level=80 scale=100");
+		s.Command("gps 40.7527 -73.9772");
+		// The charger is plugged in: the broadcast reaches PowerConnectionReceiver, which starts the 1-s real-time pulse.
+		s.Command("broadcast android.intent.action.ACTION_POWER_CONNECTED status=2 plugged=1 level=80 scale=100");
 		Until(() => XSocketClient.Recorded.Any(r => r.StartsWith("TerminalHub.Invoke newTerminalPosition") && r.Contains("40.7527") && r.Contains("1001")));
 		// The dispatcher sets the driver unavailable: the socket's AvailabilityUpdate reaches the app.
 		XSocketClient.Receive("Driver", "AvailabilityUpdate", "Unavailable");
@@ -100,42 +80,46 @@ public class JobsBackgroundTests : IDisposable
 	[Fact]
 	public void KeepAliveServiceRunsInTheForegroundOnlyWhileTheAppIsAway()
 	{
-		LoggedIn();
-		d.Command("home");
+		AtMainMenu();
+		s.Command("home");
 		Until(() => CCServiceNotification() != null);
-		Assert.Contains(RunningServices(), s => s.EndsWith("MelvaVoGpsService"));
+		Assert.Contains(RunningServices(), x => x.EndsWith("MelvaVoGpsService"));
 		// Back in the app: OnRestart stops the service through the binder; OnStart binds it again, bound only.
-		d.Command("open");
+		s.Command("open");
 		Assert.Null(CCServiceNotification());
 	}
 
 	[Fact]
 	public void BootStartsTheServicesWithTheDriverSavedOnTheDevice()
 	{
-		LoggedIn();
-		d.Command("gps 40.7527 -73.9772");
-		d.Command("home");
-		d.Command("wait 4");
-		// The phone restarts: the services stop and the app's memory is gone; the driver info saved at OnPause stays on the device.
-		Dispose();
-		server = Server.Start("http://127.0.0.1:0");
-		state = server.Services.GetRequiredService<ServerState>();
-		AppInfo.REST_RIDE_GPS_URL = Regex.Replace(AppInfo.REST_RIDE_GPS_URL, "^[a-z]+://[^/]+", server.Urls.First());
-		Application.MyDriverInfo = null;
-		d.Command("broadcast android.intent.action.BOOT_COMPLETED");
-		Assert.Contains(RunningServices(), s => s.EndsWith("CCService"));
-		Until(() => state.LastPulse.ContainsKey(1001));
-		Assert.Equal(40.7527m, (decimal)state.LastPulse[1001]["Latitude"]);
+		AtMainMenu();
+		s.Command("gps 40.7527 -73.9772");
+		s.Command("home");
+		// The phone restarts: the services stop and the app's memory is gone; what OnPause saved stays on the device,
+		// in the driver-info file and in the app's preferences (the GPS service's own loader reads these when the file is lost).
+		foreach (var fileLost in new[] { false, true })
+		{
+			s.Command("wait 4");
+			SwitchOff();
+			s.State.LastPulse.Clear();
+			Application.MyDriverInfo = null;
+			if (fileLost)
+				System.IO.File.Delete(AppInfo.MyDriverInfoFile);
+			s.Command("broadcast android.intent.action.BOOT_COMPLETED");
+			Assert.Contains(RunningServices(), x => x.EndsWith("CCService"));
+			Until(() => s.State.LastPulse.ContainsKey(1001));
+			Assert.Equal(40.7527m, (decimal)s.State.LastPulse[1001]["Latitude"]);
+		}
 	}
 
 	[Fact]
 	public void TextMentioningTheAppOpensIt()
 	{
-		LoggedIn();
+		AtMainMenu();
 		foreach (var (text, opens) in new[] { ("Your ChargeCards payout is ready", true), ("CapitalOne: card activated", true), ("See you at 5", false) })
 		{
 			Android.App.Application.Context.SendBroadcast(Sms("+12125550199", text));
-			Assert.Equal(opens, d.Command("screen").Contains("cmp=com.melvavo.chargecards/ChargeCards.Application"));
+			Assert.Equal(opens, s.Command("screen").Contains("cmp=com.melvavo.chargecards/ChargeCards.Application"));
 		}
 	}
 
@@ -156,42 +140,69 @@ public class JobsBackgroundTests : IDisposable
 	[Fact]
 	public void NewerVersionOnTheServerOffersTheDownload()
 	{
-		LoggedIn(x => x["AndroidAppVersion"] = 2);
+		s = new AppSession("2125550101");
+		s.State.Drivers.First(x => (long)x["DriverID"] == 1001)["AndroidAppVersion"] = 2;
+		s.Command("gcm-register reg-1");
+		s.Until("btnLogin");
+		foreach (var c in new[] { "type txtPhone 2125550101", "type txtPIN 1234", "pick spinnerVehicleNo 0", "tap btnLogin" })
+			s.Command(c);
+		// The version the app reports is 0 (InitApp stops before reading it), below the server's 2: the download is offered.
+		s.Until("btnYes ");
 		Assert.Equal(ChargeCards.Enums.ChargeStep.DownLoadNewVersion, AppInfo.CurrentStep);
-		// Yes: no installs from unknown sources on this phone, so the store's page opens (its address is hidden: its number shows).
-		Assert.Contains("started Intent { act=android.intent.action.VIEW dat=21440 }", d.Command("tap btnYes"));
-		Assert.Equal(ChargeCards.Enums.ChargeStep.MainMenu, AppInfo.CurrentStep);
+		// Yes: this phone allows no installs from unknown sources, so the store's page opens (its address is hidden: its number shows).
+		var screen = s.Command("tap btnYes");
+		Assert.Contains("started Intent { act=android.intent.action.VIEW dat=21440 }", screen);
+		// and the driver goes on to the main menu (first shown as the tour).
+		Assert.Contains("btnStart ", screen);
 	}
 
-	// The foreground notification of the keep-alive service the activity is bound to.
+	[Fact]
+	public void VersionBelowTheMinimumForcesTheUpdate()
+	{
+		s = new AppSession("2125550101");
+		var driver = s.State.Drivers.First(x => (long)x["DriverID"] == 1001);
+		driver["AndroidAppVersion"] = driver["MinAppVersion"] = 2;
+		s.Command("gcm-register reg-1");
+		s.Until("btnLogin");
+		foreach (var c in new[] { "type txtPhone 2125550101", "type txtPIN 1234", "pick spinnerVehicleNo 0", "tap btnLogin" })
+			s.Command(c);
+		// ForceAppUpdate's hint, with OK only.
+		Assert.Contains("tvTitle TextView \"Hint\"", s.Until("btnOk "));
+		// OK opens the store, and the hint comes back in place of the menu.
+		var screen = s.Command("tap btnOk");
+		Assert.Contains("started Intent { act=android.intent.action.VIEW dat=21440 }", screen);
+		Assert.Contains("tvTitle TextView \"Hint\"", screen);
+		Assert.Equal(ChargeCards.Enums.ChargeStep.DownLoadNewVersion, AppInfo.CurrentStep);
+	}
+
 	[Fact]
 	public void LinkOpensTheAppWhereItWas()
 	{
-		LoggedIn();
-		d.Command("home");
-		d.Command("open ChargeCards://charge");
+		AtMainMenu();
+		s.Command("home");
+		s.Command("open ChargeCards://charge");
 		// Each return asks to enable GPS (the app names its providers by hidden strings); the driver skips it and is back at the menu.
-		Assert.Contains("btnCharge", d.Command("tap btnCancel"));
+		Assert.Contains("btnCharge", s.Command("tap btnCancel"));
 		Assert.Equal(ChargeCards.Enums.ChargeStep.MainMenu, AppInfo.CurrentStep);
 	}
 
-	static Android.App.Notification CCServiceNotification() => Application.MyApplication.Binder?.GetService().ForegroundNotification;
-
-	static string[] RunningServices() => ((Android.App.ActivityManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.ActivityService))
-		.GetRunningServices(99).Select(x => x.Service.ShortClassName).ToArray();
+	// The device is switched off: its services and their timers stop, so none runs on into what follows.
+	static void SwitchOff()
+	{
+		(typeof(MelvaVoGpsService).GetField("mAppInBackgroundTimer", BindingFlags.NonPublic | BindingFlags.Instance)
+			.GetValue(MelvaVoGpsService.MyGpsService ?? new MelvaVoGpsService()) as System.Timers.Timer)?.Stop();
+		PowerConnectionReceiver.StopRealTimePulse();
+		PowerConnectionReceiver.IsCharging = false;
+		foreach (var service in new[] { typeof(MelvaVoGpsService), typeof(CCService) })
+			Android.App.Application.Context.StopService(new Android.Content.Intent(Android.App.Application.Context, service));
+		MelvaVoGpsService.MyGpsService = null;
+		RideService.GPSInfo.MyService = null;
+	}
 
 	public void Dispose()
 	{
-		// The device is switched off: its services and their timers stop, so none pulses into the next test.
-		(typeof(MelvaVoGpsService).GetField("mAppInBackgroundTimer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-			.GetValue(MelvaVoGpsService.MyGpsService ?? new MelvaVoGpsService()) as System.Timers.Timer)?.Stop();
-		PowerConnectionReceiver.StopRealTimePulse();
-		Android.App.Application.Context.StopService(new Android.Content.Intent(Android.App.Application.Context, typeof(MelvaVoGpsService)));
-		Android.App.Application.Context.StopService(new Android.Content.Intent(Android.App.Application.Context, typeof(CCService)));
-		MelvaVoGpsService.MyGpsService = null;
-		RideService.GPSInfo.MyService = null;
+		SwitchOff();
 		Application.CurrentJob = null;
-		PowerConnectionReceiver.IsCharging = false;
-		server?.StopAsync().Wait();
+		s?.Dispose();
 	}
 }

@@ -113,6 +113,7 @@ public class JobsMenuTests
 			s.Until("Confirm Transaction");
 			Assert.Contains("Master Voucher: " + voucher.Insert(3, "-").Insert(7, "-"), Web(s));
 			Assert.Contains("Name: Alex Rivera", Web(s));
+			Assert.Contains("Total Driver = $20.00", Web(s));
 			Assert.Equal(ChargeStep.PayDriver, AppInfo.CurrentStep);
 		}
 	}

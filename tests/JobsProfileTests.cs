@@ -7,8 +7,11 @@ using App = ChargeCards.Application;
 
 // Jobs E1-E5, E11: getting started, signing up another driver, the passenger sign-up overview, the driver's own profile menu
 // and the dispatch (booking) profile. E4 (fleet-code sign-up) is not reachable: only its own Back leads into it.
-public class JobsProfileTests
+public class JobsProfileTests : System.IDisposable
 {
+	// What these tests set goes back to a fresh process's values for the tests that follow.
+	public void Dispose() => App.IsGettingStarted = App.DispatchProfileUpdate = App.DriverSkippedGPS = false;
+
 	// The app's sign-up statics as a fresh process has them. pSkippedGps: the driver has answered No to turning GPS on (the
 	// provider names are hidden, so otherwise every return from the camera asks for GPS instead of showing the picture).
 	static AppSession Session(string pPhone, bool pSkippedGps = false)

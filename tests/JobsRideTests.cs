@@ -39,11 +39,11 @@ public class JobsRideTests
 		return r;
 	}
 
-	// Lets the app run until the server's records show what it sent.
+	// Lets the app run until pDone holds (the server's records show what the app sent, or the app's state moved on).
 	static void Until(AppSession s, Func<bool> pDone)
 	{
 		for (var end = DateTime.UtcNow.AddSeconds(15); !pDone(); s.Command("wait 0.1"))
-			Assert.True(DateTime.UtcNow < end, "the server did not get it");
+			Assert.True(DateTime.UtcNow < end, "timed out");
 	}
 
 	// Lets the app run until the reply to its request has taken down the wait dialog.
@@ -77,6 +77,10 @@ public class JobsRideTests
 		s.Command("tap btnCancel");
 		s.Until("btnCharge ");
 	}
+
+	// A pulse whose reply names no job drops the app's job and goes to the main menu (GPSInfo.RemoveJobOffer). It does so on
+	// the pulse's own thread, so the step and the job are what tell it; the menu is drawn on that thread, at no set time.
+	static void Dropped(AppSession s) => Until(s, () => ChargeCards.Application.CurrentJob == null && ChargeCards.Utils.AppInfo.CurrentStep == ChargeCards.Enums.ChargeStep.MainMenu);
 
 	static void Keys(AppSession s, string pDigits)
 	{
@@ -138,7 +142,7 @@ public class JobsRideTests
 		// The pulse's reply names the alert (ALERTCODE=10), and the app fetches the offer.
 		s.Until("JobOffer_btnAccept ");
 		s.State.PassengerCancel((string)r["ReservationNo"]);
-		s.Until("btnCharge ");
+		Dropped(s);
 	}
 
 	[Fact]
@@ -221,8 +225,8 @@ public class JobsRideTests
 		Assert.Contains("lblEstTotal TextView \"Est. Total: $27.25\"", EndRide(s));
 		Assert.Contains("dialog \"Confirm Cash\"", s.Command("tap btnCash"));
 		s.Command("answer positive");
-		s.Until("btnCharge ");
-		Assert.Equal("RIDE COMPLETED", (string)r["Status"]);
+		Until(s, () => (string)r["Status"] == "RIDE COMPLETED");
+		Dropped(s);
 	}
 
 	[Fact]
