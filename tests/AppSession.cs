@@ -45,6 +45,10 @@ public sealed class AppSession : IDisposable
 		// The map services (LanvoDex MapHelper: geocoding, distances, directions) on the server too, so no test reaches outside.
 		foreach (var f in typeof(LanvoDex.GPS.MapHelper).GetFields().Where(f => f.Name.StartsWith("URL_")))
 			f.SetValue(null, System.Text.RegularExpressions.Regex.Replace((string)f.GetValue(null), "^[a-z]+://[^/]+", Server.Urls.First()));
+		// Files the app names under the external storage when its classes load (driver info, last GPS pulse, phone file, logs): on this device.
+		foreach (var f in typeof(ChargeCards.Application).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters).SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			.Where(f => !f.IsInitOnly && !f.IsLiteral && f.FieldType == typeof(string) && ((string)f.GetValue(null) ?? "").Contains("/sdcard/")))
+			f.SetValue(null, System.Text.RegularExpressions.Regex.Replace((string)f.GetValue(null), "^.*?/sdcard/", Android.OS.Environment.ExternalStorageDirectory.Path + "/"));
 		Device = new Device(Server.Urls.First());
 		Device.Launch();
 		// Screens that keep the activity in a static field (RideMenu, TipSelectForm, ...) caught an earlier test's: a fresh process would have this one.

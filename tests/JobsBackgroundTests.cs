@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using System.Threading;
 using Android.Runtime;
 using ChargeCards;
 using ChargeCards.Utils;
-using Microsoft.Extensions.DependencyInjection;
 using XSockets.ClientAndroid;
 using Xunit;
 using JObject = Newtonsoft.Json.Linq.JObject;

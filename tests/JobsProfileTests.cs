@@ -34,12 +34,10 @@ public class JobsProfileTests : System.IDisposable
 
 	static JObject Setting(AppSession s, long pID, string pName) => JObject.Parse((string)Driver(s, pID)["Settings"][pName]);
 
-	static string Keys(AppSession s, string pDigits)
+	static void Keys(AppSession s, string pDigits)
 	{
-		string screen = null;
 		foreach (var c in pDigits)
-			screen = s.Command("tap btnKey" + c);
-		return screen;
+			s.Command("tap btnKey" + c);
 	}
 
 	// Driver 1001 without logout (the only drivers offered My Profile), at the profile menu through Help and the PIN prompt.
@@ -57,14 +55,35 @@ public class JobsProfileTests : System.IDisposable
 	}
 
 	// Licence class, number and expiry (the picker's OK takes today's date) on the LicenseInfo screen, then its OK.
-	static string EnterLicence(AppSession s, string pNo)
+	static string EnterLicence(AppSession s, string pNo, string pEmail = null)
 	{
 		s.Until("\"Medallion\"");
+		if (pEmail != null)
+			s.Command("type txtEmail " + pEmail);
 		s.Command("pick ddlLicenseClass 1");
 		s.Command("type txtLicenseNo " + pNo);
 		s.Command("tap txtLicenseExp");
 		s.Command("tap searchTag");
 		return s.Command("tap btnOk");
+	}
+
+	// E11 from ConfirmLicensingInfo: pricing, licence, its picture and the driver's photo (cameras), the summary's OK, the
+	// closing message.
+	static void DispatchProfile(AppSession s, string pLicenceNo, string pEmail = null)
+	{
+		s.Command("tap btnStart");
+		s.Command("type txtBaseFare 3");
+		s.Command("tap btnSave");
+		EnterLicence(s, pLicenceNo, pEmail);
+		s.Command("tap btnTakePic");
+		s.Command("camera");
+		s.Command("tap btn_ok");
+		s.Command("tap btnTakePic");
+		s.Command("camera");
+		s.Command("tap btnOk");
+		Assert.Contains("\"" + pLicenceNo + "\"", s.Command("screen"));
+		s.Command("tap imageViewDone");
+		s.Until("webview1");
 	}
 
 	// E1: driver 1003 has no PIN and an onboarding message; the device login leads into getting started.
@@ -199,7 +218,9 @@ public class JobsProfileTests : System.IDisposable
 		s.Command("pick gridMenuButtons 3");
 		s.Command("pick grid_menu_buttons 2");
 		s.Command("type etPassword 9999");
-		Assert.DoesNotContain("driverProfile_gridMenuButtons", s.Command("answer negative"));
+		screen = s.Command("answer negative");
+		Assert.Contains("The password is not correct.", screen);
+		Assert.DoesNotContain("driverProfile_gridMenuButtons", screen);
 	}
 
 	// E5 Pricing, License Info (classes from the MelvaVo web api) and License Picture (camera) each save through the profile update.
@@ -229,14 +250,14 @@ public class JobsProfileTests : System.IDisposable
 		Assert.Equal("5551234", (string)Setting(s, 1001, "HackLicense")["LicenseNo"]);
 	}
 
-	// E5 Profile Picture: the camera's picture, turned, is uploaded to the ride service.
+	// E5 Profile Picture: a picture from the gallery, turned, is uploaded to the ride service.
 	[Fact]
 	public void E5_ProfilePictureIsUploaded()
 	{
 		using var s = AtProfileMenu(true);
 		s.Command("pick driverProfile_gridMenuButtons 4");
-		s.Command("tap btnTakePic");
-		s.Command("camera");
+		s.Command("tap btnGallery");
+		Assert.Contains("btnRotateLeft", s.Command("gallery"));
 		s.Command("tap btnRotateLeft");
 		s.Command("tap btnOk");
 		s.Until("driverProfile_gridMenuButtons");
@@ -254,22 +275,30 @@ public class JobsProfileTests : System.IDisposable
 		s.Command("answer negative");
 		s.Command("type txtPin 1234");
 		Assert.Contains("\"Confirm Licensing Info\"", s.Command("answer negative"));
-		s.Command("tap btnStart");
-		s.Command("type txtBaseFare 3");
-		s.Command("tap btnSave");
-		EnterLicence(s, "7654321");
-		s.Command("tap btnTakePic");
-		s.Command("camera");
-		s.Command("tap btn_ok");
-		s.Command("tap btnTakePic");
-		s.Command("camera");
-		s.Command("tap btnOk");
-		Assert.Contains("\"7654321\"", s.Command("screen"));
-		s.Command("tap imageViewDone");
-		s.Until("webview1");
+		DispatchProfile(s, "7654321");
 		Assert.Equal(ChargeStep.MainMenu, AppInfo.CurrentStep);
 		Assert.Equal("7654321", (string)Setting(s, 1001, "HackLicense")["LicenseNo"]);
 		Assert.Equal(3m, (decimal)Setting(s, 1001, "PricingInfo")["BaseFare"]);
 		Assert.True(s.State.Pictures.ContainsKey("license1001"));
+	}
+
+	// E1 then E11: a new driver who takes bookings goes through the dispatch profile and ends at ProfileComplete, not the main menu.
+	[Fact]
+	public void E11_AfterGettingStartedTheDispatchProfileEndsAtProfileComplete()
+	{
+		using var s = Session("3105550103", true);
+		s.Command("gcm-register reg-1");
+		Assert.True(App.IsGettingStarted);
+		// Getting started from its PIN on (as E1_GettingStartedSavesTheNewProfileAndPin goes there).
+		Step(s, ChargeStep.SetPin);
+		Keys(s, "4321");
+		s.Command("tap btnOk");
+		Keys(s, "4321");
+		s.Command("tap btnOk");
+		s.Until("btnYes");
+		Assert.Contains("\"Confirm Licensing Info\"", s.Command("tap btnYes"));
+		DispatchProfile(s, "1112223", "chris.moreno@example.com");
+		Assert.Equal("1112223", (string)Setting(s, 1003, "HackLicense")["LicenseNo"]);
+		Assert.Contains("\"Profile Complete\"", s.Command("tap btnOk"));
 	}
 }

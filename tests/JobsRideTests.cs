@@ -94,7 +94,8 @@ public class JobsRideTests
 	{
 		using var s = Session(d => { d["DispatchAvailable"] = false; d["DispatchAvailableTime"] = DateTime.UtcNow.AddMinutes(30).ToString(ServerState.DateFormat); });
 		// The break runs (its timer set at the main menu): the button shows busy.
-		Assert.Contains("btnAvailable Button \"15046\"", s.Command("screen"));
+		var sc = s.Command("screen"); if (!sc.Contains("btnAvailable Button \"15046\"")) System.IO.File.WriteAllText("/tmp/wf/f1.txt", sc + "\nSTEP " + ChargeCards.Utils.AppInfo.CurrentStep + " avail " + ChargeCards.Application.MyDriverInfo.DispatchAvailable + " id " + ChargeCards.Application.MyDriverInfo.DriverID + " lic " + ChargeCards.Application.MyDriverInfo.HackLicense.LicenseValidated + " gps " + ChargeCards.Application.MyApplication.IsGpsActive);
+		Assert.Contains("btnAvailable Button \"15046\"", sc);
 		s.Command("tap btnAvailable");
 		s.Until("btnAvailable Button \"15018\"");
 		Until(s, () => (bool)s.State.Drivers[0]["DispatchAvailable"]);

@@ -1,5 +1,5 @@
 // Stand-in for the Android OS and the person holding the phone: installs the app from its manifest, runs the launcher activity's
-// lifecycle, carries out typed commands (tap, type, pick, draw, dialog answers, back, home, broadcasts, GCM, GPS, card reader, camera) and tells the screen.
+// lifecycle, carries out typed commands (tap, type, pick, draw, dialog answers, back, home, broadcasts, GCM, GPS, card reader, camera, gallery) and tells the screen.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -202,6 +202,23 @@ namespace AndroidHost
 					Activity.PerformResume ();
 				};
 			}
+			// The gallery app the activity started for a result (PICK or GET_CONTENT): the person picks a picture in the media store (a blank one put
+			// there), answered Ok with its URI; the activity is paused and stopped meanwhile, as for the camera.
+			case "gallery": {
+				if (Activity.LastRequest?.Action != Intent.ActionPick && Activity.LastRequest?.Action != "android.intent.action.GET_CONTENT")
+					throw new ArgumentException ("no gallery was asked for a picture");
+				return () => {
+					Activity.PerformPause ();
+					Activity.PerformStop ();
+					var picture = Application.Context.ContentResolver.Insert (Android.Provider.MediaStore.Images.Media.ExternalContentUri, new ContentValues ());
+					using (var stream = Application.Context.ContentResolver.OpenOutputStream (picture))
+						Android.Graphics.Bitmap.CreateBitmap (480, 640, Android.Graphics.Bitmap.Config.Argb8888).Compress (Android.Graphics.Bitmap.CompressFormat.Jpeg, 90, stream);
+					Activity.PerformRestart ();
+					Activity.PerformStart ();
+					Activity.DispatchActivityResult (Activity.LastRequestCode, Result.Ok, new Intent ().SetData (picture));
+					Activity.PerformResume ();
+				};
+			}
 			case "wait": {
 				var until = DateTime.Now.AddSeconds (double.Parse (arg, CultureInfo.InvariantCulture));
 				return () => {
@@ -214,7 +231,7 @@ namespace AndroidHost
 			default:
 				throw new ArgumentException ("commands: screen | tap ID | type ID TEXT | pick ID N | answer positive|negative|neutral | back | home | open [URL]"
 					+ " | broadcast ACTION [key=value...] | gcm-register ID | gcm-message [key=value...] | gps LAT LON | plug renvedex|unimag"
-					+ " | swipe TRACKDATA | unplug | draw ID X,Y X,Y... | camera | wait SECONDS | quit");
+					+ " | swipe TRACKDATA | unplug | draw ID X,Y X,Y... | camera | gallery | wait SECONDS | quit");
 			}
 		}
 
