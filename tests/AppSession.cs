@@ -42,9 +42,6 @@ public sealed class AppSession : IDisposable
 		ChargeCards.Application.BadSwipeCount = 0;
 		LanvoDex.PhoneInfo.DevicePhoneNo = pPhone;
 		LanvoDex.PhoneInfo.AskIfPhoneNoIsCorrect = false;
-		// The map services (LanvoDex MapHelper: geocoding, distances, directions) on the server too, so no test reaches outside.
-		foreach (var f in typeof(LanvoDex.GPS.MapHelper).GetFields().Where(f => f.Name.StartsWith("URL_")))
-			f.SetValue(null, System.Text.RegularExpressions.Regex.Replace((string)f.GetValue(null), "^[a-z]+://[^/]+", Server.Urls.First()));
 		// Files the app names under the external storage when its classes load (driver info, last GPS pulse, phone file, logs): on this device.
 		foreach (var f in typeof(ChargeCards.Application).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters).SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 			.Where(f => !f.IsInitOnly && !f.IsLiteral && f.FieldType == typeof(string) && ((string)f.GetValue(null) ?? "").Contains("/sdcard/")))

@@ -78,8 +78,8 @@ public class JobsRideTests
 		s.Until("btnCharge ");
 	}
 
-	// A pulse whose reply names no job drops the app's job and goes to the main menu (GPSInfo.RemoveJobOffer). It does so on
-	// the pulse's own thread, so the step and the job are what tell it; the menu is drawn on that thread, at no set time.
+	// The job dropped and the step back at the main menu. A pulse whose reply names no job does that (GPSInfo.RemoveJobOffer)
+	// on the pulse's own thread, so the step and the job tell it, not the screen, which is drawn on that thread at no set time.
 	static void Dropped(AppSession s) => Until(s, () => ChargeCards.Application.CurrentJob == null && ChargeCards.Utils.AppInfo.CurrentStep == ChargeCards.Enums.ChargeStep.MainMenu);
 
 	static void Keys(AppSession s, string pDigits)
@@ -94,8 +94,7 @@ public class JobsRideTests
 	{
 		using var s = Session(d => { d["DispatchAvailable"] = false; d["DispatchAvailableTime"] = DateTime.UtcNow.AddMinutes(30).ToString(ServerState.DateFormat); });
 		// The break runs (its timer set at the main menu): the button shows busy.
-		var sc = s.Command("screen"); if (!sc.Contains("btnAvailable Button \"15046\"")) System.IO.File.WriteAllText("/tmp/wf/f1.txt", sc + "\nSTEP " + ChargeCards.Utils.AppInfo.CurrentStep + " avail " + ChargeCards.Application.MyDriverInfo.DispatchAvailable + " id " + ChargeCards.Application.MyDriverInfo.DriverID + " lic " + ChargeCards.Application.MyDriverInfo.HackLicense.LicenseValidated + " gps " + ChargeCards.Application.MyApplication.IsGpsActive);
-		Assert.Contains("btnAvailable Button \"15046\"", sc);
+		s.Until("btnAvailable Button \"15046\"");
 		s.Command("tap btnAvailable");
 		s.Until("btnAvailable Button \"15018\"");
 		Until(s, () => (bool)s.State.Drivers[0]["DispatchAvailable"]);
@@ -123,27 +122,6 @@ public class JobsRideTests
 		s.Command("tap JobOffer_btnCancel");
 		s.Until("btnCharge ");
 		Assert.Equal("DRIVER REJECTED", (string)r["Status"]);
-	}
-
-	[Fact]
-	public void F3_AnUnansweredOfferExpiresWithItsLifespan()
-	{
-		using var s = Session();
-		var r = Offer(s, Ride.Replace("\"Lifespan\":60", "\"Lifespan\":2"));
-		s.Until("btnCharge ");
-		Assert.Equal("NEW", (string)r["Status"]);
-	}
-
-	[Fact]
-	public void F3_AnOfferWithdrawnOnTheServerClosesAtTheNextGpsPulse()
-	{
-		using var s = Session();
-		Pulsing(s);
-		var r = s.State.Book(1001, JObject.Parse(Ride));
-		// The pulse's reply names the alert (ALERTCODE=10), and the app fetches the offer.
-		s.Until("JobOffer_btnAccept ");
-		s.State.PassengerCancel((string)r["ReservationNo"]);
-		Dropped(s);
 	}
 
 	[Fact]

@@ -67,6 +67,15 @@ public class JobsSwipeTests
 	}
 
 	[Fact]
+	public void SwipeThatTimesOutGoesBackToTheMainMenu()
+	{
+		using var session = Start("6");
+		ChargeFare(session);
+		Assert.Contains("btnCharge ", session.Command("timeout"));
+		Assert.Equal(ChargeStep.MainMenu, AppInfo.CurrentStep);
+	}
+
+	[Fact]
 	public void RenveDexBadSwipesEndInKeyedEntryAndUnplugGoesToTheMainMenu()
 	{
 		using var session = Start("5");

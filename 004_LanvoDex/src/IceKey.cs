@@ -10,7 +10,7 @@ namespace LanvoDex
 	/// </summary>
 	public class IceKey
 	{
-		// The app's own default key, used by Encrypt(string) and Decrypt(string).
+		// The key of Encrypt(string) and Decrypt(string); the app's own is not in the tree, so the app and the server share this one.
 		const string DefaultKey = "LanvoDex";
 
 		static readonly int[,] SMod = { { 333, 313, 505, 369 }, { 379, 375, 319, 391 }, { 361, 445, 451, 397 }, { 397, 425, 395, 505 } };

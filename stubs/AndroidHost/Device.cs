@@ -63,6 +63,8 @@ namespace AndroidHost
 			AppInfo.REST_RIDE_URL_TEST = OnServer (AppInfo.REST_RIDE_URL_TEST);
 			AppInfo.REST_RIDE_GPS_URL = OnServer (AppInfo.REST_RIDE_GPS_URL);
 			AppInfo.REST_RIDE_GPS_URL_TEST = OnServer (AppInfo.REST_RIDE_GPS_URL_TEST);
+			foreach (var f in typeof (LanvoDex.GPS.MapHelper).GetFields ().Where (f => f.Name.StartsWith ("URL_")))
+				f.SetValue (null, OnServer ((string) f.GetValue (null)));
 			RenveDexDevice.Define ();
 			UniMagDevice.Define ();
 			var main = application.Elements ("activity").First (a => a.Descendants ("action").Any (x => Name (x, "name") == Intent.ActionMain)
@@ -159,6 +161,8 @@ namespace AndroidHost
 				return arg == "renvedex" ? RenveDex ().Plug : UniMag ().PlugIn;
 			case "unplug":
 				return reader == "renvedex" ? RenveDex ().Unplug : UniMag ().Unplug;
+			case "timeout":
+				return reader == "renvedex" ? RenveDex ().Timeout : () => UniMag ().Timeout ("Timeout");
 			case "swipe":
 				if (reader == "renvedex") {
 					// RenveDex reports what it decoded: formatID ksn encTracks track1Length track2Length maskedPAN expiry cardholder name;
@@ -231,7 +235,7 @@ namespace AndroidHost
 			default:
 				throw new ArgumentException ("commands: screen | tap ID | type ID TEXT | pick ID N | answer positive|negative|neutral | back | home | open [URL]"
 					+ " | broadcast ACTION [key=value...] | gcm-register ID | gcm-message [key=value...] | gps LAT LON | plug renvedex|unimag"
-					+ " | swipe TRACKDATA | unplug | draw ID X,Y X,Y... | camera | gallery | wait SECONDS | quit");
+					+ " | swipe TRACKDATA | timeout | unplug | draw ID X,Y X,Y... | camera | gallery | wait SECONDS | quit");
 			}
 		}
 

@@ -24,8 +24,6 @@ namespace Readers
 			this.listener = listener;
 		}
 
-		public bool IsPlugged => plugged;
-
 		/// <summary>Defines the SDK's classes on the stand-in JVM; call before the binding is used.</summary>
 		public static void Define ()
 		{

@@ -25,8 +25,6 @@ namespace Readers
 			this.listener = listener;
 		}
 
-		public bool IsConnected => connected;
-
 		/// <summary>Defines the SDK's classes on the stand-in JVM; call before the binding is used.</summary>
 		public static void Define ()
 		{
@@ -101,12 +99,6 @@ namespace Readers
 		{
 			plugged = false;
 			Disconnect ();
-		}
-
-		/// <summary>The SDK asks the app for permission (type is a uniMagReaderMsg typeTo* value); returns the app's answer.</summary>
-		public bool UserGrant (int type, string message)
-		{
-			return Notify ("getUserGrant", "(ILjava/lang/String;)Z", type, message).z;
 		}
 
 		/// <summary>A card swiped while the reader waits for one: flag and the raw card data as the SDK reports them.</summary>

@@ -27,7 +27,8 @@ public static class Server
 	// The state is app.Services.GetRequiredService<ServerState>().
 	public static WebApplication Start(string pUrl, string pDataFile = null)
 	{
-		var builder = WebApplication.CreateBuilder();
+		// No watching of settings files: tests start many servers in one process.
+		var builder = WebApplication.CreateBuilder(new[] { "--hostBuilder:reloadConfigOnChange=false" });
 		builder.Logging.SetMinimumLevel(LogLevel.Warning);
 		var s = new ServerState(pDataFile ?? Path.Combine(AppContext.BaseDirectory, "data.json"));
 		builder.Services.AddSingleton(s);

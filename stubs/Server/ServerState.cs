@@ -11,7 +11,7 @@ using Newtonsoft.Json.Linq;
 public class ServerState
 {
 	// The date form the app reads back (StringUtils.ToDateTime and Convert.ToDateTime), always UTC.
-	public const string DateFormat = "MM/dd/yyyy HH:mm:ss";
+	public const string DateFormat = LanvoDex.DateUtils.kRideServiceDateTemplate;
 	static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 	static readonly Dictionary<string, int> StatusCodes = new Dictionary<string, int> {
 		["DRIVER OPTED"] = 20, ["ON LOCATION"] = 40, ["DRIVER MOVING"] = 50, ["InProgress"] = 50, ["COMPLETED"] = 60,

@@ -136,7 +136,7 @@ namespace ChargeCards.Forms
         private void BtnBack_Click(object sender, System.EventArgs e)
         {
             btnBack.PerformHapticFeedback(FeedbackConstants.KeyboardTap, FeedbackFlags.IgnoreGlobalSetting);
-            ChargeCards.Utils.AppInfo.CloseAdminMenu();
+            ChargeCards.Utils.AppInfo.ReturnToPreviousStep();
             Application.DisplayStep();
         }
 

@@ -22,7 +22,7 @@ namespace Android.App
 		/// <summary>The class name relative to the package (the full name when it lies outside it).</summary>
 		public string LocalClassName => new ComponentName (this, GetType ()).ShortClassName.TrimStart ('.');
 
-		public Window Window => window ?? (window = new Window (this));
+		public Window Window => window ?? (window = new Window ());
 
 		public IWindowManager WindowManager => (IWindowManager) GetSystemService (WindowService);
 

@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Android's Android.App.AlertDialog (and its Builder): keeps title, message, icon, view and buttons; the host answers it through GetButton(which).PerformClick().
+// Stand-in for Xamarin.Android's Android.App.AlertDialog (and its Builder): keeps title, message, view and buttons; the host answers it through GetButton(which).PerformClick().
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -17,8 +17,6 @@ namespace Android.App
 
 		public string Message { get; private set; }
 
-		public int IconId { get; private set; }
-
 		public View View { get; private set; }
 
 		public void SetMessage (string message)
@@ -28,7 +26,6 @@ namespace Android.App
 
 		public void SetIcon (int iconId)
 		{
-			IconId = iconId;
 		}
 
 		public void SetView (View view)

@@ -37,11 +37,6 @@ namespace Android.App
 			ContentView = view;
 		}
 
-		public T FindViewById<T> (int id) where T : View
-		{
-			return ContentView?.FindViewById<T> (id);
-		}
-
 		public virtual void SetTitle (string title)
 		{
 			Title = title;

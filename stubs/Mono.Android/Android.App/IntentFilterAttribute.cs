@@ -8,10 +8,8 @@ namespace Android.App
 	{
 		public IntentFilterAttribute (string[] actions)
 		{
-			Actions = actions;
 		}
 
-		public string[] Actions { get; }
 		public string[] Categories { get; set; }
 		public string DataHost { get; set; }
 		public string DataScheme { get; set; }

@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Android's Android.App.Notification: icon, ticker, title, text and the intent it opens.
+// Stand-in for Xamarin.Android's Android.App.Notification: icon, ticker, title and text.
 using Android.Content;
 
 namespace Android.App
@@ -21,13 +21,10 @@ namespace Android.App
 
 		public string ContentText { get; private set; }
 
-		public PendingIntent ContentIntent { get; set; }
-
 		public void SetLatestEventInfo (Context context, string contentTitle, string contentText, PendingIntent contentIntent)
 		{
 			ContentTitle = contentTitle;
 			ContentText = contentText;
-			ContentIntent = contentIntent;
 		}
 	}
 }

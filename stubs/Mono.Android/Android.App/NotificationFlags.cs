@@ -6,8 +6,6 @@ namespace Android.App
 	[Flags]
 	public enum NotificationFlags
 	{
-		OngoingEvent = 2,
 		AutoCancel = 16,
-		ForegroundService = 64,
 	}
 }

@@ -1,20 +1,13 @@
-// Stand-in for Xamarin.Android's Android.App.PendingIntent: an intent to start an activity later.
+// Stand-in for Xamarin.Android's Android.App.PendingIntent: an intent to start an activity later (nothing on the stand-in device starts it).
 using Android.Content;
 
 namespace Android.App
 {
 	public sealed class PendingIntent : Java.Lang.Object
 	{
-		PendingIntent (Intent intent)
-		{
-			Intent = intent;
-		}
-
-		public Intent Intent { get; }
-
 		public static PendingIntent GetActivity (Context context, int requestCode, Intent intent, PendingIntentFlags flags)
 		{
-			return new PendingIntent (intent);
+			return new PendingIntent ();
 		}
 	}
 }

@@ -6,6 +6,5 @@ namespace Android.App
 	[Flags]
 	public enum PendingIntentFlags
 	{
-		UpdateCurrent = 134217728,
 	}
 }

@@ -11,11 +11,8 @@ namespace Android.App
 
 		public int Progress { get; set; }
 
-		public ProgressDialogStyle Style { get; private set; }
-
 		public void SetProgressStyle (ProgressDialogStyle style)
 		{
-			Style = style;
 		}
 
 		public static ProgressDialog Show (Context context, string title, string message, bool indeterminate)

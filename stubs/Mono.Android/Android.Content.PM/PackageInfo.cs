@@ -6,7 +6,5 @@ namespace Android.Content.PM
 		public string PackageName { get; set; }
 
 		public string VersionName { get; set; }
-
-		public int VersionCode { get; set; }
 	}
 }

@@ -14,7 +14,7 @@ namespace Android.Content.PM
 			if ((string) manifest.Attribute ("package") != packageName)
 				throw new NameNotFoundException (packageName);
 			System.Xml.Linq.XNamespace android = "http://schemas.android.com/apk/res/android";
-			return new PackageInfo { PackageName = packageName, VersionName = (string) manifest.Attribute (android + "versionName"), VersionCode = (int) manifest.Attribute (android + "versionCode") };
+			return new PackageInfo { PackageName = packageName, VersionName = (string) manifest.Attribute (android + "versionName") };
 		}
 
 		public class NameNotFoundException : System.Exception

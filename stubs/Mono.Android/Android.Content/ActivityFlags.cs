@@ -7,8 +7,5 @@ namespace Android.Content
 	public enum ActivityFlags
 	{
 		NewTask = 268435456,
-		ClearTop = 67108864,
-		ReorderToFront = 131072,
-		SingleTop = 536870912,
 	}
 }

@@ -11,6 +11,5 @@ namespace Android.Content
 		ISharedPreferencesEditor Remove (string key);
 		ISharedPreferencesEditor Clear ();
 		bool Commit ();
-		void Apply ();
 	}
 }

@@ -1,6 +1,5 @@
-// Stand-in for Xamarin.Android's Android.Content.Intent: action, categories, data, component and extras.
+// Stand-in for Xamarin.Android's Android.Content.Intent: action, data, component and extras.
 using System;
-using System.Collections.Generic;
 using Android.OS;
 
 namespace Android.Content
@@ -48,10 +47,6 @@ namespace Android.Content
 
 		public ComponentName Component { get; set; }
 
-		public ActivityFlags Flags { get; set; }
-
-		public readonly List<string> Categories = new List<string> ();
-
 		/// <summary>The extras, or null while none was put.</summary>
 		public Bundle Extras { get; private set; }
 
@@ -75,17 +70,10 @@ namespace Android.Content
 			return this;
 		}
 
-		public Intent AddCategory (string category)
-		{
-			Categories.Add (category);
-			return this;
-		}
+		// Categories and flags only steer how Android picks and stacks activities; StartActivity just records the intent.
+		public Intent AddCategory (string category) => this;
 
-		public Intent AddFlags (ActivityFlags flags)
-		{
-			Flags |= flags;
-			return this;
-		}
+		public Intent AddFlags (ActivityFlags flags) => this;
 
 		public Intent PutExtra (string name, string value) { ExtrasToPut.Put (name, value); return this; }
 		public Intent PutExtra (string name, bool value) { ExtrasToPut.Put (name, value); return this; }
@@ -94,12 +82,9 @@ namespace Android.Content
 
 		public bool HasExtra (string name) => Extras != null && Extras.ContainsKey (name);
 
-		public string Type { get; private set; }
-
 		public Intent SetDataAndType (Android.Net.Uri data, string type)
 		{
 			Data = data;
-			Type = type;
 			return this;
 		}
 

@@ -119,7 +119,6 @@ namespace Android.Content
 				return true;
 			}
 
-			public void Apply () => Commit ();
-		}
+			}
 	}
 }

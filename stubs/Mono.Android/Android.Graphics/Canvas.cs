@@ -14,8 +14,6 @@ namespace Android.Graphics
 
 		public int Save () => canvas.Save ();
 
-		public void Restore () => canvas.Restore ();
-
 		public void Translate (float dx, float dy) => canvas.Translate (dx, dy);
 
 		public void Rotate (float degrees) => canvas.RotateDegrees (degrees);

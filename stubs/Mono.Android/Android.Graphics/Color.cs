@@ -19,11 +19,6 @@ namespace Android.Graphics
 			argb = (a & 0xff) << 24 | (r & 0xff) << 16 | (g & 0xff) << 8 | (b & 0xff);
 		}
 
-		public byte A => (byte) (argb >> 24);
-		public byte R => (byte) (argb >> 16);
-		public byte G => (byte) (argb >> 8);
-		public byte B => (byte) argb;
-
 		public static Color Black => new Color (0, 0, 0);
 		public static Color Blue => new Color (0, 0, 255);
 		public static Color Transparent => new Color (0);

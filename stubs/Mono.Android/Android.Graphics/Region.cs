@@ -8,8 +8,6 @@ namespace Android.Graphics
 			Difference = 0,
 			Intersect = 1,
 			Union = 2,
-			Xor = 3,
-			ReverseDifference = 4,
 			Replace = 5,
 		}
 	}

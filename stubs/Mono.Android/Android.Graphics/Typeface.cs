@@ -12,8 +12,6 @@ namespace Android.Graphics
 
 		public SKTypeface Skia { get; }
 
-		public static readonly Typeface Default = new Typeface (SKTypeface.Default);
-
 		public static readonly Typeface DefaultBold = new Typeface (SKTypeface.FromFamilyName (null, SKFontStyle.Bold));
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Android's Android.OS.AsyncTask: OnPreExecute on the caller, DoInBackground on a worker, progress and OnPostExecute on the UI thread.
+// Stand-in for Xamarin.Android's Android.OS.AsyncTask: OnPreExecute on the caller, DoInBackground on a worker, OnPostExecute on the UI thread.
 using System.Threading.Tasks;
 using Android.Runtime;
 
@@ -12,17 +12,13 @@ namespace Android.OS
 		{
 		}
 
-		protected virtual void OnProgressUpdate (params Java.Lang.Object[] values)
-		{
-		}
-
 		protected virtual void OnPostExecute (Java.Lang.Object result)
 		{
 		}
 
+		/// <summary>Progress goes to OnProgressUpdate, which no task of the app overrides.</summary>
 		protected void PublishProgress (params Java.Lang.Object[] values)
 		{
-			AndroidDevice.Post (() => OnProgressUpdate (values));
 		}
 
 		public AsyncTask Execute (params Java.Lang.Object[] @params)

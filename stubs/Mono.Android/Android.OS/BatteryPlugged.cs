@@ -5,6 +5,5 @@ namespace Android.OS
 	{
 		Ac = 1,
 		Usb = 2,
-		Wireless = 4,
 	}
 }

@@ -5,8 +5,6 @@ namespace Android.OS
 	{
 		Unknown = 1,
 		Charging = 2,
-		Discharging = 3,
-		NotCharging = 4,
 		Full = 5,
 	}
 }

@@ -9,7 +9,6 @@ namespace Android.OS
 		public static class VERSION
 		{
 			public static readonly string Release = "4.4.2";
-			public static readonly int SdkInt = 19;
 		}
 	}
 }

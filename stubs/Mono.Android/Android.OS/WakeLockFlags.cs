@@ -7,9 +7,6 @@ namespace Android.OS
 	public enum WakeLockFlags
 	{
 		Partial = 1,
-		ScreenDim = 6,
-		ScreenBright = 10,
 		Full = 26,
-		AcquireCausesWakeup = 268435456,
 	}
 }

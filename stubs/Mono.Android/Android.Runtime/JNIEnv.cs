@@ -48,7 +48,6 @@ namespace Android.Runtime
 			return Jvm.NewLocalRef (Jvm.New (Jvm.Method (jmethod), parms));
 		}
 
-		public static unsafe IntPtr NewObject (IntPtr jclass, IntPtr jmethod, JValue* parms) => NewObject (jclass, jmethod, Args (jmethod, parms));
 
 		public static IntPtr CreateInstance (Type type, string signature, params JValue[] constructorParameters)
 		{
@@ -81,19 +80,10 @@ namespace Android.Runtime
 		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Call (jobject, IntPtr.Zero, jmethod, Args (jmethod, parms), true); }
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) => Call (jobject, IntPtr.Zero, jmethod, null, true).z;
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Call (jobject, IntPtr.Zero, jmethod, parms, true).z;
-		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Call (jobject, IntPtr.Zero, jmethod, Args (jmethod, parms), true).z;
 		public static sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod) => Call (jobject, IntPtr.Zero, jmethod, null, true).b;
-		public static sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Call (jobject, IntPtr.Zero, jmethod, parms, true).b;
-		public static unsafe sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Call (jobject, IntPtr.Zero, jmethod, Args (jmethod, parms), true).b;
 		public static short CallShortMethod (IntPtr jobject, IntPtr jmethod) => Call (jobject, IntPtr.Zero, jmethod, null, true).s;
-		public static short CallShortMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Call (jobject, IntPtr.Zero, jmethod, parms, true).s;
-		public static unsafe short CallShortMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Call (jobject, IntPtr.Zero, jmethod, Args (jmethod, parms), true).s;
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) => Call (jobject, IntPtr.Zero, jmethod, null, true).i;
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Call (jobject, IntPtr.Zero, jmethod, parms, true).i;
-		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Call (jobject, IntPtr.Zero, jmethod, Args (jmethod, parms), true).i;
 		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod) => Call (jobject, IntPtr.Zero, jmethod, null, true).d;
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Call (jobject, IntPtr.Zero, jmethod, parms, true).d;
-		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Call (jobject, IntPtr.Zero, jmethod, Args (jmethod, parms), true).d;
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) => Result (Call (jobject, IntPtr.Zero, jmethod, null, true));
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) => Result (Call (jobject, IntPtr.Zero, jmethod, parms, true));
 		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Result (Call (jobject, IntPtr.Zero, jmethod, Args (jmethod, parms), true));
@@ -102,37 +92,17 @@ namespace Android.Runtime
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Call (jobject, jclass, jmethod, Args (jmethod, parms), false); }
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => Call (jobject, jclass, jmethod, null, false).z;
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call (jobject, jclass, jmethod, parms, false).z;
-		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Call (jobject, jclass, jmethod, Args (jmethod, parms), false).z;
 		public static sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => Call (jobject, jclass, jmethod, null, false).b;
-		public static sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call (jobject, jclass, jmethod, parms, false).b;
-		public static unsafe sbyte CallNonvirtualByteMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Call (jobject, jclass, jmethod, Args (jmethod, parms), false).b;
 		public static short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => Call (jobject, jclass, jmethod, null, false).s;
-		public static short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call (jobject, jclass, jmethod, parms, false).s;
-		public static unsafe short CallNonvirtualShortMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Call (jobject, jclass, jmethod, Args (jmethod, parms), false).s;
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => Call (jobject, jclass, jmethod, null, false).i;
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call (jobject, jclass, jmethod, parms, false).i;
-		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Call (jobject, jclass, jmethod, Args (jmethod, parms), false).i;
 		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => Call (jobject, jclass, jmethod, null, false).d;
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call (jobject, jclass, jmethod, parms, false).d;
-		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Call (jobject, jclass, jmethod, Args (jmethod, parms), false).d;
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => Result (Call (jobject, jclass, jmethod, null, false));
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Result (Call (jobject, jclass, jmethod, parms, false));
 		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Result (Call (jobject, jclass, jmethod, Args (jmethod, parms), false));
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod) { Call (IntPtr.Zero, jclass, jmethod, null, false); }
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Call (IntPtr.Zero, jclass, jmethod, parms, false); }
-		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Call (IntPtr.Zero, jclass, jmethod, Args (jmethod, parms), false); }
 		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod) => Call (IntPtr.Zero, jclass, jmethod, null, false).z;
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call (IntPtr.Zero, jclass, jmethod, parms, false).z;
 		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => Call (IntPtr.Zero, jclass, jmethod, Args (jmethod, parms), false).z;
-		public static short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod) => Call (IntPtr.Zero, jclass, jmethod, null, false).s;
-		public static short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call (IntPtr.Zero, jclass, jmethod, parms, false).s;
 		public static unsafe short CallStaticShortMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => Call (IntPtr.Zero, jclass, jmethod, Args (jmethod, parms), false).s;
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod) => Call (IntPtr.Zero, jclass, jmethod, null, false).i;
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call (IntPtr.Zero, jclass, jmethod, parms, false).i;
-		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => Call (IntPtr.Zero, jclass, jmethod, Args (jmethod, parms), false).i;
 		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod) => Call (IntPtr.Zero, jclass, jmethod, null, false).j;
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Call (IntPtr.Zero, jclass, jmethod, parms, false).j;
-		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => Call (IntPtr.Zero, jclass, jmethod, Args (jmethod, parms), false).j;
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod) => Result (Call (IntPtr.Zero, jclass, jmethod, null, false));
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => Result (Call (IntPtr.Zero, jclass, jmethod, parms, false));
 		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => Result (Call (IntPtr.Zero, jclass, jmethod, Args (jmethod, parms), false));
@@ -151,7 +121,6 @@ namespace Android.Runtime
 		public static int GetStaticIntField (IntPtr jclass, IntPtr jfieldID) => throw FieldsNotSupported ();
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, IntPtr val) => throw FieldsNotSupported ();
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, int val) => throw FieldsNotSupported ();
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, bool val) => throw FieldsNotSupported ();
 		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) => throw FieldsNotSupported ();
 		public static int GetIntField (IntPtr jobject, IntPtr jfieldID) => throw FieldsNotSupported ();
 		public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) => throw FieldsNotSupported ();

@@ -17,8 +17,6 @@ namespace Android.Runtime
 		[FieldOffset (0)] public double d;
 		[FieldOffset (0)] public IntPtr l;
 
-		public static JValue Zero = new JValue (IntPtr.Zero);
-
 		public JValue (bool value) : this () { z = value; }
 		public JValue (sbyte value) : this () { b = value; }
 		public JValue (char value) : this () { c = value; }

@@ -94,13 +94,6 @@ namespace Android.Runtime
 			return Method (name, signature, (self, a) => { impl (self, a); return default (JValue); });
 		}
 
-		public JClass Static (string name, string signature, JImpl impl)
-		{
-			lock (Methods)
-				Methods [name + signature] = new JMethod (this, name, signature, true) { Impl = impl };
-			return this;
-		}
-
 		/// <summary>Defines a constructor ("&lt;init&gt;" + signature); create builds the new object from the arguments.</summary>
 		public JClass Ctor (string signature, Func<JValue[], JObject> create)
 		{
@@ -234,11 +227,6 @@ namespace Android.Runtime
 					throw new InvalidOperationException ("JNI ERROR: Delete" + (global ? "Global" : "Local") + "Ref of invalid reference 0x" + h.ToString ("x"));
 				refs.Remove (h);
 			}
-		}
-
-		/// <summary>Number of live references (local and global); leak tests compare it.</summary>
-		public static int LiveRefs {
-			get { lock (sync) return refs.Count; }
 		}
 
 		// ---- strings and arrays ----

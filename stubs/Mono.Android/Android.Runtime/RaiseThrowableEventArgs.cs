@@ -11,7 +11,5 @@ namespace Android.Runtime
 		}
 
 		public Exception Exception { get; }
-
-		public bool Handled { get; set; }
 	}
 }

@@ -5,7 +5,5 @@ namespace Android.Telephony
 	{
 		InService = 0,
 		OutOfService = 1,
-		EmergencyOnly = 2,
-		PowerOff = 3,
 	}
 }

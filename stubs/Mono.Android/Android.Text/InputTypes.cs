@@ -7,11 +7,7 @@ namespace Android.Text
 	public enum InputTypes
 	{
 		Null = 0,
-		ClassText = 1,
-		ClassNumber = 2,
-		ClassPhone = 3,
 		TextVariationEmailAddress = 32,
-		TextVariationPassword = 128,
 		TextFlagCapWords = 8192,
 	}
 }

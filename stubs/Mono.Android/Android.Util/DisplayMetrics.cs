@@ -4,15 +4,12 @@ namespace Android.Util
 	public class DisplayMetrics : Java.Lang.Object
 	{
 		/// <summary>The stand-in device's screen: a 480x800 hdpi phone.</summary>
-		internal static readonly DisplayMetrics Device = new DisplayMetrics { WidthPixels = 480, HeightPixels = 800, Density = 1.5f, ScaledDensity = 1.5f, DensityDpi = 240, Xdpi = 240f, Ydpi = 240f };
+		internal static readonly DisplayMetrics Device = new DisplayMetrics { WidthPixels = 480, HeightPixels = 800, Density = 1.5f, ScaledDensity = 1.5f };
 
 		public int WidthPixels { get; set; }
 		public int HeightPixels { get; set; }
 		public float Density { get; set; }
 		public float ScaledDensity { get; set; }
-		public int DensityDpi { get; set; }
-		public float Xdpi { get; set; }
-		public float Ydpi { get; set; }
 
 		public void SetTo (DisplayMetrics o)
 		{
@@ -20,9 +17,6 @@ namespace Android.Util
 			HeightPixels = o.HeightPixels;
 			Density = o.Density;
 			ScaledDensity = o.ScaledDensity;
-			DensityDpi = o.DensityDpi;
-			Xdpi = o.Xdpi;
-			Ydpi = o.Ydpi;
 		}
 	}
 }

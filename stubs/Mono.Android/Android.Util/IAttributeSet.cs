@@ -3,6 +3,5 @@ namespace Android.Util
 {
 	public interface IAttributeSet : Android.Runtime.IJavaObject
 	{
-		string GetAttributeValue (string namespaceUri, string name);
 	}
 }

@@ -5,10 +5,7 @@ namespace Android.Util
 	{
 		public enum Encoding
 		{
-			UsAscii,
-			Utf16,
 			Utf8,
-			Iso88591,
 		}
 	}
 }

@@ -8,6 +8,5 @@ namespace Android.Views.InputMethods
 	{
 		None = 0,
 		ImplicitOnly = 1,
-		NotAlways = 2,
 	}
 }

@@ -3,7 +3,6 @@ namespace Android.Views
 {
 	public enum FeedbackConstants
 	{
-		LongPress = 0,
 		VirtualKey = 1,
 		KeyboardTap = 3,
 		ContextClick = 6,

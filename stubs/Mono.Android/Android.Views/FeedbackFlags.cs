@@ -6,7 +6,6 @@ namespace Android.Views
 	[Flags]
 	public enum FeedbackFlags
 	{
-		IgnoreViewSetting = 1,
 		IgnoreGlobalSetting = 2,
 		IgnoreGlobal = IgnoreGlobalSetting,
 		Virtual = 4,

@@ -6,12 +6,10 @@ namespace Android.Views
 	[Flags]
 	public enum GravityFlags
 	{
-		NoGravity = 0,
 		CenterHorizontal = 1,
 		Left = 3,
 		Right = 5,
 		FillHorizontal = 7,
-		CenterVertical = 16,
 		Center = 17,
 		Top = 48,
 		Bottom = 80,

@@ -19,16 +19,11 @@ namespace Android.Views
 			return new LayoutInflater (context);
 		}
 
+		/// <summary>Builds the layout's view tree; attached to root (and root returned) when there is one.</summary>
 		public View Inflate (int resource, ViewGroup root)
 		{
-			return Inflate (resource, root, root != null);
-		}
-
-		/// <summary>Builds the layout's view tree; attached to root (and root returned) when attachToRoot.</summary>
-		public View Inflate (int resource, ViewGroup root, bool attachToRoot)
-		{
 			var view = CreateViewTree (resource);
-			if (root != null && attachToRoot) {
+			if (root != null) {
 				root.AddView (view);
 				return root;
 			}

@@ -70,8 +70,6 @@ namespace Android.Views
 			}
 
 			internal string Get (string name) => (string) element.Attribute (AndroidNs + name);
-
-			public string GetAttributeValue (string namespaceUri, string name) => (string) element.Attribute (XName.Get (name, namespaceUri ?? ""));
 		}
 	}
 }

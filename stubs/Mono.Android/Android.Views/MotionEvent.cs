@@ -11,17 +11,13 @@ namespace Android.Views
 
 		public MotionEventActions Action { get; private set; }
 
-		public long DownTime { get; private set; }
-
-		public long EventTime { get; private set; }
-
 		public float GetX () => x;
 
 		public float GetY () => y;
 
 		public static MotionEvent Obtain (long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
 		{
-			return new MotionEvent { DownTime = downTime, EventTime = eventTime, Action = action, x = x, y = y };
+			return new MotionEvent { Action = action, x = x, y = y };
 		}
 	}
 }

@@ -47,24 +47,11 @@ namespace Android.Views
 
 		public Drawable Background { get; set; }
 
-		/// <summary>The drawable resource id last given to SetBackgroundResource (0 if none).</summary>
-		public int BackgroundResource { get; private set; }
-
-		public Color BackgroundColor { get; private set; }
-
-		public int MinimumHeight { get; private set; }
-
 		public bool ScrollbarFadingEnabled { get; set; } = true;
 
 		public void SetMinimumHeight (int minHeight)
 		{
-			MinimumHeight = minHeight;
 		}
-
-		public int PaddingLeft { get; private set; }
-		public int PaddingTop { get; private set; }
-		public int PaddingRight { get; private set; }
-		public int PaddingBottom { get; private set; }
 
 		// The frame, set by Layout (the stand-in runs no layout pass of its own, so it stays 0 until the host lays a view out).
 		public int Left { get; private set; }
@@ -76,12 +63,6 @@ namespace Android.Views
 
 		public int MeasuredWidth { get; private set; }
 		public int MeasuredHeight { get; private set; }
-
-		/// <summary>Measures the view for the parent's MeasureSpecs (OnMeasure sets the measured size).</summary>
-		public void Measure (int widthMeasureSpec, int heightMeasureSpec)
-		{
-			OnMeasure (widthMeasureSpec, heightMeasureSpec);
-		}
 
 		protected virtual void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
 		{
@@ -170,12 +151,10 @@ namespace Android.Views
 
 		public void SetBackgroundResource (int resid)
 		{
-			BackgroundResource = resid;
 		}
 
 		public void SetBackgroundColor (Color color)
 		{
-			BackgroundColor = color;
 		}
 
 		public void SetBackgroundDrawable (Drawable d)
@@ -185,10 +164,6 @@ namespace Android.Views
 
 		public void SetPadding (int left, int top, int right, int bottom)
 		{
-			PaddingLeft = left;
-			PaddingTop = top;
-			PaddingRight = right;
-			PaddingBottom = bottom;
 		}
 
 		public T FindViewById<T> (int id) where T : View

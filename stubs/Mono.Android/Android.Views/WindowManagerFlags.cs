@@ -7,6 +7,5 @@ namespace Android.Views
 	public enum WindowManagerFlags
 	{
 		KeepScreenOn = 128,
-		Fullscreen = 1024,
 	}
 }

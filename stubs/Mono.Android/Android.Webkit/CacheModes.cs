@@ -5,8 +5,6 @@ namespace Android.Webkit
 	{
 		Default = -1,
 		Normal = 0,
-		CacheElseNetwork = 1,
 		NoCache = 2,
-		CacheOnly = 3,
 	}
 }

@@ -57,12 +57,5 @@ namespace Android.Webkit
 		public void Reload ()
 		{
 		}
-
-		/// <summary>The user follows a link on the page: the client may take it, else the view loads it (as Android does).</summary>
-		public void FollowLink (string url)
-		{
-			if (Client == null || !Client.ShouldOverrideUrlLoading (this, url))
-				LoadUrl (url);
-		}
 	}
 }

@@ -47,7 +47,7 @@ namespace Android.Widget
 		{
 			if (ItemClick == null)
 				return false;
-			ItemClick (this, new ItemClickEventArgs (this, view, position, id));
+			ItemClick (this, new ItemClickEventArgs (view, position));
 			return true;
 		}
 
@@ -63,7 +63,7 @@ namespace Android.Widget
 			if (selectedPosition == reportedPosition || selectedPosition < 0 || selectedPosition >= Count)
 				return;
 			reportedPosition = selectedPosition;
-			ItemSelected?.Invoke (this, new ItemSelectedEventArgs (this, GetChildAt (selectedPosition), selectedPosition, RawAdapter.GetItemId (selectedPosition)));
+			ItemSelected?.Invoke (this, new ItemSelectedEventArgs (GetChildAt (selectedPosition), selectedPosition));
 		}
 
 		bool layoutRequested;
@@ -92,34 +92,21 @@ namespace Android.Widget
 
 		public class ItemClickEventArgs : EventArgs
 		{
-			public ItemClickEventArgs (AdapterView parent, View view, int position, long id)
+			public ItemClickEventArgs (View view, int position)
 			{
-				Parent = parent;
 				View = view;
 				Position = position;
-				Id = id;
 			}
 
-			public AdapterView Parent { get; }
 			public View View { get; }
 			public int Position { get; }
-			public long Id { get; }
 		}
 
-		public class ItemSelectedEventArgs : EventArgs
+		public class ItemSelectedEventArgs : ItemClickEventArgs
 		{
-			public ItemSelectedEventArgs (AdapterView parent, View view, int position, long id)
+			public ItemSelectedEventArgs (View view, int position) : base (view, position)
 			{
-				Parent = parent;
-				View = view;
-				Position = position;
-				Id = id;
 			}
-
-			public AdapterView Parent { get; }
-			public View View { get; }
-			public int Position { get; }
-			public long Id { get; }
 		}
 	}
 

@@ -21,14 +21,7 @@ namespace Android.Widget
 			this.objects = new List<T> (objects);
 		}
 
-		public ArrayAdapter (Context context, int textViewResourceId, T[] objects) : this (context, textViewResourceId, (IList<T>) objects)
-		{
-		}
-
 		public Context Context { get; }
-
-		/// <summary>The layout the drop-down rows use.</summary>
-		public int DropDownViewResource { get; private set; }
 
 		public override int Count => objects.Count;
 
@@ -38,12 +31,11 @@ namespace Android.Widget
 
 		public void SetDropDownViewResource (int resource)
 		{
-			DropDownViewResource = resource;
 		}
 
 		public override View GetView (int position, View convertView, ViewGroup parent)
 		{
-			var view = convertView ?? LayoutInflater.From (Context).Inflate (resource, parent, false);
+			var view = convertView ?? LayoutInflater.From (Context).Inflate (resource, null);
 			var text = view as TextView ?? view.FindViewById<TextView> (Android.Resource.Id.Text1);
 			text.Text = objects [position]?.ToString ();
 			return view;

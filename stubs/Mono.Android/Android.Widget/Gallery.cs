@@ -25,11 +25,8 @@ namespace Android.Widget
 		{
 		}
 
-		public int Spacing { get; private set; }
-
 		public void SetSpacing (int spacing)
 		{
-			Spacing = spacing;
 		}
 
 		/// <summary>A fling to the left (negative velocity) shows the next row, to the right the previous one.</summary>

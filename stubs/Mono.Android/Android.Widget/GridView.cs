@@ -20,18 +20,12 @@ namespace Android.Widget
 		{
 		}
 
-		public int NumColumns { get; private set; } = 1;
-
-		public int VerticalSpacing { get; private set; }
-
 		public void SetNumColumns (int numColumns)
 		{
-			NumColumns = numColumns;
 		}
 
 		public void SetVerticalSpacing (int verticalSpacing)
 		{
-			VerticalSpacing = verticalSpacing;
 		}
 	}
 }

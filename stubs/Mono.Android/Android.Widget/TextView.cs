@@ -41,10 +41,8 @@ namespace Android.Widget
 
 		public void SetFilters (IInputFilter[] filters) => this.filters = filters;
 
-		/// <summary>The text size as last set (its unit is TextSizeUnit).</summary>
+		/// <summary>The text size as last set.</summary>
 		public float TextSize { get; set; }
-
-		public ComplexUnitType TextSizeUnit { get; private set; } = ComplexUnitType.Sp;
 
 		public int CurrentTextColor { get; private set; }
 
@@ -55,11 +53,6 @@ namespace Android.Widget
 		public Typeface Typeface { get; set; }
 
 		public InputTypes InputType { get; set; }
-
-		public void SetText (string text, BufferType type)
-		{
-			Text = text;
-		}
 
 		public void SetText (int resid)
 		{
@@ -76,7 +69,6 @@ namespace Android.Widget
 
 		public void SetTextSize (ComplexUnitType unit, float size)
 		{
-			TextSizeUnit = unit;
 			TextSize = size;
 		}
 
@@ -85,26 +77,9 @@ namespace Android.Widget
 			CurrentTextColor = color.ToArgb ();
 		}
 
-		public void SetGravity (GravityFlags gravity)
-		{
-			Gravity = gravity;
-		}
-
-		public void SetError (string error, Android.Graphics.Drawables.Drawable icon)
-		{
-			Error = error;
-		}
-
 		/// <summary>A text shadow only changes the drawing, which the stand-in does not do.</summary>
 		public void SetShadowLayer (float radius, float dx, float dy, Color color)
 		{
-		}
-
-		public enum BufferType
-		{
-			Normal = 0,
-			Spannable = 1,
-			Editable = 2,
 		}
 	}
 }

@@ -7,26 +7,20 @@ namespace Android.Widget
 {
 	public class Toast : Java.Lang.Object
 	{
-		Toast (string text, ToastLength duration)
+		Toast (string text)
 		{
 			Text = text;
-			Duration = duration;
 		}
 
 		public string Text { get; }
 
-		public ToastLength Duration { get; }
-
 		public static Toast MakeText (Context context, string text, ToastLength duration)
 		{
-			return new Toast (text, duration);
+			return new Toast (text);
 		}
-
-		public GravityFlags Gravity { get; private set; }
 
 		public void SetGravity (GravityFlags gravity, int xOffset, int yOffset)
 		{
-			Gravity = gravity;
 		}
 
 		public void Show ()

@@ -24,8 +24,6 @@ namespace Java.IO
 
 		public string AbsolutePath => System.IO.Path.GetFullPath (path);
 
-		public bool Exists () => System.IO.File.Exists (path) || Directory.Exists (path);
-
 		public bool Mkdirs ()
 		{
 			if (Directory.Exists (path))

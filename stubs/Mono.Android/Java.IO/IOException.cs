@@ -3,12 +3,5 @@ namespace Java.IO
 {
 	public class IOException : Java.Lang.Exception
 	{
-		public IOException ()
-		{
-		}
-
-		public IOException (string message) : base (message)
-		{
-		}
 	}
 }

@@ -3,12 +3,5 @@ namespace Java.Lang
 {
 	public class OutOfMemoryError : Error
 	{
-		public OutOfMemoryError ()
-		{
-		}
-
-		public OutOfMemoryError (string message) : base (message)
-		{
-		}
 	}
 }

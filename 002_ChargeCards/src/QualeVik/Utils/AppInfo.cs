@@ -365,11 +365,6 @@ namespace ChargeCards.Utils
             }
         }
 
-        internal static void CloseAdminMenu()
-        {
-            ReturnToPreviousStep();
-        }
-
         // The app has no passenger pledge screen, so the passenger sign-up ends at the main menu.
         internal static void SetPassengerPledgeStep()
         {

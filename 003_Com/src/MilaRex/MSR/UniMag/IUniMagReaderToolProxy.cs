@@ -11,13 +11,3 @@ namespace MilaRex.MSR.UniMag
 	{
 	}
 }
-
-namespace MilaRex.MSR.UniMag.UniMagTools
-{
-	/// <summary>
-	/// UniMagSDKTools names the proxy in its own namespace; it is the same Java interface as MilaRex.MSR.UniMag.IUniMagReaderToolProxy.
-	/// </summary>
-	public interface IUniMagReaderToolProxy : MilaRex.MSR.UniMag.IUniMagReaderToolProxy
-	{
-	}
-}

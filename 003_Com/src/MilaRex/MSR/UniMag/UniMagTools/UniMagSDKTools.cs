@@ -223,7 +223,7 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 #pragma warning restore 0169
 
 		static IntPtr id_getSDKToolProxy;
-		public virtual unsafe global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolProxy SDKToolProxy {
+		public virtual unsafe global::MilaRex.MSR.UniMag.IUniMagReaderToolProxy SDKToolProxy {
 			// Metadata.xml XPath method reference: path="/api/package[@name='MilaRex.MSR.uniMag.UniMagTools']/class[@name='uniMagSDKTools']/method[@name='getSDKToolProxy' and count(parameter)=0]"
 			[Register ("getSDKToolProxy", "()LIDTech/MSR/uniMag/uniMagReaderToolProxy;", "GetGetSDKToolProxyHandler")]
 			get {
@@ -232,9 +232,9 @@ namespace MilaRex.MSR.UniMag.UniMagTools
 				// The result is wrapped as the managed proxy interface. A null Java result gives
 				// null.
 				if (GetType () == ThresholdType)
-					return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolProxy> (JNIEnv.CallObjectMethod (Handle, id_getSDKToolProxy), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderToolProxy> (JNIEnv.CallObjectMethod (Handle, id_getSDKToolProxy), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.UniMagTools.IUniMagReaderToolProxy> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, id_getSDKToolProxy), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::MilaRex.MSR.UniMag.IUniMagReaderToolProxy> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, id_getSDKToolProxy), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
