@@ -36,9 +36,6 @@ public sealed class ServerFixture : IDisposable
 		ChargeCards.Application.CurrentJob = null;
 		AppInfo.MyCurrentGpsInfo = null;
 		AppInfo.CurrentStep = ChargeCards.Enums.ChargeStep.AppStartUp;
-		// What InitApp reads from the device (its telephony service name is hidden, so it is asked for by Android's name).
-		var phone = (Android.Telephony.TelephonyManager)ChargeCards.Application.MyApplication.GetSystemService(Android.Content.Context.TelephonyService);
-		PhoneInfo.CarrierName = phone.NetworkOperatorName;
 		PhoneInfo.AskIfPhoneNoIsCorrect = false;
 		// The app asks for GPS providers by hidden names, which the device lacks; the driver skips its "enable GPS" prompt.
 		ChargeCards.Application.DriverSkippedGPS = true;
@@ -92,6 +89,5 @@ public sealed class ServerFixture : IDisposable
 		// Back to what a fresh process has, for the tests that launch the app through the host.
 		ChargeCards.Application.DriverSkippedGPS = false;
 		AppInfo.MyCurrentGpsInfo = null;
-		PhoneInfo.CarrierName = "";
 	}
 }

@@ -13,6 +13,7 @@ using Android.Util;
 using ChargeCards.Utils;
 using RideService;
 using ChargeCards.Enums;
+using Google.Android.M4b.Maps.Model;
 
 namespace ChargeCards.Ride.Forms
 {

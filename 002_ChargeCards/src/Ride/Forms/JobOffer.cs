@@ -10,6 +10,7 @@ using Android.Widget;
 using RideService;
 using System.Threading;
 using System.IO;
+using FlurryAndroidSDK;
 using LanvoDex;
 using LanvoDex.GPS;
 using ChargeCards;
