@@ -36,8 +36,8 @@ namespace EnterpriseApplications.Tests
 			AndroidDevice.Root = Directory.CreateTempSubdirectory ().FullName;
 			var server = Server.Start ("http://127.0.0.1:0");
 			try {
-				// What InitApp leaves for a SIM that tells no number (InitApp itself stops at the hidden telephony service name).
-				LanvoDex.PhoneInfo.DevicePhoneNo = "";
+				// As in a fresh process: InitApp stops at the hidden telephony service name before it reads the number.
+				LanvoDex.PhoneInfo.DevicePhoneNo = null;
 				var device = new Device (server.Urls.First ());
 				device.Launch ();
 				Assert.Contains ("btnKey5 ImageButton", device.Command ("gcm-register reg-1"));
