@@ -20,7 +20,7 @@ public sealed class ServerFixture : IDisposable
 	{
 		AndroidDevice.Root = Path.Combine(Path.GetTempPath(), "srvtest-" + Guid.NewGuid().ToString("N"));
 		Android.Content.Res.Resources.ResourceClass = typeof(ChargeCards.Resource);
-		Android.Content.Res.Resources.ResourceDirectory = Path.Combine(AppDir(AppContext.BaseDirectory), "Resources");
+		Android.Content.Res.Resources.ResourceDirectory = Path.Combine(AndroidHost.Device.AppDir, "Resources");
 		// The card readers' SDK classes the app opens at its first main menu.
 		Readers.RenveDexDevice.Define();
 		Readers.UniMagDevice.Define();
@@ -42,8 +42,6 @@ public sealed class ServerFixture : IDisposable
 		// A device that has shown the tour once goes to the ride menu.
 		ChargeCards.Application.CurrentFileInfo = new MyFileInfo { TourDisplayed = true };
 	}
-
-	static string AppDir(string pDir) => Directory.Exists(Path.Combine(pDir, "002_ChargeCards")) ? Path.Combine(pDir, "002_ChargeCards") : AppDir(Path.GetDirectoryName(pDir.TrimEnd('/')));
 
 	// Runs the app's UI queue until pDone holds (bounded: the app's requests time out after 10 s).
 	public static void Until(Func<bool> pDone)
