@@ -30,6 +30,7 @@ public sealed class AppSession : IDisposable
 		// AppRater's own thresholds (a login error sets them from the driver info).
 		LanvoDex.Controls.AppRater.EventsUntilPrompt = 7;
 		LanvoDex.Controls.AppRater.RepeatDays = 30;
+		SwitchOff();
 		AppInfo.CurrentStep = ChargeCards.Enums.ChargeStep.AppStartUp;
 		AppInfo.PreviousStepList.Clear();
 		AppInfo.ForceReturnToStep = ChargeCards.Enums.ChargeStep.NoAction;
@@ -52,6 +53,23 @@ public sealed class AppSession : IDisposable
 		foreach (var f in typeof(ChargeCards.Application).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters).SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 			.Where(f => !f.IsInitOnly && !f.IsLiteral && typeof(Android.App.Activity).IsAssignableFrom(f.FieldType) && f.FieldType.IsAssignableFrom(typeof(ChargeCards.Application))))
 			f.SetValue(null, Device.Activity);
+	}
+
+	// The device is switched off: its services and their timers stop, so none runs on into what follows (a fresh process has none).
+	public static void SwitchOff()
+	{
+		(typeof(ChargeCards.MelvaVoGpsService).GetField("mAppInBackgroundTimer", BindingFlags.NonPublic | BindingFlags.Instance)
+			.GetValue(ChargeCards.MelvaVoGpsService.MyGpsService ?? new ChargeCards.MelvaVoGpsService()) as System.Timers.Timer)?.Stop();
+		ChargeCards.PowerConnectionReceiver.StopRealTimePulse();
+		ChargeCards.PowerConnectionReceiver.IsCharging = false;
+		foreach (var service in new[] { typeof(ChargeCards.MelvaVoGpsService), typeof(ChargeCards.CCService) })
+			Android.App.Application.Context.StopService(new Android.Content.Intent(Android.App.Application.Context, service));
+		ChargeCards.MelvaVoGpsService.MyGpsService = null;
+		RideService.GPSInfo.MyService = null;
+		// A job offer's countdown and flashing.
+		var offer = ChargeCards.Application.MyApplication?.JobOfferForm;
+		if (offer != null)
+			typeof(ChargeCards.Ride.Forms.JobOffer).GetMethod("StopTimers", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(offer, null);
 	}
 
 	// The app started on driver 1001's phone and taken to the main menu (RideMenu) as the driver does it.

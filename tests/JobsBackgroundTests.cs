@@ -98,7 +98,7 @@ public class JobsBackgroundTests : IDisposable
 		foreach (var fileLost in new[] { false, true })
 		{
 			s.Command("wait 4");
-			SwitchOff();
+			AppSession.SwitchOff();
 			s.State.LastPulse.Clear();
 			Application.MyDriverInfo = null;
 			if (fileLost)
@@ -184,22 +184,9 @@ public class JobsBackgroundTests : IDisposable
 		Assert.Equal(ChargeCards.Enums.ChargeStep.MainMenu, AppInfo.CurrentStep);
 	}
 
-	// The device is switched off: its services and their timers stop, so none runs on into what follows.
-	static void SwitchOff()
-	{
-		(typeof(MelvaVoGpsService).GetField("mAppInBackgroundTimer", BindingFlags.NonPublic | BindingFlags.Instance)
-			.GetValue(MelvaVoGpsService.MyGpsService ?? new MelvaVoGpsService()) as System.Timers.Timer)?.Stop();
-		PowerConnectionReceiver.StopRealTimePulse();
-		PowerConnectionReceiver.IsCharging = false;
-		foreach (var service in new[] { typeof(MelvaVoGpsService), typeof(CCService) })
-			Android.App.Application.Context.StopService(new Android.Content.Intent(Android.App.Application.Context, service));
-		MelvaVoGpsService.MyGpsService = null;
-		RideService.GPSInfo.MyService = null;
-	}
-
 	public void Dispose()
 	{
-		SwitchOff();
+		AppSession.SwitchOff();
 		Application.CurrentJob = null;
 		s?.Dispose();
 	}
