@@ -18,6 +18,7 @@ public sealed class ServerFixture : IDisposable
 
 	public ServerFixture()
 	{
+		AppSession.SwitchOff();
 		AndroidDevice.Root = Path.Combine(Path.GetTempPath(), "srvtest-" + Guid.NewGuid().ToString("N"));
 		Android.Content.Res.Resources.ResourceClass = typeof(ChargeCards.Resource);
 		Android.Content.Res.Resources.ResourceDirectory = Path.Combine(AndroidHost.Device.AppDir, "Resources");
