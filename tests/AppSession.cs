@@ -61,6 +61,7 @@ public sealed class AppSession : IDisposable
 		(typeof(ChargeCards.MelvaVoGpsService).GetField("mAppInBackgroundTimer", BindingFlags.NonPublic | BindingFlags.Instance)
 			.GetValue(ChargeCards.MelvaVoGpsService.MyGpsService ?? new ChargeCards.MelvaVoGpsService()) as System.Timers.Timer)?.Stop();
 		ChargeCards.PowerConnectionReceiver.StopRealTimePulse();
+		(typeof(AppInfo).GetField("mTimerCheckPushMessages", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null) as System.Timers.Timer)?.Stop();
 		ChargeCards.PowerConnectionReceiver.IsCharging = false;
 		foreach (var service in new[] { typeof(ChargeCards.MelvaVoGpsService), typeof(ChargeCards.CCService) })
 			Android.App.Application.Context.StopService(new Android.Content.Intent(Android.App.Application.Context, service));

@@ -63,16 +63,18 @@ public class JobsBackgroundTests : IDisposable
 	public void ChargingSendsRealTimePulsesThroughTheSocket()
 	{
 		XSocketClient.Recorded.Clear();
-		// The back-end names the driver's XSockets controller (a loopback address the recording client never dials).
-		AtMainMenu(x => x["Settings"]["GetRideSocketsController"] = "ws://127.0.0.1:4502/Driver");
-		Assert.Contains("Driver.On AvailabilityUpdate", XSocketClient.Recorded);
+		// The back-end names the driver's XSockets controller (a loopback address the recording client never dials); the driver is on a break.
+		AtMainMenu(x => { x["Settings"]["GetRideSocketsController"] = "ws://127.0.0.1:4502/Driver"; x["DispatchAvailable"] = false;
+			x["DispatchAvailableTime"] = DateTime.UtcNow.AddMinutes(30).ToString(ServerState.DateFormat); });
 		s.Command("gps 40.7527 -73.9772");
 		// The charger is plugged in: the broadcast reaches PowerConnectionReceiver, which starts the 1-s real-time pulse.
 		s.Command("broadcast android.intent.action.ACTION_POWER_CONNECTED status=2 plugged=1 level=80 scale=100");
-		Until(() => XSocketClient.Recorded.Any(r => r.StartsWith("TerminalHub.Invoke newTerminalPosition") && r.Contains("40.7527") && r.Contains("1001")));
-		// The dispatcher sets the driver unavailable: the socket's AvailabilityUpdate reaches the app.
-		XSocketClient.Receive("Driver", "AvailabilityUpdate", "Unavailable");
-		Assert.False(Application.MyDriverInfo.DispatchAvailable);
+		Assert.Matches("newTerminalPosition .*1001.*40.7527", s.Until("socket TerminalHub.Invoke newTerminalPosition"));
+		// The dispatcher sets the driver available: the socket's AvailabilityUpdate reaches the app, which redraws the main menu.
+		var screen = s.Command("socket Driver AvailabilityUpdate Available");
+		Assert.True(Application.MyDriverInfo.DispatchAvailable);
+		Assert.Contains("btnCharge ", screen);
+		Assert.DoesNotContain("FATAL", screen);
 	}
 
 	[Fact]
@@ -111,28 +113,17 @@ public class JobsBackgroundTests : IDisposable
 	}
 
 	[Fact]
-	public void TextMentioningTheAppOpensIt()
+	public void TextMentioningTheAppBringsItToTheFront()
 	{
 		AtMainMenu();
 		foreach (var (text, opens) in new[] { ("Your ChargeCards payout is ready", true), ("CapitalOne: card activated", true), ("See you at 5", false) })
 		{
-			Android.App.Application.Context.SendBroadcast(Sms("+12125550199", text));
-			Assert.Equal(opens, s.Command("screen").Contains("cmp=com.melvavo.chargecards/ChargeCards.Application"));
+			s.Command("home");
+			Until(() => CCServiceNotification() != null);
+			Assert.Equal(opens, s.Command("sms +12125550199 " + text).Contains("cmp=com.melvavo.chargecards/ChargeCards.Application"));
+			// Back in front, the keep-alive service's foreground notification is gone.
+			Assert.Equal(opens, CCServiceNotification() == null);
 		}
-	}
-
-	// The SMS_RECEIVED broadcast the telephony system sends: one SMS-DELIVER PDU (UCS-2 text) in the "pdus" extra.
-	static Android.Content.Intent Sms(string pFrom, string pText)
-	{
-		var digits = pFrom.TrimStart('+');
-		var pdu = new System.Collections.Generic.List<byte> { 0, 0x04, (byte)digits.Length, 0x91 };
-		for (int i = 0; i < digits.Length; i += 2)
-			pdu.Add((byte)((digits[i] - '0') | (i + 1 < digits.Length ? digits[i + 1] - '0' : 0xf) << 4));
-		var body = System.Text.Encoding.BigEndianUnicode.GetBytes(pText);
-		pdu.AddRange(new byte[] { 0, 0x08, 0x62, 0x21, 0x31, 0x21, 0x00, 0x00, 0x00, (byte)body.Length });
-		pdu.AddRange(body);
-		var pdus = new Java.Lang.Object(JNIEnv.NewArray(new[] { pdu.ToArray() }), JniHandleOwnership.TransferLocalRef);
-		return new Android.Content.Intent("android.provider.Telephony.SMS_RECEIVED").PutExtra("pdus", pdus);
 	}
 
 	[Fact]

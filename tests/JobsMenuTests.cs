@@ -6,7 +6,7 @@ using ChargeCards.Utils;
 using Xunit;
 
 // Charge history, payouts and the other menus (jobs C1, D1-D3, H1-H6), driven through the host from driver 1001's main menu.
-// C2, D4, D5 and H7 have no way in from the app (see the report); PayDriver (D1) sends nothing.
+// C2, D4, D5 and H7 have no way in from the app (see the report).
 public class JobsMenuTests
 {
 	// Driver 1001 logged in to the main menu; pSetUp changes the driver's server record first.
@@ -101,7 +101,7 @@ public class JobsMenuTests
 	}
 
 	[Fact]
-	public void D1_RedeemerLooksUpAMasterVoucherToPayTheDriver()
+	public void D1_RedeemerLooksUpAMasterVoucherAndPaysTheDriverOnce()
 	{
 		using (var s = Start(d => d["IsRedeemer"] = true))
 		{
@@ -114,7 +114,19 @@ public class JobsMenuTests
 			Assert.Contains("Master Voucher: " + voucher.Insert(3, "-").Insert(7, "-"), Web(s));
 			Assert.Contains("Name: Alex Rivera", Web(s));
 			Assert.Contains("Total Driver = $20.00", Web(s));
-			Assert.Equal(ChargeStep.PayDriver, AppInfo.CurrentStep);
+			s.Command("tap btnYes");
+			s.Until("tvTitle TextView \"Success\"");
+			Assert.Contains("Total: $20.00", Web(s));
+			Assert.Equal(1001L, (long)s.State.MasterVouchers.Single(m => (string)m["TransNo"] == voucher)["PaidBy"]);
+			s.Command("tap btnOk");
+			// A second payout of the same master voucher is refused.
+			s.Command("pick grid_menu_buttons 2");
+			Keys(s, voucher);
+			s.Until("Confirm Transaction");
+			s.Command("tap btnYes");
+			s.Until("tvTitle TextView \"Error\"");
+			Assert.Contains("was paid on", Web(s));
+			Assert.Contains("grid_menu_buttons ", s.Command("tap btnOk"));
 		}
 	}
 

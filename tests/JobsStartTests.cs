@@ -193,4 +193,17 @@ public class JobsStartTests
 			Assert.Equal(701, (long)read["PushMessageID"]);
 		}
 	}
+
+	[Fact]
+	public void G6_TheDriverInfoRefreshBringsANewServerMessageToTheMainMenu()
+	{
+		using (var s = AppSession.AtMainMenu())
+		{
+			s.State.SendMessage("2125550101", "Snow tonight: chains on.");
+			// The refresh timer's tick (every UpdateDriverProfileTimer minutes): DoGetDriverInfo, then the main menu again.
+			AppInfo.mTimerCheckPushMessages_Elapsed(null, null);
+			s.Until("webview1");
+			Assert.Contains("Snow tonight: chains on.", Message(s));
+		}
+	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for the Android OS and the person holding the phone: installs the app from its manifest, runs the launcher activity's
-// lifecycle, carries out typed commands (tap, type, pick, draw, dialog answers, back, home, broadcasts, GCM, GPS, card reader, camera, gallery) and tells the screen.
+// lifecycle, carries out typed commands (tap, type, pick, draw, dialog answers, back, home, broadcasts, SMS, GCM, socket server messages, GPS, card reader,
+// camera, gallery) and tells the screen.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -18,6 +19,7 @@ using Android.Widget;
 using ChargeCards.Utils;
 using PushSharp.Client;
 using Readers;
+using XSockets.ClientAndroid;
 
 namespace AndroidHost
 {
@@ -97,6 +99,10 @@ namespace AndroidHost
 			var words = line.Trim ().Split (' ', 2, StringSplitOptions.RemoveEmptyEntries);
 			try {
 				Run (Parse (words.Length > 0 ? words [0] : "screen", words.Length > 1 ? words [1].Trim () : ""));
+				// The app started its own activity while in the background (from a receiver or service): Android brings it to the front.
+				var top = ((ActivityManager) Application.Context.GetSystemService (Context.ActivityService)).GetRunningTasks (1) [0].TopActivity;
+				if (top.Type != Activity?.GetType () && AndroidDevice.StartedActivities.Any (i => i.Component?.Type == Activity?.GetType ()))
+					Run (ToFront);
 			} catch (Exception e) when (e is ArgumentException || e is FormatException || e is InvalidCastException || e is IndexOutOfRangeException) {
 				log.AppendLine ("? " + e.Message);
 			}
@@ -137,17 +143,37 @@ namespace AndroidHost
 				return () => { Activity.PerformPause (); Activity.PerformStop (); };
 			case "open": {
 				var link = arg == "" ? null : new Intent (Intent.ActionView, Android.Net.Uri.Parse (arg));
-				return () => { Activity.Intent = link ?? Activity.Intent; Activity.PerformRestart (); Activity.PerformStart (); Activity.PerformResume (); };
+				return () => { Activity.Intent = link ?? Activity.Intent; ToFront (); };
 			}
 			case "broadcast": {
 				var intent = WithExtras (new Intent (a [0]), rest, true);
 				return () => Application.Context.SendBroadcast (intent);
+			}
+			// A text arrives: SMS_RECEIVED with one SMS-DELIVER PDU (3GPP TS 23.040, UCS-2 text) in "pdus", a Java array of byte arrays, as the telephony system sends it.
+			case "sms": {
+				if (!Regex.IsMatch (a [0], "^\\+?[0-9]+$") || rest.Length > 70)
+					throw new ArgumentException ("sms FROM TEXT: FROM a phone number, TEXT at most 70 characters");
+				var digits = a [0].TrimStart ('+');
+				var pdu = new System.Collections.Generic.List<byte> { 0, 0x04, (byte) digits.Length, (byte) (a [0] [0] == '+' ? 0x91 : 0x81) };
+				for (int i = 0; i < digits.Length; i += 2)
+					pdu.Add ((byte) ((digits [i] - '0') | (i + 1 < digits.Length ? digits [i + 1] - '0' : 0xf) << 4));
+				var body = Encoding.BigEndianUnicode.GetBytes (rest);
+				pdu.AddRange (new byte[] { 0, 0x08, 0x62, 0x21, 0x31, 0x21, 0x00, 0x00, 0x00, (byte) body.Length });
+				pdu.AddRange (body);
+				return () => Application.Context.SendBroadcast (new Intent ("android.provider.Telephony.SMS_RECEIVED")
+					.PutExtra ("pdus", new Java.Lang.Object (JNIEnv.NewArray (new[] { pdu.ToArray () }), JniHandleOwnership.TransferLocalRef)));
 			}
 			case "gcm-register":
 				return () => PushClient.DeliverRegistration (Activity, arg);
 			case "gcm-message": {
 				var data = WithExtras (new Intent (), arg).Extras;
 				return () => PushClient.DeliverMessage (Activity, data?.KeySet ().ToDictionary (k => k, data.GetString) ?? new System.Collections.Generic.Dictionary<string, string> ());
+			}
+			// The socket server sends DATA on a controller's topic; the app's handler runs on the socket's thread (here the host's).
+			case "socket": {
+				var f = arg.Split (' ', 3);
+				string controller = f [0], topic = f [1], data = f [2];
+				return () => XSocketClient.Receive (controller, topic, data);
 			}
 			case "gps": {
 				var f = arg.Split (' ');
@@ -234,7 +260,7 @@ namespace AndroidHost
 			}
 			default:
 				throw new ArgumentException ("commands: screen | tap ID | type ID TEXT | pick ID N | answer positive|negative|neutral | back | home | open [URL]"
-					+ " | broadcast ACTION [key=value...] | gcm-register ID | gcm-message [key=value...] | gps LAT LON | plug renvedex|unimag"
+					+ " | broadcast ACTION [key=value...] | sms FROM TEXT | gcm-register ID | gcm-message [key=value...] | socket CONTROLLER TOPIC DATA | gps LAT LON | plug renvedex|unimag"
 					+ " | swipe TRACKDATA | timeout | unplug | draw ID X,Y X,Y... | camera | gallery | wait SECONDS | quit");
 			}
 		}
@@ -306,12 +332,19 @@ namespace AndroidHost
 			}
 		}
 
+		void ToFront ()
+		{
+			Activity.PerformRestart ();
+			Activity.PerformStart ();
+			Activity.PerformResume ();
+		}
+
 		void Stopped (Exception e)
 		{
 			log.AppendLine ("FATAL EXCEPTION: main\n" + (e is TargetInvocationException ? e.InnerException : e) + "\n" + label + " has stopped.");
 		}
 
-		/// <summary>What the screen shows: the activity's shown views with an id (type, text), open dialogs, toasts, notifications, other apps started.</summary>
+		/// <summary>What the screen shows: the activity's shown views with an id (type, text), open dialogs, toasts, notifications, other apps started, what the app sent on the socket.</summary>
 		public string Screen ()
 		{
 			var sb = new StringBuilder (log.ToString ());
@@ -337,6 +370,8 @@ namespace AndroidHost
 			foreach (var intent in AndroidDevice.StartedActivities)
 				sb.AppendLine ("started " + intent);
 			AndroidDevice.StartedActivities.Clear ();
+			while (XSocketClient.Recorded.TryDequeue (out var sent))
+				sb.AppendLine ("socket " + sent);
 			if (Android.OS.Process.Killed)
 				sb.AppendLine (label + " ended its process.");
 			return sb.ToString ();
@@ -350,6 +385,11 @@ namespace AndroidHost
 			if (v.Id != -1)
 				sb.AppendLine (indent + (Resources.NameOf ("Id", v.Id) ?? v.Id.ToString ()) + " " + v.GetType ().Name + (v is TextView t ? " \"" + t.Text + "\""
 					+ (t.Error != null ? " error \"" + t.Error + "\"" : "") : "") + (v.Enabled ? "" : " (disabled)"));
+			// A web view's page under it: the URL it was given, or the text of its HTML (tags dropped, whitespace collapsed, shortened).
+			if (v.Id != -1 && v is Android.Webkit.WebView w && (w.Url ?? w.Data) != null) {
+				var text = Regex.Replace (System.Net.WebUtility.HtmlDecode (Regex.Replace (w.Data ?? "", "<[^>]*>", " ")), "\\s+", " ").Trim ();
+				sb.AppendLine (indent + "  " + (w.Url ?? "\"" + (text.Length > 200 ? text.Substring (0, 200) + "..." : text) + "\""));
+			}
 			for (int i = 0; v is ViewGroup g && i < g.ChildCount; i++) {
 				if (v is AdapterView)
 					sb.AppendLine (indent + "  [" + i + "]" + (((ViewGroup) v).GetChildAt (i) is TextView row && row.Id == -1 ? " \"" + row.Text + "\"" : ""));

@@ -57,6 +57,8 @@ public static class Server
 		mt.MapGet("Cab.Business.BoKiosk/json", (HttpRequest r) => Reply(s, () => s.ValidateVoucher(Dec(r, "bKioskRec"))));
 		mt.MapGet("GetTransForCharge", (HttpRequest r) => Reply(s, () => s.TransList(Dec(r, "3da60e144edf55e69eefa07d4c55f999"))));
 		mt.MapGet("GetTransInfoForCharge", (HttpRequest r) => Reply(s, () => s.MasterVoucherInfo(Dec(r, "560c33967e65233bd0fc57c5080268bd"))));
+		mt.MapGet("DoGetDriverInfo/{msg}", (HttpRequest r) => Reply(s, () => s.LatestDriverInfo(Dec(r, "StrMsg"))));
+		mt.MapPost("PayDriver", async (HttpRequest r) => { var f = await r.ReadFormAsync(); return Reply(s, () => s.PayMasterVoucher(JObject.Parse(StringUtils.Decrypt(f["pEncryptedData"].ToString())))); });
 		mt.MapPost("CreateNewMasterVoucher", async (HttpRequest r) => { var f = await r.ReadFormAsync();
 			return Reply(s, () => s.CreateMasterVoucher(JObject.Parse(StringUtils.Decrypt(f["d1807eb72da9ce1310c2552bc6100ce4"].ToString())))); });
 
@@ -69,6 +71,12 @@ public static class Server
 		ride.MapPost("Driver/Booking/GetPracticeBooking", async (HttpRequest r) => { var b = await Body(r); return Reply(s, () => s.PracticeBooking((long)b)); });
 		ride.MapPost("MASTERDATA-WS/DRIVER", async (HttpRequest r) => { var b = await Body(r); return Reply(s, () => s.ReservationUpdate((JObject)b)); });
 		ride.MapPost("gps/SendGPSPulse", async (HttpRequest r) => { var b = await Body(r); return Reply(s, () => s.GpsPulse((JObject)b)); });
+
+		// The passenger's and dispatcher's side, which the app never calls (form fields; README shows each with curl).
+		var dispatch = app.MapGroup("/dispatch");
+		dispatch.MapPost("book", async (HttpRequest r) => { var f = await r.ReadFormAsync(); return Reply(s, () => s.BookFor(f["driver"], f["name"], f["phone"], f["pickup"], f["dropoff"], f["time"])); });
+		dispatch.MapPost("cancel", async (HttpRequest r) => { var f = await r.ReadFormAsync(); return Reply(s, () => s.Cancel(f["reservation"])); });
+		dispatch.MapPost("message", async (HttpRequest r) => { var f = await r.ReadFormAsync(); return Reply(s, () => s.SendMessage(f["driver"], f["text"])); });
 
 		app.Start();
 		return app;

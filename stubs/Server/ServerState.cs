@@ -18,8 +18,8 @@ public class ServerState
 		["RIDE COMPLETED"] = 1000, ["DRIVER REJECTED"] = 90, ["Cancel"] = 90, ["RIDE CANCELLED"] = 100 };
 
 	readonly JObject mData;
-	public readonly List<JObject> Drivers, Vehicles, KioskVouchers;
-	public readonly List<JObject> Charges = new List<JObject>(), MasterVouchers = new List<JObject>(), Reservations = new List<JObject>(),
+	public readonly List<JObject> Drivers, Vehicles, KioskVouchers, MasterVouchers;
+	public readonly List<JObject> Charges = new List<JObject>(), Reservations = new List<JObject>(),
 		Receipts = new List<JObject>(), MessageReads = new List<JObject>(), PracticeBookings = new List<JObject>();
 	public readonly Dictionary<long, JObject> LastPulse = new Dictionary<long, JObject>();
 	public readonly Dictionary<string, byte[]> Pictures = new Dictionary<string, byte[]>();
@@ -35,6 +35,7 @@ public class ServerState
 		Drivers = mData["Drivers"].Select(d => { var r = (JObject)mData["DriverDefaults"].DeepClone(); r.Merge(d, merge); return r; }).ToList();
 		Vehicles = mData["Vehicles"].Cast<JObject>().ToList();
 		KioskVouchers = mData["KioskVouchers"].Cast<JObject>().ToList();
+		MasterVouchers = mData["MasterVouchers"].Cast<JObject>().ToList();
 	}
 
 	static string Last10(string s) { var d = new string((s ?? "").Where(char.IsDigit).ToArray()); return d.Length > 10 ? d.Substring(d.Length - 10) : d; }
@@ -324,25 +325,43 @@ public class ServerState
 			return Error("There are no unredeemed vouchers");
 		// Master voucher numbers have 9 digits: the app's Redemption keypad takes 9 and shows them as 3-3-3.
 		var m = new JObject { ["TransNo"] = (100000000 + ++mNextVoucher).ToString(), ["DriverID"] = d["DriverID"], ["CreatedDate"] = DateTime.UtcNow,
-			["Count"] = list.Count, ["Total"] = list.Sum(c => (decimal)c["Total"]) };
+			["Count"] = list.Count, ["Total"] = list.Sum(c => (decimal)c["Total"]),
+			["transList"] = new JArray(list.Select(c => new JObject { ["TransNo"] = c["VoucherNo"], ["Date"] = c["ChargeDate"], ["Total"] = c["Total"],
+				["CardNo"] = c["CardNo"], ["DriverFee"] = c["DriverFee"], ["RedemptionFee"] = 0m, ["RecurringFee"] = 0m })) };
 		MasterVouchers.Add(m);
 		list.ForEach(c => c["MasterVoucher"] = m["TransNo"]);
-		m["ErrorMsg"] = "";
-		return m;
+		var r = (JObject)m.DeepClone();
+		r["ErrorMsg"] = "";
+		return r;
 	}
+
+	JObject MasterVoucher(JObject q) => MasterVouchers.FirstOrDefault(x => (string)x["TransNo"] == new string(S(q, "VoucherNo").Where(char.IsDigit).ToArray()));
 
 	public object MasterVoucherInfo(JObject q)
 	{
-		var no = new string(S(q, "VoucherNo").Where(char.IsDigit).ToArray());
-		var m = MasterVouchers.FirstOrDefault(x => (string)x["TransNo"] == no);
+		var m = MasterVoucher(q);
 		if (m == null)
 			return Error("Master voucher not found");
 		var d = Find("DriverID", (long)m["DriverID"]);
-		return new { ErrorMsg = "", TransNo = no, CreatedDate = (DateTime)m["CreatedDate"], Count = (int)m["Count"], Total = (decimal)m["Total"],
-			DriverName = (string)d["DriverName"], CellPhone = (string)d["Cell"],
-			transList = Charges.Where(c => (string)c["MasterVoucher"] == no).Select(c => new { TransNo = (string)c["VoucherNo"], Date = (string)c["ChargeDate"],
-				Total = (decimal)c["Total"], CardNo = (string)c["CardNo"], DriverFee = (decimal)c["DriverFee"], RedemptionFee = 0m, RecurringFee = 0m }) };
+		return new { ErrorMsg = "", TransNo = (string)m["TransNo"], CreatedDate = (DateTime)m["CreatedDate"], Count = (int)m["Count"], Total = (decimal)m["Total"],
+			DriverName = (string)d["DriverName"], CellPhone = (string)d["Cell"], transList = m["transList"] };
 	}
+
+	// The redeemer (the driver whose app sends it) pays the driver a master voucher, once.
+	public object PayMasterVoucher(JObject q)
+	{
+		var m = MasterVoucher(q);
+		if (m == null)
+			return Error("Master voucher not found");
+		if (m["PaidDate"] != null)
+			return Error(string.Format(Inv, "Master voucher {0} was paid on {1:MM/dd/yyyy}", m["TransNo"], (DateTime)m["PaidDate"]));
+		m["PaidBy"] = Driver(q)?["DriverID"];
+		m["PaidDate"] = DateTime.UtcNow;
+		return new { ErrorMsg = "", TransNo = (string)m["TransNo"], Count = (int)m["Count"], Total = (decimal)m["Total"] };
+	}
+
+	// The driver's current record for the app's periodic refresh; none (404) for a driver it does not know.
+	public object LatestDriverInfo(JObject q) => (Find("DriverID", (long?)q["DriverID"]) ?? Find("AffiliateDriverID", (long?)q["AffiliateDriverID"])) is JObject d ? Info(d) : 404;
 
 	// ---- ride service ----
 
@@ -457,7 +476,39 @@ public class ServerState
 		return reply;
 	}
 
-	// ---- the passenger's side, for the host and tests (the app makes no such calls) ----
+	// ---- the passenger's and dispatcher's side, for the /dispatch routes and tests (the app makes no such calls) ----
+
+	// A ride for the driver with cell pCell: the passenger, the two addresses, the pickup time (now when empty).
+	public object BookFor(string pCell, string pName, string pPhone, string pPickUp, string pDropOff, string pTime)
+	{
+		var d = ByCell(pCell);
+		if (d == null)
+			return Error("Driver not found");
+		DateTime due = DateTime.UtcNow;
+		if (!string.IsNullOrEmpty(pTime) && !DateTime.TryParse(pTime, Inv, DateTimeStyles.AssumeLocal | DateTimeStyles.AdjustToUniversal, out due))
+			return Error("The pickup time is not valid");
+		var r = Book((long)d["DriverID"], new JObject { ["Contact"] = new JObject { ["Name"] = pName, ["CellPhone"] = pPhone }, ["RouteAddresses"] = new JArray(
+			new JObject { ["Type"] = "PICKUP", ["RoutingOrder"] = 1, ["Street"] = pPickUp }, new JObject { ["Type"] = "DROPOFF", ["RoutingOrder"] = 2, ["Street"] = pDropOff }) }, due);
+		return new { ErrorMsg = "", ReservationNo = (string)r["ReservationNo"], PickUpDate = (string)r["PickUpDate"] };
+	}
+
+	public object Cancel(string pReservationNo)
+	{
+		if (!Reservations.Any(x => (string)x["ReservationNo"] == pReservationNo))
+			return Error("NO RESERVATION FOUND");
+		PassengerCancel(pReservationNo);
+		return Error("");
+	}
+
+	// A server message for the driver with cell pCell, which the app shows at its main menu (at login or its next driver-info refresh).
+	public object SendMessage(string pCell, string pText)
+	{
+		var d = ByCell(pCell);
+		if (d == null)
+			return Error("Driver not found");
+		((JArray)d["PushMessages"]).Add(string.Format(Inv, "{0}|{1:MM/dd/yyyy}|{2}", ++mNextID, DateTime.UtcNow, pText));
+		return Error("");
+	}
 
 	// Books a ride for a driver: pReservation carries Contact, RouteAddresses, Charge and the like.
 	public JObject Book(long pDriverID, JObject pReservation, DateTime? pPickUpUtc = null)

@@ -242,13 +242,43 @@ namespace ChargeCards.Utils
 		}
 
 		/// <summary>
-		/// Sets the request to the current driver.
+		/// Pays the driver the master voucher VoucherNo.
 		/// </summary>
 		public void PayDriver()
 		{
-			// Only the driver identifiers are set here; no request is sent.
 			DriverID = Application.MyDriverInfo.DriverID;
 			AffDriverID = Application.MyDriverInfo.AffiliateDriverID;
+
+			RestSharp.RestClient client = AppInfo.GetWebService();
+			RestSharp.RestRequest request = new RestSharp.RestRequest("PayDriver", RestSharp.Method.POST);
+
+			request.AddParameter("pEncryptedData", StringUtils.Encrypt(toJSon()));
+			request.Timeout = 30000;
+
+			client.ExecuteAsync(request, delegate (RestSharp.IRestResponse response) {
+				Application.MyApplication.RunOnUiThread(delegate {
+					// PayDriver has no screen of its own, so whatever the reply, OK leads on to the help menu.
+					AppInfo.CurrentStep = Enums.ChargeStep.HelpMenu;
+					if (StringUtils.IsNullOrEmpty(response.ErrorMessage)) {
+						MasterVoucherResult mvr = JsonConvert.DeserializeObject<MasterVoucherResult>(response.Content);
+
+						if (StringUtils.IsNullOrEmpty(mvr.ErrorMsg)) {
+							System.Text.StringBuilder sb = new System.Text.StringBuilder("The driver has been paid.\n");
+							sb.AppendFormat("Master Voucher: {0}\n", mvr.GetTransNoDisplay());
+							sb.AppendFormat("Total: {0}\n", mvr.Total.ToString("C2"));
+							sb.AppendFormat("Vouchers: {0}\n", mvr.Count);
+							ChargeCards.Forms.MessageForm msg = new ChargeCards.Forms.MessageForm("Success", sb.ToString());
+							msg.Show();
+						} else {
+							ChargeCards.Forms.MessageForm a = new ChargeCards.Forms.MessageForm("Error", mvr.ErrorMsg);
+							a.Show();
+						}
+					} else {
+						Forms.MessageForm b = new Forms.MessageForm("Communication Error", response.ErrorMessage);
+						b.Show();
+					}
+				});
+			});
 		}
 
 	}

@@ -1,6 +1,7 @@
 // Stand-in for the XSockets.NET Android client (XSockets.ClientAndroid): the real-time socket server is not rebuilt; the client records what it is given and hands on what the host says the server sent.
 using System;
 using System.Collections.Concurrent;
+using System.Text.Encodings.Web;
 using System.Text.Json;
 using XSockets.ClientAndroid.Common.Event.Arguments;
 
@@ -57,7 +58,7 @@ namespace XSockets.ClientAndroid
 
 		public void SetProperty (string property, object value) => XSocketClient.Recorded.Enqueue (name + ".SetProperty " + property + "=" + value);
 
-		public void Invoke (string topic, object data) => XSocketClient.Recorded.Enqueue (name + ".Invoke " + topic + " " + JsonSerializer.Serialize (data));
+		public void Invoke (string topic, object data) => XSocketClient.Recorded.Enqueue (name + ".Invoke " + topic + " " + JsonSerializer.Serialize (data, new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping }));
 
 		public void On<T> (string topic, Action<T> handler)
 		{

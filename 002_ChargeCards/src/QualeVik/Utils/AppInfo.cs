@@ -890,7 +890,7 @@ namespace ChargeCards.Utils
         #region event handlers
         public static void mTimerCheckPushMessages_Elapsed(Object sender, ElapsedEventArgs e)
         {
-            DriverProfile lDriver = new DriverProfile();
+            DriverProfile lDriver = new DriverProfile { DriverID = Application.MyDriverInfo.DriverID, AffiliateID = Application.MyDriverInfo.AffiliateID, AffiliateDriverID = Application.MyDriverInfo.AffiliateDriverID };
 
             if (lDriver.AffiliateDriverID == null || lDriver.AffiliateDriverID == 0)
             {
