@@ -58,7 +58,10 @@ namespace XSockets.ClientAndroid
 
 		public void SetProperty (string property, object value) => XSocketClient.Recorded.Enqueue (name + ".SetProperty " + property + "=" + value);
 
-		public void Invoke (string topic, object data) => XSocketClient.Recorded.Enqueue (name + ".Invoke " + topic + " " + JsonSerializer.Serialize (data, new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping }));
+		// Nested JSON reads as sent (\"DriverID\" rather than \u0022DriverID\u0022).
+		static readonly JsonSerializerOptions Readable = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
+
+		public void Invoke (string topic, object data) => XSocketClient.Recorded.Enqueue (name + ".Invoke " + topic + " " + JsonSerializer.Serialize (data, Readable));
 
 		public void On<T> (string topic, Action<T> handler)
 		{
