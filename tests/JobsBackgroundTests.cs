@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Android.Runtime;
 using ChargeCards;
@@ -63,18 +64,22 @@ public class JobsBackgroundTests : IDisposable
 	public void ChargingSendsRealTimePulsesThroughTheSocket()
 	{
 		XSocketClient.Recorded.Clear();
-		// The back-end names the driver's XSockets controller (a loopback address the recording client never dials); the driver is on a break.
-		AtMainMenu(x => { x["Settings"]["GetRideSocketsController"] = "ws://127.0.0.1:4502/Driver"; x["DispatchAvailable"] = false;
-			x["DispatchAvailableTime"] = DateTime.UtcNow.AddMinutes(30).ToString(ServerState.DateFormat); });
+		// The back-end names the driver's XSockets controller (a loopback address the recording client never dials); her licence is validated.
+		AtMainMenu(x => { x["Settings"]["GetRideSocketsController"] = "ws://127.0.0.1:4502/Driver";
+			x["Settings"]["HackLicense"] = @"{ ""LicenseNo"": ""5551234"", ""LicenseValidated"": true }"; });
 		s.Command("gps 40.7527 -73.9772");
 		// The charger is plugged in: the broadcast reaches PowerConnectionReceiver, which starts the 1-s real-time pulse.
 		s.Command("broadcast android.intent.action.ACTION_POWER_CONNECTED status=2 plugged=1 level=80 scale=100");
 		Assert.Matches("newTerminalPosition .*1001.*40.7527", s.Until("socket TerminalHub.Invoke newTerminalPosition"));
-		// The dispatcher sets the driver available: the socket's AvailabilityUpdate reaches the app, which redraws the main menu.
-		var screen = s.Command("socket Driver AvailabilityUpdate Available");
+		// The dispatcher sets the driver unavailable, with no end time, then available again: each AvailabilityUpdate reaches
+		// the app, which redraws the main menu (busy on an open-ended break, then available).
+		var busy = s.Command("socket Driver AvailabilityUpdate Unavailable");
+		Assert.False(Application.MyDriverInfo.DispatchAvailable);
+		Assert.True(AppInfo.IsBreakTimeEnabled);
+		var available = s.Command("socket Driver AvailabilityUpdate Available");
 		Assert.True(Application.MyDriverInfo.DispatchAvailable);
-		Assert.Contains("btnCharge ", screen);
-		Assert.DoesNotContain("FATAL", screen);
+		Assert.DoesNotContain("FATAL", busy + available);
+		Assert.NotEqual(Regex.Match(busy, "btnAvailable .*").Value, Regex.Match(available, "btnAvailable .*").Value);
 	}
 
 	[Fact]

@@ -241,13 +241,21 @@ public class JobsProfileTests : System.IDisposable
 		// The licence on file now offers its picture.
 		s.Until("\"License Picture\"");
 		Assert.Equal(("Medallion", "5551234"), ((string)Setting(s, 1001, "HackLicense")["LicenseClass"], (string)Setting(s, 1001, "HackLicense")["LicenseNo"]));
+		// License Info again shows the saved expiry in the picker's form, and saves it again.
+		s.Command("pick driverProfile_gridMenuButtons 2");
+		Assert.Matches("txtLicenseExp TextView \"\\d\\d/\\d\\d/\\d{4}\"", s.Until("\"Medallion\""));
+		s.Command("type txtLicenseNo 5554321");
+		s.Command("tap btnOk");
+		s.Command("tap imageViewDone");
+		s.Until("driverProfile_gridMenuButtons");
+		Assert.Equal("5554321", (string)Setting(s, 1001, "HackLicense")["LicenseNo"]);
 		s.Command("pick driverProfile_gridMenuButtons 4");
 		s.Command("tap btnTakePic");
 		Assert.Contains("btn_ok", s.Command("camera"));
 		s.Command("tap btn_ok");
 		s.Until("driverProfile_gridMenuButtons");
 		Assert.True(s.State.Pictures.ContainsKey("license1001"));
-		Assert.Equal("5551234", (string)Setting(s, 1001, "HackLicense")["LicenseNo"]);
+		Assert.Equal("5554321", (string)Setting(s, 1001, "HackLicense")["LicenseNo"]);
 	}
 
 	// E5 Profile Picture: a picture from the gallery, turned, is uploaded to the ride service.

@@ -195,7 +195,7 @@ namespace ChargeCards.Forms
 			// A year of 2000 or earlier is treated as unset, so a default DateTime leaves the
 			// expiry field empty instead of showing year 1.
 			if (h.LicenseExpiry.Year > 2000)
-				this.txtLicenseExp.Text = h.LicenseExpiry.ToString("dd_MM_yyyy");
+				this.txtLicenseExp.Text = h.LicenseExpiry.ToString("MM/dd/yyyy");
 			// Not focusable so a tap opens the month/year picker instead of the keyboard.
 			this.txtLicenseExp.Focusable = false;
 		}

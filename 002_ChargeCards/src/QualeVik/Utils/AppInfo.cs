@@ -1242,7 +1242,7 @@ namespace ChargeCards.Utils
             else
             {
                 Application.MyDriverInfo.DispatchAvailable = false;
-                Application.MyDriverInfo.DispatchAvailableTime = "true";
+                Application.MyDriverInfo.DispatchAvailableTime = DateTime.MaxValue.ToString();
             }
 
             // the main menu is the only place that shows the dispatch status
