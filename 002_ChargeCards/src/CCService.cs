@@ -23,8 +23,7 @@ namespace ChargeCards
         CCServiceBinder mBinder;
         Timer mGpsTimer;
 
-        // Each start command creates another timer without stopping the previous one, so repeated
-        // starts add more ten-minute checks.
+        // Each start command replaces the previous timer, so only one ten-minute check runs.
         public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
         {
             Log.Debug("CCService", "Called start service ");
@@ -50,12 +49,22 @@ namespace ChargeCards
 
         private void StartAppTimer()
         {
+            StopAppTimer();
             // 600000 ms is ten minutes; AutoReset repeats the check at that interval.
             mGpsTimer = new Timer(600000);
             mGpsTimer.Elapsed += mGpsTimer_Elapsed;
             mGpsTimer.AutoReset = true;
 
             mGpsTimer.Start();
+        }
+
+        private void StopAppTimer()
+        {
+            if (mGpsTimer == null) return;
+            mGpsTimer.Stop();
+            mGpsTimer.Elapsed -= mGpsTimer_Elapsed;
+            mGpsTimer.Dispose();
+            mGpsTimer = null;
         }
 
         // Runs on a thread-pool thread, not the UI thread.
@@ -102,6 +111,7 @@ namespace ChargeCards
 
         public override void OnDestroy()
         {
+            StopAppTimer();
             base.OnDestroy();
             Log.Debug("CCService", "OnDestroy");
         }
