@@ -61,7 +61,7 @@ namespace ChargeCards.Controls
 				}
 			}
 
-			return true;
+			return base.OnFling(e1, e2, velocityX, velocityY);
 		}
 	}
 }
