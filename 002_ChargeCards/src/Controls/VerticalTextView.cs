@@ -82,7 +82,7 @@ namespace ChargeCards.Controls
 			
 			// Sets the paint color to the current text color before the base class draws.
 			Paint.Color = new Android.Graphics.Color(CurrentTextColor);
-			canvas.ClipRect (0, 0, Width, Height, Region.Op.Replace);
+			canvas.ClipRect (0, 0, Width, Height);
 			base.Draw (canvas);
 		}
 

@@ -18,10 +18,10 @@ namespace Android.Graphics
 
 		public void Rotate (float degrees) => canvas.RotateDegrees (degrees);
 
-		/// <summary>Clips to the rectangle. Skia can only narrow a clip, so Replace and Union narrow as Intersect does (the same on a canvas not clipped before).</summary>
-		public bool ClipRect (float left, float top, float right, float bottom, Region.Op op)
+		/// <summary>Narrows the clip to the rectangle.</summary>
+		public bool ClipRect (float left, float top, float right, float bottom)
 		{
-			canvas.ClipRect (new SKRect (left, top, right, bottom), op == Region.Op.Difference ? SKClipOperation.Difference : SKClipOperation.Intersect);
+			canvas.ClipRect (new SKRect (left, top, right, bottom));
 			return !canvas.LocalClipBounds.IsEmpty;
 		}
 
