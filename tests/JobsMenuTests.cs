@@ -199,7 +199,7 @@ public class JobsMenuTests
 	[Fact]
 	public void H1_HelpMenuOpensHowToVideosAndGoesBack()
 	{
-		using (var s = Start(d => d["Settings"]["URL_HOW_TO"] = "http://127.0.0.1/how-to"))
+		using (var s = Start(d => { d["Settings"]["URL_HOW_TO"] = "http://127.0.0.1/how-to"; d["Settings"]["URL_CASHING_LOCATIONS"] = "http://127.0.0.1/cashing-map"; }))
 		{
 			var help = s.Command("pick gridMenuButtons 3");
 			Assert.Contains("[0] \"How-To Videos\"", help);
@@ -208,6 +208,10 @@ public class JobsMenuTests
 			s.Command("pick grid_menu_buttons 0");
 			Assert.StartsWith("http://127.0.0.1/how-to", Web(s));
 			Assert.Contains("grid_menu_buttons ", s.Command("tap webview_form_btn_cancel"));
+			// Cashing Locations: its first button, the map, opens in the maps app.
+			s.Command("pick grid_menu_buttons 1");
+			Assert.Contains("VIEW dat=http://127.0.0.1/cashing-map }", s.Command("pick buttonGridCashingRoadMenu 0"));
+			Assert.Contains("grid_menu_buttons ", s.Command("tap btnBackCashingLocations"));
 			Assert.Contains("btnCharge ", s.Command("tap imgBack"));
 		}
 	}

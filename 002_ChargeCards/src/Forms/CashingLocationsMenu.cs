@@ -37,8 +37,8 @@ namespace ChargeCards.Forms
 			AddEvents ();
 
 			//action button functionality
-			gridItems.Add(new GridItem (0, String.Format("{0}", _context.Resources.GetText(Resource.String.title_cashing_map))));
-			gridItems.Add(new GridItem (1, String.Format("{0}", _context.Resources.GetText(Resource.String.menu_cashing_locations))));
+			gridItems.Add(new GridItem ((int)CashingMenuOption.Map, String.Format("{0}", _context.Resources.GetText(Resource.String.title_cashing_map))));
+			gridItems.Add(new GridItem ((int)CashingMenuOption.CashingLocations, String.Format("{0}", _context.Resources.GetText(Resource.String.menu_cashing_locations))));
 			gridItems.Add(new GridItem (2, _context.Resources.GetText(Resource.String.title_cashing_menu)));
 			gridMenuButtons.Adapter = new MenuAdapter(_context, gridItems);
 			gridMenuButtons.SetNumColumns(1);
