@@ -61,7 +61,7 @@ namespace ChargeCards.Forms
                 //is it tip? if yes, them  take the user to enter tip 
                 if (myItem.Selectable)
                 {
-                    lvDetails.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobal);
+                    lvDetails.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobalSetting);
 
                     AppInfo.CurrentStep = ChargeStep.TipFromConfirmTotal;
                     Application.DisplayStep();
@@ -165,18 +165,18 @@ namespace ChargeCards.Forms
 
         private void OnConfirmClick(object b, System.EventArgs c)
         {
-            btnConfirm.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobal);
+            btnConfirm.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobalSetting);
             // true moves to the next step and false in OnBackClick goes back one step.
             Application.ProcessStep(true);
         }
         private void OnBackClick(object b, System.EventArgs c)
         {
-            btnBack.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobal);
+            btnBack.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobalSetting);
             Application.ProcessStep(false);
         }
         private void OnCancelButtonClick(object b, System.EventArgs c)
         {
-            btnCancel.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobal);
+            btnCancel.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobalSetting);
 
             // Cancel skips ProcessStep and jumps straight to the main menu.
             AppInfo.CurrentStep = ChargeStep.MainMenu;

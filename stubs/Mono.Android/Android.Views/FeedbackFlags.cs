@@ -7,7 +7,6 @@ namespace Android.Views
 	public enum FeedbackFlags
 	{
 		IgnoreGlobalSetting = 2,
-		IgnoreGlobal = IgnoreGlobalSetting,
 		Virtual = 4,
 	}
 }
