@@ -78,9 +78,9 @@ namespace ChargeCards.Forms
 			switch (KeyPadType)
 			{
                 case KeyPadType.Text:
-                    // Text sets the input type to Null, so tapping the field brings up no soft
+                    // Text sets the input type to plain text, so tapping the field brings up the soft
                     // keyboard.
-                    editDataEntry.InputType = Android.Text.InputTypes.Null;
+                    editDataEntry.InputType = Android.Text.InputTypes.ClassText;
                     break;
                 case KeyPadType.Email:
                     editDataEntry.InputType = Android.Text.InputTypes.TextVariationEmailAddress;
@@ -118,7 +118,7 @@ namespace ChargeCards.Forms
 		
 		private void OnCancelButtonClick(object b, EventArgs c)
 		{
-			btnCancel.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobal);
+			btnCancel.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobalSetting);
 			
 			//clear the keyboard from view before returning back to previous context
 			InputMethodManager imm = (InputMethodManager)MyActivity.GetSystemService(Context.InputMethodService);
@@ -130,7 +130,7 @@ namespace ChargeCards.Forms
 		}
 		private void OnOkButtonClick(object b, EventArgs c)
 		{
-			btnOk.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobal);
+			btnOk.PerformHapticFeedback(FeedbackConstants.ContextClick, FeedbackFlags.IgnoreGlobalSetting);
 			
 			//validate that there is some text
 			if (!StringUtils.IsAlphaNumeric(editDataEntry.Text))

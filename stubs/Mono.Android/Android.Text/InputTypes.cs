@@ -7,6 +7,7 @@ namespace Android.Text
 	public enum InputTypes
 	{
 		Null = 0,
+		ClassText = 1,
 		TextVariationEmailAddress = 32,
 		TextFlagCapWords = 8192,
 	}
