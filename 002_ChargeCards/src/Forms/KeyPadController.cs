@@ -266,6 +266,8 @@ namespace ChargeCards.Forms
                 fontSize = 30;
             else if (AppInfo.IsSmallScreen())
                 fontSize = 25;
+            else
+                fontSize = 30;
             // A long currency string, such as a full prompt, gets a smaller font so it fits on one
             // line.
             if (currencyString.Length > 25)
