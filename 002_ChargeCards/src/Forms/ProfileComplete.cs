@@ -121,10 +121,10 @@ namespace ChargeCards.Forms
 			
 			if(ChargeCards.Utils.AppInfo.IsLargeScreen())
 			{
-				// TextSize reads back in pixels but the setter takes scaled units, so on a dense
-				// screen each +3 can make the text grow by more than 3.
-				tvMessage.TextSize = tvMessage.TextSize + 3;
-				tvMessage2.TextSize = tvMessage2.TextSize + 3;
+				// TextSize reads back in pixels, so the +3 scaled units are converted to pixels
+				// and the size is set in pixels.
+				tvMessage.SetTextSize(Android.Util.ComplexUnitType.Px, tvMessage.TextSize + 3 * context.Resources.DisplayMetrics.ScaledDensity);
+				tvMessage2.SetTextSize(Android.Util.ComplexUnitType.Px, tvMessage2.TextSize + 3 * context.Resources.DisplayMetrics.ScaledDensity);
 				// _isDirectApproved is always false in this class, so this branch never runs.
 				if (_isDirectApproved)
 					tvBankInfoMsg.TextSize = tvBankInfoMsg.TextSize + 2; 

@@ -3,6 +3,7 @@ namespace Android.Util
 {
 	public enum ComplexUnitType
 	{
+		Px = 0,
 		Dip = 1,
 		Sp = 2,
 		In = 4,
