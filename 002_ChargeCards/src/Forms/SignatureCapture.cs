@@ -71,9 +71,9 @@ namespace ChargeCards.Forms
                 var stringData = Application.HttpGet(AppInfo.SignaturePromoHeaderUrl);
                 if (!stringData.IsNullOrEmpty())
                 {
-                    // Only a response starting with "<" is passed on to build the bitmap; any
-                    // other text drops the header and moves the pad to the edge.
-                    if (stringData.StartsWith("<"))
+                    // Only a response not starting with "<" is passed on to build the bitmap; a
+                    // markup response drops the header and moves the pad to the edge.
+                    if (!stringData.StartsWith("<"))
                     {
                         try
                         {
