@@ -111,7 +111,7 @@ public class JobsChargeTests
 	{
 		using (var s = Session())
 		{
-			Assert.Matches("txtConfirmFare TextView \"Fare \\D?25\\.000\"", KeyedCard(s, "2500"));
+			Assert.Matches("txtConfirmFare TextView \"Fare \\D?25\\.00\"", KeyedCard(s, "2500"));
 			var charge = ChargeCards.Application.ChargeInfo;
 			Assert.Equal(("4111111111111111", 12, 2030, "123"), (charge.CardNo, charge.ExpMonth.Value, charge.ExpYear.Value, charge.CVV));
 		}

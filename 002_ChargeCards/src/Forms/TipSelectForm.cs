@@ -73,11 +73,11 @@ namespace ChargeCards.Forms
             // is pressed.
             Value = 0;
 
-            // The format appends a literal "0" after the currency string.
+            // The format shows the amount as a currency string.
             if (global::ChargeCards.Application.MyDriverInfo.DisplayExtraFees)
-                txtConfirmFare.Text = string.Format("Base: {0}0", m_ChargeInfo.TotalBase.ToString("C"));
+                txtConfirmFare.Text = string.Format("Base: {0}", m_ChargeInfo.TotalBase.ToString("C"));
             else 
-                txtConfirmFare.Text = string.Format( AppInfo.MyResources.GetString( Resource.String.pay_fare ) + " {0}0", this.m_ChargeInfo.Fare.ToString("C"));
+                txtConfirmFare.Text = string.Format( AppInfo.MyResources.GetString( Resource.String.pay_fare ) + " {0}", this.m_ChargeInfo.Fare.ToString("C"));
 
             // This test reads the global ChargeInfo, but the click handler tests m_ChargeInfo. The
             // images and amounts only match while both hold the same fare.
