@@ -82,6 +82,20 @@ namespace ChargeCards {
         public override void OnDestroy () {
             base.OnDestroy ();
             LogIt ("MelvaVoGpsService Destroyed");
+            if (mAppInBackgroundTimer != null) {
+                mAppInBackgroundTimer.Elapsed -= mAppInBackgroundTimer_Elapsed;
+                mAppInBackgroundTimer.Stop ();
+            }
+            if (mGeoLocator != null) {
+                mGeoLocator.PositionError -= OnListeningError;
+                mGeoLocator.PositionChanged -= OnPositionChanged;
+                if (mGeoLocator.IsListening) {
+                    mGeoLocator.StopListening ();
+                }
+            }
+            if (MyGpsService == this) {
+                MyGpsService = null;
+            }
             if (mWakeLock != null) {
                 mWakeLock.Release ();
             }
@@ -531,9 +545,15 @@ namespace ChargeCards {
             }
             catch (OperationCanceledException ocEx) {
                 AppInfo.DisplayNotificationMsg ("ForceGetANDSendGPSPulseAsync: cancelled error: " + ocEx.Message);
+                if (mAppInBackgroundTimer != null && !mAppInBackgroundTimer.Enabled) {
+                    mAppInBackgroundTimer.Start ();
+                }
             }
             catch (Exception q) {
                 AppInfo.DisplayNotificationMsg ("ForceGetANDSendGPSPulseAsync not cancel error: " + q.Message);
+                if (mAppInBackgroundTimer != null && !mAppInBackgroundTimer.Enabled) {
+                    mAppInBackgroundTimer.Start ();
+                }
             }
 
 
