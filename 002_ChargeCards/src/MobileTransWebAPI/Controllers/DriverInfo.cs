@@ -246,6 +246,7 @@ namespace MobileTransWebAPI.Controllers
         public decimal GetMelvaVoFee(decimal pAmount)
         {
 			decimal d = 0;
+			bool found = false;
 			// A nonzero SmartPhoneFeeAmt overrides the fee table. Zero means use MyTPFeesList,
 			// which must then be non-null or the loop throws.
 			if (SmartPhoneFeeAmt == 0)
@@ -257,12 +258,13 @@ namespace MobileTransWebAPI.Controllers
 					if (fee.StartAmount <= pAmount && fee.EndAmount >= pAmount)
 					{
 						d = fee.Fee;
+						found = true;
 						break;
 					}
 				}
 				// A fare above every band falls back to the last entry's fee. A band whose fee is
-				// zero also ends up here, so it gets the last entry's fee too.
-				if (d == 0 && MyTPFeesList.Count > 0)
+				// zero keeps its zero fee.
+				if (!found && MyTPFeesList.Count > 0)
 				{
 					d = MyTPFeesList[MyTPFeesList.Count - 1].Fee; // get last item (which will be max amt)
 				}
