@@ -64,7 +64,23 @@ namespace MobileTransWebAPI.Models
                     return;
                 }
 
-                ValidateVoucherResponse VoucherResponse = JsonConvert.DeserializeObject<ValidateVoucherResponse>(response.Content);
+                ValidateVoucherResponse VoucherResponse = null;
+
+                try
+                {
+                    VoucherResponse = JsonConvert.DeserializeObject<ValidateVoucherResponse>(response.Content);
+                }
+                catch (JsonException)
+                {
+                }
+
+                // A reply that cannot be read moves on to fare entry, as a non-200 reply does.
+                if (VoucherResponse == null)
+                {
+                    ChargeCards.Application.DisplayStep();
+
+                    return;
+                }
 
                 // Passes only when the server reports no error and marks the voucher valid.
                 if (StringUtils.IsNullOrEmpty(VoucherResponse.ErrorMsg) && VoucherResponse.Valid)
