@@ -296,6 +296,10 @@ namespace ChargeCards
         {
             try
             {
+                if (!intent.HasExtra(BatteryManager.ExtraStatus))
+                {
+                    intent = context.ApplicationContext.RegisterReceiver(null, new IntentFilter(Intent.ActionBatteryChanged)) ?? intent;
+                }
                 BatteryStatus status = (BatteryStatus)intent.GetIntExtra(BatteryManager.ExtraStatus, -1);
                 // A full battery counts as charging even if unplugged, since only the status extra
                 // is checked here.

@@ -27,6 +27,9 @@ namespace Android.Content
 		// Receivers registered at run time, with their filters.
 		static readonly List<KeyValuePair<BroadcastReceiver, IntentFilter>> receivers = new List<KeyValuePair<BroadcastReceiver, IntentFilter>> ();
 
+		/// <summary>The last battery status sent, which the system keeps as a sticky broadcast.</summary>
+		static Intent batteryStatus;
+
 		static Resources resources;
 
 		static readonly ContentResolver contentResolver = new ContentResolver ();
@@ -92,9 +95,12 @@ namespace Android.Content
 
 		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter)
 		{
-			lock (receivers)
-				receivers.Add (new KeyValuePair<BroadcastReceiver, IntentFilter> (receiver, filter));
-			return null;
+			lock (receivers) {
+				// A null receiver only asks for the sticky battery status.
+				if (receiver != null)
+					receivers.Add (new KeyValuePair<BroadcastReceiver, IntentFilter> (receiver, filter));
+				return batteryStatus != null && filter.HasAction (batteryStatus.Action) ? batteryStatus : null;
+			}
 		}
 
 		public virtual void UnregisterReceiver (BroadcastReceiver receiver)
@@ -141,8 +147,11 @@ namespace Android.Content
 		public virtual void SendBroadcast (Intent intent)
 		{
 			List<BroadcastReceiver> targets;
-			lock (receivers)
+			lock (receivers) {
+				if (intent.Action == Intent.ActionBatteryChanged)
+					batteryStatus = intent;
 				targets = receivers.Where (p => p.Value.HasAction (intent.Action)).Select (p => p.Key).Distinct ().ToList ();
+			}
 			foreach (var receiver in targets)
 				AndroidDevice.Post (() => receiver.OnReceive (this, intent));
 		}
