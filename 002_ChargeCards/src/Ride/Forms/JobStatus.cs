@@ -387,6 +387,10 @@ namespace ChargeCards.Ride.Forms
                 Application.ShowErrorMessage("Call Passenger", "Only works for actual jobs");
                 return;
             }
+            if (Application.CurrentJob.Contact == null)
+            {
+                return;
+            }
             var i = new Intent(Intent.ActionDial);
             // This dials without placing the call, so the driver confirms it in the dialer.
             i.SetData(global::Android.Net.Uri.Parse(string.Format("tel:{0}", Application.CurrentJob.Contact.CellPhone)));
@@ -416,7 +420,7 @@ namespace ChargeCards.Ride.Forms
                 dest = currentJob.PickUpAddress();
             }
 
-            if (dest == null || mMap == null)
+            if (dest == null || mMap == null || (dest.Latitude == 0 && dest.Longitude == 0))
             {
                 return;
             }
@@ -604,7 +608,7 @@ namespace ChargeCards.Ride.Forms
             }
             else if (dt.Date > DateTime.Today)
             {
-                dtStr = dt.Date.ToString("ddd MMM M");
+                dtStr = dt.Date.ToString("ddd MMM d");
             }
             else
             {
@@ -630,10 +634,10 @@ namespace ChargeCards.Ride.Forms
             {
                 if (mMap.CameraPosition != null)
                 {
-                    // The comparison is exact. The timer keeps firing until an animation lands
-                    // exactly on 16f; hndlrShowCurrentLocation animates to 16 whenever the zoom is
+                    // The zoom is rounded to two decimals. The timer keeps firing until the zoom
+                    // reaches 16 or more; hndlrShowCurrentLocation animates to 16 whenever the zoom is
                     // below that.
-                    if (mMap.CameraPosition.Zoom == 16f)
+                    if (Math.Round(mMap.CameraPosition.Zoom, 2) >= 16)
                     {
                         mMapTimer.Stop();
                     }
