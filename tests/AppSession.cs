@@ -67,6 +67,8 @@ public sealed class AppSession : IDisposable
 			Android.App.Application.Context.StopService(new Android.Content.Intent(Android.App.Application.Context, service));
 		ChargeCards.MelvaVoGpsService.MyGpsService = null;
 		RideService.GPSInfo.MyService = null;
+		// Offers declined in this process (a fresh one remembers none).
+		ChargeCards.Application.CancelledJobOfferList.Clear();
 		// A job offer's countdown and flashing.
 		var offer = ChargeCards.Application.MyApplication?.JobOfferForm;
 		if (offer != null)

@@ -164,9 +164,9 @@ namespace RideService
                 // clean up the cancelled job offer list
                 if (Application.CancelledJobOfferList != null && Application.CancelledJobOfferList.Count >0)
                 {
-                    // Keeps only entries cancelled more than 5 minutes ago; entries from the last
-                    // 5 minutes are dropped from the list on each pulse.
-                    Application.CancelledJobOfferList = Application.CancelledJobOfferList.Where(p => DateTime.Now.Subtract(p.CancelTime).TotalMinutes > 5).ToList();
+                    // Keeps only entries cancelled in the last 5 minutes; older entries are
+                    // dropped from the list on each pulse.
+                    Application.CancelledJobOfferList = Application.CancelledJobOfferList.Where(p => DateTime.Now.Subtract(p.CancelTime).TotalMinutes <= 5).ToList();
                 }
 
                 var utcTime = DateTime.UtcNow;
@@ -257,11 +257,11 @@ namespace RideService
 
                 try
                 {
-                    // Serialization happens before UTCOffset is refreshed, so the request carries
-                    // the previous offset.
-                    var json = JsonConvert.SerializeObject(this);
-
+                    // UTCOffset is refreshed before serialization, so the request carries
+                    // the current offset.
                     UTCOffset = Utils.AppInfo.GetUTCOffset();
+
+                    var json = JsonConvert.SerializeObject(this);
 
                     var result = await AppInfo.GetRideWebRequestAsync("gps", "SendGPSPulse", true, json);
 
