@@ -95,17 +95,18 @@ namespace RideService
 
                 if (!LanvoDex.StringUtils.IsNullOrEmpty(strRideAddress.ToString()))
                 {
-                    // When the last comma part of the street already equals the city, City is
-                    // cleared, so this call changes the object and CityState below omits the city.
+                    // When the last comma part of the street already equals the city, the
+                    // CityState text below omits the city.
+                    string displayCityState = CityState;
                     if (TempStreet.Last().Trim().Equals(CityState.Split(',')[0]))
                     {
-                        this.City = "";
+                        displayCityState = LanvoDex.StringUtils.IsNullOrEmpty(this.State) ? "" : this.State;
                     }
 
                     // The text ends with a line break after CityState whenever a street is
                     // present.
                     strRideAddress.AppendLine();
-                    strRideAddress.AppendLine(CityState);
+                    strRideAddress.AppendLine(displayCityState);
                 }
                 else
                 {
