@@ -65,6 +65,8 @@ namespace ChargeCards.Utils
 					while (count < lenghtOfFile)
 					{
 						countread = inp.Read(buffer, 0, buffer.Length);
+						if (countread <= 0)
+							throw new System.IO.IOException("Connection closed before download completed");
 						count += countread;
 						long lvl = (count * 100) / lenghtOfFile;
 						Application.MyApplication.MyProgressDialog.Progress = Convert.ToInt32(lvl);
@@ -92,6 +94,7 @@ namespace ChargeCards.Utils
 			}
 			catch (Exception)
 			{
+				file = null;
 			}
 
 			return null;
@@ -100,6 +103,8 @@ namespace ChargeCards.Utils
 		{
 
 			((Activity)Application.MyApplication).DismissDialog(0);
+			if (file == null)
+				return;
 			var promptInstall = new Intent(Android.Content.Intent.ActionView);
 			promptInstall.SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(file)), "application/vnd.android.package-archive");
 
