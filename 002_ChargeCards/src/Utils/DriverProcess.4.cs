@@ -1309,6 +1309,7 @@ namespace ChargeCards.Utils
                                 }
                                 Application.ShowPleaseWaitASync();
                                 _ChargeInfo.ChargeCard();
+                                _CanInitStep = false;
                             }
                             else
                             {
