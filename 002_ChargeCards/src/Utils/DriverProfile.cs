@@ -143,7 +143,7 @@ namespace ChargeCards.Utils
 
         private void HandleServiceUpdateDriverProfileCompleted(RestSharp.IRestResponse pResponse)
         {
-            // Every non-200 status is reported as an email conflict, whatever the actual cause.
+            // A non-200 status with no transport error is reported as an email conflict.
             if ((int) pResponse.StatusCode == 200) {
                 // A transport error is shown before the content is parsed, since the content is
                 // not usable then.
@@ -219,7 +219,13 @@ namespace ChargeCards.Utils
                         driverInfo.City = answer.City;
                         driverInfo.State = answer.State;
                         driverInfo.VehicleNo = answer.VehicleNo;
-                        Application.MyDriverInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<MobileTransWebAPI.Controllers.DriverInfo>(answer.DriverInfo);
+                        try
+                        {
+                            Application.MyDriverInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<MobileTransWebAPI.Controllers.DriverInfo>(answer.DriverInfo);
+                        }
+                        catch (Exception)
+                        {
+                        }
 
                         // The device phone number is read after MyDriverInfo is replaced, so it
                         // takes the Cell value from the service reply.
@@ -232,6 +238,12 @@ namespace ChargeCards.Utils
                 }
             }
             else {
+                if (!StringUtils.IsNullOrEmpty(pResponse.ErrorMessage))
+                {
+                    MessageForm errorForm = new MessageForm("Unexpected Response", pResponse.ErrorMessage);
+                    errorForm.Show();
+                    return;
+                }
                 MessageForm messageForm = new MessageForm("Problem with user account", "Email already in use");
                 messageForm.Show();
             }
