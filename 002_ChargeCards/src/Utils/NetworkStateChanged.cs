@@ -18,14 +18,13 @@ namespace ChargeCards.Utils
         /// <param name="intent">The intent</param>
         public override void OnReceive(Context context, Intent intent)
         { 
-            // An intent without the "connected" extra reads as false, so it takes the second
+            // An intent without the "connected" extra reads as false, so it takes the first
             // branch below.
             var connectedOrNot = intent.GetBooleanExtra("connected", false);
             try
             {
-                if (connectedOrNot)
+                if (!connectedOrNot)
                 {
-                    Application.LogEvent("NetworkConnected");
                     // MyApplication may still be null early in startup, so the dialog calls are
                     // skipped rather than thrown.
                     if (Application.MyApplication != null)
@@ -35,6 +34,7 @@ namespace ChargeCards.Utils
                 }
                 else
                 {
+                    Application.LogEvent("NetworkConnected");
                     if (Application.MyApplication != null)
                     {
                         Application.MyApplication.RemoveDisplayDialog();
