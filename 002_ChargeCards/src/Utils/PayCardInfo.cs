@@ -47,7 +47,21 @@ namespace ChargeCards.Utils
             // a server-side error arrives instead in Result.ErrorMsg.
             if (StringUtils.IsNullOrEmpty(pResponse.ErrorMessage))
             {
-                PayCardResult Result = JsonConvert.DeserializeObject<PayCardResult>(pResponse.Content);
+                PayCardResult Result = null;
+                try
+                {
+                    Result = JsonConvert.DeserializeObject<PayCardResult>(pResponse.Content);
+                }
+                catch (JsonException)
+                {
+                }
+                if (Result == null)
+                {
+                    AppInfo.CurrentStep = ChargeStep.MainMenu;
+                    MessageForm lErrMessage = new MessageForm("Exception caught", pResponse.StatusDescription);
+                    lErrMessage.Show();
+                    return;
+                }
                 if (StringUtils.IsNullOrEmpty(Result.ErrorMsg))
                 {
                     PayCardTransfer lfrm = new PayCardTransfer(Result);
@@ -87,7 +101,21 @@ namespace ChargeCards.Utils
         {
             if (StringUtils.IsNullOrEmpty(pResponse.ErrorMessage))
             {
-                PayCardResult Result = JsonConvert.DeserializeObject<PayCardResult>(pResponse.Content);
+                PayCardResult Result = null;
+                try
+                {
+                    Result = JsonConvert.DeserializeObject<PayCardResult>(pResponse.Content);
+                }
+                catch (JsonException)
+                {
+                }
+                if (Result == null)
+                {
+                    AppInfo.CurrentStep = ChargeStep.MainMenu;
+                    MessageForm lErrMessage = new MessageForm("Exception caught", pResponse.StatusDescription);
+                    lErrMessage.Show();
+                    return;
+                }
                 if (StringUtils.IsNullOrEmpty(Result.ErrorMsg))
                 {
                     PayCardTransferResult lfrm = new PayCardTransferResult(Result);
