@@ -23,6 +23,7 @@ namespace ChargeCards.Utils
 			// call tries again.
 			if (StateList == null)
 			{
+				ErrorMsg = null;
 				var restClient = AppInfo.GetWebService();
 				var request = new RestRequest("api/account/getstates/{country}", (Method)Enum.Parse(typeof(Method), "GET"));
 				request.AddParameter("country", pCountry);
@@ -33,6 +34,10 @@ namespace ChargeCards.Utils
 					{
 						// Expects a JSON object with a StateNames array.
 						StateList = JsonConvert.DeserializeObject<StatesResult>(response.Content);
+					}
+					else
+					{
+						ErrorMsg = response.ErrorMessage;
 					}
 				}
 				catch (Exception ex)
