@@ -75,9 +75,9 @@ namespace ChargeCards.Utils
             // A full collection runs on every row request.
             GC.Collect();
 
-            // A recycled convertView is returned untouched, so its contents are not rebound to
-            // this position.
-            if (convertView == null)
+            // A recycled convertView is reused only when it is already this position's own card;
+            // otherwise this position's card is taken or made and bound.
+            if (convertView == null || tour == null || convertView != tour.TourCardView)
             {
                 if (tour == null)
                 {
