@@ -136,6 +136,11 @@ namespace ChargeCards.Utils
 					if (StringUtils.IsNullOrEmpty(response.ErrorMessage)) {
 						MasterVoucherResult r = JsonConvert.DeserializeObject<MasterVoucherResult>(response.Content);
 						System.Text.StringBuilder sb;
+						if (r == null) {
+							Forms.MessageForm nr = new Forms.MessageForm("Communication Error", response.StatusDescription);
+							nr.Show();
+							return;
+						}
 						// The server reports business failures through ErrorMsg inside a normal
 						// reply; the confirmation is built only when it is empty.
 						if (StringUtils.IsNullOrEmpty(r.ErrorMsg)) {
