@@ -101,7 +101,14 @@ namespace ChargeCards.Utils
                 if (StringUtils.IsNullOrEmpty(response.ErrorMessage))
                 {
                     ///Now let's deserialize the recieved JSon Response to the JS response Object
-                    VehicleInfoResponse servResponse = JsonConvert.DeserializeObject<VehicleInfoResponse>(response.Content);
+                    VehicleInfoResponse servResponse = null;
+                    try
+                    {
+                        servResponse = JsonConvert.DeserializeObject<VehicleInfoResponse>(response.Content);
+                    }
+                    catch (JsonException)
+                    {
+                    }
 
                     // A null body or a non-empty ErrorMsg leaves the previous vehicle fields in
                     // place instead of clearing them.
