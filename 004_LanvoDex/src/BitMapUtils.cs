@@ -171,8 +171,8 @@ namespace LanvoDex
             var photoH = bmOptions.OutHeight;
 
             // Integer division: a 3000x2000 photo in a 400x300 view gives min(7,6)=6. A zero-sized
-            // view, e.g. before layout, divides by zero.
-            var scaleFactor = Math.Min(photoW / targetW, photoH / targetH);
+            // view, e.g. before layout, decodes without subsampling.
+            var scaleFactor = (targetW > 0 && targetH > 0) ? Math.Min(photoW / targetW, photoH / targetH) : 1;
 
             bmOptions.InJustDecodeBounds = false;
             bmOptions.InSampleSize = scaleFactor;
