@@ -112,7 +112,7 @@ namespace LanvoDex.Controls
                 }
             }
             // This writes back the value that was read, so the last-launch date only moves forward
-            // when Later is pressed.
+            // when a dialog button is pressed.
             editor.PutFloat(DATE_LAST_LAUNCH, date_lastLaunch);
             editor.Commit();
         }
@@ -146,6 +146,7 @@ namespace LanvoDex.Controls
                 ISharedPreferences prefs = mContext.GetSharedPreferences(PREF_NAME, 0);
                 ISharedPreferencesEditor editor = prefs.Edit();
                 editor.PutBoolean(DONT_SHOW_AGAIN, true);
+                editor.PutFloat(DATE_LAST_LAUNCH, (float)DateUtils.ToEpochTime(DateTime.UtcNow));
                 editor.Commit();
             }
             mContext.StartActivity(new Intent(Intent.ActionView,
@@ -173,6 +174,7 @@ namespace LanvoDex.Controls
                 ISharedPreferences prefs = mContext.GetSharedPreferences(PREF_NAME, 0);
                 ISharedPreferencesEditor editor = prefs.Edit();
                 editor.PutBoolean(DONT_SHOW_AGAIN, true);
+                editor.PutFloat(DATE_LAST_LAUNCH, (float)DateUtils.ToEpochTime(DateTime.UtcNow));
                 editor.Commit();
             }
             mDialog.Dismiss();
