@@ -58,15 +58,16 @@ namespace LanvoDex.Controls
         {
             try
             {
-                // Throws if no bitmap has been created yet or if it is immutable, e.g. one given
-                // through setBitmap.
+                // Throws if no bitmap has been created yet or if it is immutable.
                 mBitmap.EraseColor(backgroundColor1);
             }
             catch (System.Exception)
             {
-                mBitmap = Android.Graphics.Bitmap.CreateBitmap(mBitmap.Width, mBitmap.Height, Android.Graphics.Bitmap.Config.Argb8888);
+                if (mBitmap != null)
+                    mBitmap = Android.Graphics.Bitmap.CreateBitmap(mBitmap.Width, mBitmap.Height, Android.Graphics.Bitmap.Config.Argb8888);
                 Initialize();
             }
+            Signed = false;
             Invalidate();
         }
         public Bitmap getBitmap()
@@ -74,12 +75,13 @@ namespace LanvoDex.Controls
             return mBitmap;
         }
         /// <summary>
-        /// A bitmap set here is not wrapped by mCanvas, so later strokes still go to the old canvas
-        /// bitmap.
+        /// A bitmap set here is wrapped by mCanvas, so later strokes go to it. An immutable bitmap
+        /// is copied first.
         /// </summary>
         public void setBitmap(Bitmap pBitMap)
         {
-            mBitmap = pBitMap;
+            mBitmap = pBitMap.IsMutable ? pBitMap : pBitMap.Copy(Bitmap.Config.Argb8888, true);
+            mCanvas = new Canvas(mBitmap);
             Invalidate();
         }
         protected override void OnSizeChanged(int w, int h, int oldw, int oldh)

@@ -19,6 +19,11 @@ namespace Android.Graphics
 
 		public int Height => Pixels.Height;
 
+		/// <summary>Every bitmap here can be drawn on, decoded ones too.</summary>
+		public bool IsMutable => true;
+
+		public Bitmap Copy (Config config, bool isMutable) => new Bitmap (Pixels.Copy ());
+
 		public static Bitmap CreateBitmap (int width, int height, Config config)
 		{
 			var pixels = new SKBitmap (width, height);
