@@ -41,8 +41,8 @@ namespace LanvoDex.Controls
 
         protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
-            base.OnMeasure(widthMeasureSpec, heightMeasureSpec);
-            SetMeasuredDimension(MeasuredWidth, MeasuredHeight);
+            base.OnMeasure(heightMeasureSpec, widthMeasureSpec);
+            SetMeasuredDimension(MeasuredHeight, MeasuredWidth);
         }
 
         protected override void OnDraw(Canvas canvas)
