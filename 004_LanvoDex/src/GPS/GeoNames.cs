@@ -33,10 +33,24 @@ namespace LanvoDex.GPS
         // In milliseconds. This covers waiting for the response, not reading its body.
         request.Timeout = pTimeOut;
         HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-        StreamReader reader = new StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8);
-
-        // read the response to end
-        string resultXML = reader.ReadToEnd();
+        string resultXML;
+        try
+        {
+          StreamReader reader = new StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8);
+          try
+          {
+            // read the response to end
+            resultXML = reader.ReadToEnd();
+          }
+          finally
+          {
+            reader.Close();
+          }
+        }
+        finally
+        {
+          response.Close();
+        }
 
         // deserialise
         XmlSerializer serializer = new XmlSerializer(typeof(ReverseAddress));
