@@ -106,7 +106,7 @@ namespace LanvoDex
 				}
 
 				zVersion = string.Join (".", zSubVersions.ToArray ());
-				return Convert.ToDouble (zVersion);
+				return Convert.ToDouble (zVersion, System.Globalization.CultureInfo.InvariantCulture);
 			}
 		}
 	}
