@@ -445,7 +445,7 @@ namespace LanvoDex
 
 		public static string AmountToString (decimal pAmount)
 		{
-			string zVal = pAmount.ToString ("###0.00");
+			string zVal = pAmount.ToString ("###0.00", System.Globalization.CultureInfo.InvariantCulture);
 			//E.g.
 			//2,50
 			//100.00
@@ -657,7 +657,7 @@ namespace LanvoDex
 			} else if ((pSwipedCard.StartsWith (";0")) && pSwipedCard.EndsWith ("?")) {
 				//; 0 0000 0000 0000 0000 0 0 1 ?
 				string zOut = pSwipedCard.Substring (1);
-				zOut = zOut.Substring (1, zOut.Length - 1);
+				zOut = zOut.Substring (1, zOut.Length - 2);
 				zVal = zOut;
 			} 
 			return zVal;
