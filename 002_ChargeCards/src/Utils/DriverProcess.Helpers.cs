@@ -51,23 +51,23 @@ namespace ChargeCards.Utils
         private static int gpsInitAttempts;
 
         // The fare confirmation's "No" shows the fare keypad again.
-        private static void rGOj62BG0()
+        private static void FareNotConfirmed()
         {
             Application.DisplayStep();
         }
 
         // The settings entry that holds the ride job's reservation number.
-        private static bool NpGenLg3G(ClassSettings pSetting)
+        private static bool IsJobIdSetting(ClassSettings pSetting)
         {
             return pSetting.Key.Equals("JobId", StringComparison.CurrentCultureIgnoreCase);
         }
 
-        private sealed class y
+        private sealed class ChargeScope
         {
             public ChargeInfo charge;
 
             // The confirmed fare of a ride job goes on as ConfirmBase's OK does.
-            public void pd()
+            public void FareConfirmed()
             {
                 if (charge.AskForCardInfo)
                 {
@@ -80,15 +80,15 @@ namespace ChargeCards.Utils
             }
         }
 
-        private sealed class z
+        private sealed class VoucherCardScope
         {
-            public y pf;
+            public ChargeScope chargeScope;
             public string cardNo;
 
             // Validates the voucher entered at ChargeVoucher against the keyed card number.
-            public void pg()
+            public void ValidateVoucher()
             {
-                pf.charge.CardNo = cardNo;
+                chargeScope.charge.CardNo = cardNo;
                 mValidateVoucherRequest.CardNo = cardNo;
                 mValidateVoucherRequest.ValidateVoucher();
             }

@@ -511,9 +511,9 @@ namespace ChargeCards.Utils
                         // The card number and charge are put into a scope object because the
                         // validation runs on a new thread. Only the wait progress is shown here,
                         // and the redraw is left to that thread's work.
-                        DriverProcess.z _CardScope = new DriverProcess.z();
-                        _CardScope.pf = new DriverProcess.y();
-                        _CardScope.pf.charge = _ChargeInfo;
+                        DriverProcess.VoucherCardScope _CardScope = new DriverProcess.VoucherCardScope();
+                        _CardScope.chargeScope = new DriverProcess.ChargeScope();
+                        _CardScope.chargeScope.charge = _ChargeInfo;
                         _CardScope.cardNo = KeyPadController.Value;
                         if (pOkPressed)
                         {
@@ -523,7 +523,7 @@ namespace ChargeCards.Utils
                             {
                                 _CanInitStep = false;
                                 Application.ShowWaitProgress();
-                                new Thread(new ThreadStart(_CardScope.pg)).Start();
+                                new Thread(new ThreadStart(_CardScope.ValidateVoucher)).Start();
                             }
                             else
                             {
@@ -1381,9 +1381,9 @@ namespace ChargeCards.Utils
                             // on.
                             if (_ChargeInfo.RideJob && !_AppliedSettings.DisplayExtraFees && !_RideDisplayExtraFees)
                             {
-                                DriverProcess.y _FareScope = new DriverProcess.y();
+                                DriverProcess.ChargeScope _FareScope = new DriverProcess.ChargeScope();
                                 _FareScope.charge = _ChargeInfo;
-                                MsgBox.ShowMessage("", "" + _ChargeInfo.Fare.ToString(""), _FareScope.pd, rGOj62BG0);
+                                MsgBox.ShowMessage("", "" + _ChargeInfo.Fare.ToString(""), _FareScope.FareConfirmed, FareNotConfirmed);
                                 _CanInitStep = false;
                             }
                             else if (_ChargeInfo.RideJob)
@@ -1391,7 +1391,7 @@ namespace ChargeCards.Utils
                                 // Only a matching settings entry whose value ends with the given
                                 // text takes the test-card path. A null entry from FirstOrDefault
                                 // skips it.
-                                ClassSettings _ClassSettings = Application.ChargeInfo.SettingsDict.FirstOrDefault(NpGenLg3G);
+                                ClassSettings _ClassSettings = Application.ChargeInfo.SettingsDict.FirstOrDefault(IsJobIdSetting);
                                 if (_ClassSettings != null && _ClassSettings.Value.EndsWith("", StringComparison.CurrentCultureIgnoreCase))
                                 {
                                     // Application.ChargeResult is replaced outright, so any
