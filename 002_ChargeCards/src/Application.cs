@@ -421,7 +421,7 @@ namespace ChargeCards
         {
             if (mDisplayDialog == null)
             {
-                mDisplayDialog = new Dialog(MyApplication, 2131165333);
+                mDisplayDialog = new Dialog(MyApplication, Resource.Style.SplashScreen);
                 mDisplayDialog.SetContentView(pLayoutResourceID);
                 mDisplayDialog.SetCancelable(pCancelable);
                 mDisplayDialog.Show();

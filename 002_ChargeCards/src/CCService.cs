@@ -18,8 +18,8 @@ namespace ChargeCards
     public class CCService : Service
     {
         const int ServiceForegroundId = 64;
-        const int ServiceIconId = 2130837767;
-        const int NotificationIconId = 2130837766;
+        const int ServiceIconId = Resource.Drawable.tpicon2b;
+        const int NotificationIconId = Resource.Drawable.tpicon2;
         CCServiceBinder mBinder;
         Timer mGpsTimer;
 
