@@ -58,7 +58,7 @@ namespace ChargeCards.Forms
 				client.ExecuteAsync(request, (response) =>
 				{
 					//Do UI stuff on main thread.
-					((Activity)Application.MyApplication).RunOnUiThread(() => { loadLicenseClassesJson(response); });
+					Application.MyApplication.RunOnUiThread(() => { loadLicenseClassesJson(response); });
 
 				});
 				Application.ShowWaitProgress();

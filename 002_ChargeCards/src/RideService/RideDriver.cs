@@ -67,7 +67,7 @@ namespace RideService
             dt = dt.AddSeconds(ChargeCards.Utils.AppInfo.ServerTimeOffset);
             Key = dt.ToString(Constants.DATETIME_FORMAT);  //record the time when we are sending this request to server, it is part of the confirm message, in order to prevent confirm replay attack
             request.AddBody(this);
-            Service.ExecuteAsync(request, response => { ((Activity)ChargeCards.Application.MyApplication).RunOnUiThread(() => Service_SetAvailabilityCompleted(response)); });
+            Service.ExecuteAsync(request, response => { ChargeCards.Application.MyApplication.RunOnUiThread(() => Service_SetAvailabilityCompleted(response)); });
         }
 
 
@@ -212,7 +212,7 @@ namespace RideService
                 request.RequestFormat = DataFormat.Json;
                 request.AddBody(this);
                 IRestResponse response = svc.Execute(request);
-                ((Activity)ChargeCards.Application.MyApplication).RunOnUiThread(() =>
+                ChargeCards.Application.MyApplication.RunOnUiThread(() =>
                 {
                     if (response.StatusCode == System.Net.HttpStatusCode.OK)
                     {
@@ -361,7 +361,7 @@ namespace RideService
             dt = dt.AddSeconds(ChargeCards.Utils.AppInfo.ServerTimeOffset);
             Key = dt.ToString(Constants.DATETIME_FORMAT);  //record the time when we are sending this request to server, it is part of the confirm message, in order to prevent confirm replay attack
             request.AddBody(this);
-            Service.ExecuteAsync(request, response => { ((Activity)ChargeCards.Application.MyApplication).RunOnUiThread(() => Service_UploadProfileImageCompleted(response)); });
+            Service.ExecuteAsync(request, response => { ChargeCards.Application.MyApplication.RunOnUiThread(() => Service_UploadProfileImageCompleted(response)); });
 
             ChargeCards.Application.HideWaitProgress();
             ChargeCards.Utils.AppInfo.CurrentStep = ChargeStep.DriverProfileMenu;
@@ -419,7 +419,7 @@ namespace RideService
             request.AddBody(ChargeCards.Application.MyDriverInfo.AffiliateDriverID);
             AppInfo.CurrentStep = ChargeStep.MainMenu;
             ChargeCards.Application.DisplayStep();
-            Service.ExecuteAsync(request, response => { ((Activity)ChargeCards.Application.MyApplication).RunOnUiThread(() => service_GetPracticeBookingCall(response)); });
+            Service.ExecuteAsync(request, response => { ChargeCards.Application.MyApplication.RunOnUiThread(() => service_GetPracticeBookingCall(response)); });
         }
 
         private void service_GetPracticeBookingCall(IRestResponse pResponse)
@@ -442,7 +442,7 @@ namespace RideService
                     ChargeCards.Application.CurrentJob = practiceBooking;
                     var pmc = new ChargeCards.Utils.PushMessageController();
                     pmc.AlertCode = (ChargeCards.Ride.Enums.PushMessageCodes)practiceBooking.PushAlertCode;
-                    ((Activity)ChargeCards.Application.MyApplication).RunOnUiThread(() => pmc.ProcessAlert());
+                    ChargeCards.Application.MyApplication.RunOnUiThread(() => pmc.ProcessAlert());
                     return;
                 }
                 else

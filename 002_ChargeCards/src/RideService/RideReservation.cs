@@ -215,7 +215,7 @@ namespace RideService
                 Service.ExecuteAsync(request, response =>
                 {
                     // process the response on the UI thread, you might need to update the UI from this code
-                    ((Android.App.Activity)ChargeCards.Application.MyApplication).RunOnUiThread(() => Service_UpdateRideStatusCompleted(response));
+                    ChargeCards.Application.MyApplication.RunOnUiThread(() => Service_UpdateRideStatusCompleted(response));
                 });
             }
             catch (Exception Ex)
@@ -306,7 +306,7 @@ namespace RideService
             Service.ExecuteAsync(request, response =>
             {
                 // process the response on the UI thread, you might need to update the UI from this code
-                ((Android.App.Activity)ChargeCards.Application.MyApplication).RunOnUiThread(() => Service_DriverCancelReservationCompleted(response));
+                ChargeCards.Application.MyApplication.RunOnUiThread(() => Service_DriverCancelReservationCompleted(response));
             });
         }
 
@@ -384,7 +384,7 @@ namespace RideService
             Service.ExecuteAsync(request, response =>
             {
                 // process the response on the UI thread, you might need to update the UI from this code
-                ((Android.App.Activity)ChargeCards.Application.MyApplication).RunOnUiThread(() => Service_DriverAcceptReservationCompleted(response));
+                ChargeCards.Application.MyApplication.RunOnUiThread(() => Service_DriverAcceptReservationCompleted(response));
             });
         }
 

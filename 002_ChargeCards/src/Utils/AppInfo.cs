@@ -234,13 +234,13 @@ namespace ChargeCards.Utils
                 Intent shortcutIntent = new Intent("com.android.launcher.action.INSTALL_SHORTCUT");
                 shortcutIntent.PutExtra(Intent.ExtraShortcutName, "QualeVik");
                 shortcutIntent.PutExtra("duplicate", false);
-                var myClassName = ((Activity)Application.MyApplication).LocalClassName;
-                var myPackageName = ((Context)Application.MyApplication).PackageName;
+                var myClassName = Application.MyApplication.LocalClassName;
+                var myPackageName = Application.MyApplication.PackageName;
                 var component = new ComponentName(myPackageName, myClassName);
                 shortcutIntent.PutExtra(Intent.ExtraShortcutIntent, new Intent(Intent.ActionMain).SetComponent(component));
-                var pictureIcon = Intent.ShortcutIconResource.FromContext((Android.Content.Context)Application.MyApplication, Resource.Drawable.Icon);
+                var pictureIcon = Intent.ShortcutIconResource.FromContext(Application.MyApplication, Resource.Drawable.Icon);
                 shortcutIntent.PutExtra(Intent.ExtraShortcutIconResource, pictureIcon);
-                ((Context)Application.MyApplication).SendBroadcast(shortcutIntent);
+                Application.MyApplication.SendBroadcast(shortcutIntent);
 
                 ShortCutCreated = true;
             }
@@ -254,7 +254,7 @@ namespace ChargeCards.Utils
             {
                 try
                 {
-                    ISharedPreferences preferences = ((Context)Application.MyApplication).GetSharedPreferences("QualeVik", FileCreationMode.Private);
+                    ISharedPreferences preferences = Application.MyApplication.GetSharedPreferences("QualeVik", FileCreationMode.Private);
                     return preferences.GetBoolean("ShortCutCreated", false);
                 }
                 catch (Exception e) { }
@@ -264,7 +264,7 @@ namespace ChargeCards.Utils
             {
                 try
                 {
-                    ISharedPreferences preferences = ((Context)Application.MyApplication).GetSharedPreferences("QualeVik", FileCreationMode.Private);
+                    ISharedPreferences preferences = Application.MyApplication.GetSharedPreferences("QualeVik", FileCreationMode.Private);
                     ISharedPreferencesEditor preferenceEditor = preferences.Edit();
                     preferenceEditor.PutBoolean("ShortCutCreated", value);
                     preferenceEditor.Commit();
@@ -970,7 +970,7 @@ namespace ChargeCards.Utils
                         // If we are in the back ground, then we need to continue on the UI thread
                         if (Thread.CurrentThread.IsBackground)
                         {
-                            ((Android.App.Activity)Application.MyApplication).RunOnUiThread(() =>
+                            Application.MyApplication.RunOnUiThread(() =>
                             {
                                 DoLogin();
                                 CheckForJob();
@@ -1028,7 +1028,7 @@ namespace ChargeCards.Utils
                 toast.Show();
             };
 
-            ((Android.App.Activity)Application.MyApplication).RunOnUiThread(lAction);
+            Application.MyApplication.RunOnUiThread(lAction);
         }
 
         public static void DisplayNotificationMsg(string pMsg)
@@ -1044,7 +1044,7 @@ namespace ChargeCards.Utils
                     toast.Show();
                 };
 
-                ((Android.App.Activity)Application.MyApplication).RunOnUiThread(lAction);
+                Application.MyApplication.RunOnUiThread(lAction);
             }
         }
 
@@ -1248,7 +1248,7 @@ namespace ChargeCards.Utils
             // the main menu is the only place that shows the dispatch status
             if (CurrentStep == ChargeStep.MainMenu)
             {
-                ((Android.App.Activity)Application.MyApplication).RunOnUiThread(() =>
+                Application.MyApplication.RunOnUiThread(() =>
                 {
                     Application.DisplayStep();
                 });
@@ -1261,12 +1261,12 @@ namespace ChargeCards.Utils
 
         private static void OnLatestDriverInfoResponse(IRestResponse pResult)
         {
-            ((Android.App.Activity)Application.MyApplication).RunOnUiThread(() => service_GetLatestDriverInfoCompleted(pResult));
+            Application.MyApplication.RunOnUiThread(() => service_GetLatestDriverInfoCompleted(pResult));
         }
 
         private static void OnDriverInfoResponse(IRestResponse pResult)
         {
-            ((Android.App.Activity)Application.MyApplication).RunOnUiThread(() => service_GetDriverInfoCompleted(pResult));
+            Application.MyApplication.RunOnUiThread(() => service_GetDriverInfoCompleted(pResult));
         }
 
         public static async Task<string> GetRideWebRequestAsync(string pService, string pRequestName, bool pGPS, string pDataAsJson)

@@ -22,7 +22,7 @@ namespace ChargeCards.Utils
 		protected override void OnPreExecute()
 		{
 			base.OnPreExecute();
-			((Activity)Application.MyApplication).ShowDialog(0);
+			Application.MyApplication.ShowDialog(0);
 
 		}
 
@@ -102,13 +102,13 @@ namespace ChargeCards.Utils
 		protected override void OnPostExecute(Java.Lang.Object result)
 		{
 
-			((Activity)Application.MyApplication).DismissDialog(0);
+			Application.MyApplication.DismissDialog(0);
 			if (file == null)
 				return;
 			var promptInstall = new Intent(Android.Content.Intent.ActionView);
 			promptInstall.SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(file)), "application/vnd.android.package-archive");
 
-			((Context)Application.MyApplication).StartActivity(promptInstall);
+			Application.MyApplication.StartActivity(promptInstall);
 		}
 
 		protected void onProgressUpdate(string[] progress)

@@ -235,7 +235,7 @@ namespace ChargeCards.Utils
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void HandleChargeCardResponse(IRestResponse response)
         {
-            ((Activity)Application.MyApplication).RunOnUiThread(() => HandleServiceChargeCardCompleted(response));
+            Application.MyApplication.RunOnUiThread(() => HandleServiceChargeCardCompleted(response));
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

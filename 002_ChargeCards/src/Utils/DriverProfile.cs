@@ -92,7 +92,7 @@ namespace ChargeCards.Utils
 
         private void SaveVoidedCheckOrDriversLicenseResponseReceived(RestSharp.IRestResponse response)
         {
-            ((Android.App.Activity)Application.MyApplication).RunOnUiThread(() =>
+            Application.MyApplication.RunOnUiThread(() =>
                 SaveVoidedCheckOrDriversLicenseCompletedEventHandler(response));
         }
 
@@ -137,7 +137,7 @@ namespace ChargeCards.Utils
 
         private void UpdateProfileResponseReceived(RestSharp.IRestResponse response)
         {
-            ((Android.App.Activity)Application.MyApplication).RunOnUiThread(() => 
+            Application.MyApplication.RunOnUiThread(() => 
                 HandleServiceUpdateDriverProfileCompleted(response));
         }
 

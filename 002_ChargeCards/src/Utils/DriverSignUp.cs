@@ -72,7 +72,7 @@ namespace ChargeCards.Utils
 		/// </summary>
 		private void OnSignUpNewDriverResponse(IRestResponse pResponse)
 		{
-			((Android.App.Activity)Application.MyApplication).RunOnUiThread(() => HandleServiceSignUpNewDriverCompleted(pResponse));
+			Application.MyApplication.RunOnUiThread(() => HandleServiceSignUpNewDriverCompleted(pResponse));
 		}
 		private void HandleServiceSignUpNewDriverCompleted(IRestResponse pResponse)
 		{

@@ -63,7 +63,7 @@ namespace ChargeCards.Utils
 				// handler that is posted back to it.
 				NewSignUpInfo zNewSignUpInfo = this ;
 				// this code runs on the timing thread so pass it back to the UI thread normaly done by (RunOnUiThread)
-				((Android.App.Activity)Application.MyApplication).RunOnUiThread (() => zNewSignUpInfo.HandleServiceNewSignUpCompleted(response));
+				Application.MyApplication.RunOnUiThread (() => zNewSignUpInfo.HandleServiceNewSignUpCompleted(response));
 			});			
 		}
 		

@@ -39,7 +39,7 @@ namespace ChargeCards.Utils
         }
         private void GetPayCardInfoResponse(IRestResponse pResponse)
         {
-            ((Android.App.Activity)Application.MyApplication).RunOnUiThread(() => GetPayCardInfoCompleted(pResponse));
+            Application.MyApplication.RunOnUiThread(() => GetPayCardInfoCompleted(pResponse));
         }
         private void GetPayCardInfoCompleted(IRestResponse pResponse)
         {
@@ -95,7 +95,7 @@ namespace ChargeCards.Utils
         }
         private void DoPayCardTransferResponse(IRestResponse pResponse)
         {
-            ((Android.App.Activity)Application.MyApplication).RunOnUiThread(() => DoPayCardTransferCompleted(pResponse));
+            Application.MyApplication.RunOnUiThread(() => DoPayCardTransferCompleted(pResponse));
         }
         private void DoPayCardTransferCompleted(IRestResponse pResponse)
         {

@@ -43,7 +43,7 @@ namespace ChargeCards.Utils
             // The callback runs on a background thread, so UI work is posted to the main activity.
             client.ExecuteAsync(request, response =>
             {
-                ((Android.App.Activity)Application.MyApplication).RunOnUiThread(() => service_IsPhoneNoAvailableCompleted(response));
+                Application.MyApplication.RunOnUiThread(() => service_IsPhoneNoAvailableCompleted(response));
             });
         }
 

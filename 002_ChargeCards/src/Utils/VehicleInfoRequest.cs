@@ -80,7 +80,7 @@ namespace ChargeCards.Utils
                         do
                         {
                                                        
-                            ((Activity)Application.MyApplication).RunOnUiThread(() => Do(response));
+                            Application.MyApplication.RunOnUiThread(() => Do(response));
                             
                             return;
                         }

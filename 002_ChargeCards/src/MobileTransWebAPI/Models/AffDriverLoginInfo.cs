@@ -54,7 +54,7 @@ namespace MobileTransWebAPI.Models
         /// </summary>
         private void OnLoginResponse(IRestResponse response)
         {
-            ((Android.App.Activity)Application.MyApplication).RunOnUiThread(() => HandleLoginResponse(response));
+            Application.MyApplication.RunOnUiThread(() => HandleLoginResponse(response));
         }
 
         private void HandleLoginResponse(IRestResponse response)

@@ -60,7 +60,7 @@ namespace MobileTransWebAPI.Models
 
             client.ExecuteAsync(request, response =>
             {
-                ((Android.App.Activity)ChargeCards.Application.MyApplication).RunOnUiThread(() => UpdateLicenseCallback(response));
+                ChargeCards.Application.MyApplication.RunOnUiThread(() => UpdateLicenseCallback(response));
             });
 
         }

@@ -45,7 +45,7 @@ namespace MobileTransWebAPI.Models
 
                 client.ExecuteAsync(request, response =>
                 {
-                    ((Activity)ChargeCards.Application.MyApplication).RunOnUiThread(() => ValidateVoucherCallback(response));
+                    ChargeCards.Application.MyApplication.RunOnUiThread(() => ValidateVoucherCallback(response));
                 });
             }
 

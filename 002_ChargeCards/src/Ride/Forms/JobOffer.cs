@@ -294,7 +294,7 @@ namespace ChargeCards.Ride.Forms
         }
         private void CountdownTimer_Elapsed(object b, System.Timers.ElapsedEventArgs c)
         {
-            ((Activity)Application.MyApplication).RunOnUiThread(new Action(CountdownTick));
+            Application.MyApplication.RunOnUiThread(new Action(CountdownTick));
         }
         /// <summary>
         /// Starts cD at the offer's age so that a late-arriving offer does not get its full
