@@ -47,21 +47,9 @@ namespace ChargeCards.Utils
             // a server-side error arrives instead in Result.ErrorMsg.
             if (StringUtils.IsNullOrEmpty(pResponse.ErrorMessage))
             {
-                PayCardResult Result = null;
-                try
-                {
-                    Result = JsonConvert.DeserializeObject<PayCardResult>(pResponse.Content);
-                }
-                catch (JsonException)
-                {
-                }
+                PayCardResult Result = ReadResult(pResponse);
                 if (Result == null)
-                {
-                    AppInfo.CurrentStep = ChargeStep.MainMenu;
-                    MessageForm lErrMessage = new MessageForm("Exception caught", pResponse.StatusDescription);
-                    lErrMessage.Show();
                     return;
-                }
                 if (StringUtils.IsNullOrEmpty(Result.ErrorMsg))
                 {
                     PayCardTransfer lfrm = new PayCardTransfer(Result);
@@ -77,6 +65,28 @@ namespace ChargeCards.Utils
             AppInfo.CurrentStep = ChargeStep.MainMenu;
             MessageForm lfrmMessage = new MessageForm("Exception caught", pResponse.ErrorMessage);
             lfrmMessage.Show();
+        }
+        /// <summary>
+        /// The reply's PayCardResult; a body that is empty or not JSON, such as an error page,
+        /// returns the flow to the main menu with the status shown, and gives null.
+        /// </summary>
+        private static PayCardResult ReadResult(IRestResponse pResponse)
+        {
+            PayCardResult Result = null;
+            try
+            {
+                Result = JsonConvert.DeserializeObject<PayCardResult>(pResponse.Content);
+            }
+            catch (JsonException)
+            {
+            }
+            if (Result == null)
+            {
+                AppInfo.CurrentStep = ChargeStep.MainMenu;
+                MessageForm lErrMessage = new MessageForm("Exception caught", pResponse.StatusDescription);
+                lErrMessage.Show();
+            }
+            return Result;
         }
         public void DoPayCardTransfer(decimal pTransferAmt)
         {
@@ -101,21 +111,9 @@ namespace ChargeCards.Utils
         {
             if (StringUtils.IsNullOrEmpty(pResponse.ErrorMessage))
             {
-                PayCardResult Result = null;
-                try
-                {
-                    Result = JsonConvert.DeserializeObject<PayCardResult>(pResponse.Content);
-                }
-                catch (JsonException)
-                {
-                }
+                PayCardResult Result = ReadResult(pResponse);
                 if (Result == null)
-                {
-                    AppInfo.CurrentStep = ChargeStep.MainMenu;
-                    MessageForm lErrMessage = new MessageForm("Exception caught", pResponse.StatusDescription);
-                    lErrMessage.Show();
                     return;
-                }
                 if (StringUtils.IsNullOrEmpty(Result.ErrorMsg))
                 {
                     PayCardTransferResult lfrm = new PayCardTransferResult(Result);
