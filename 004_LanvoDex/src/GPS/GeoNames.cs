@@ -32,24 +32,12 @@ namespace LanvoDex.GPS
         HttpWebRequest request = (HttpWebRequest)WebRequest.Create(requestString);
         // In milliseconds. This covers waiting for the response, not reading its body.
         request.Timeout = pTimeOut;
-        HttpWebResponse response = (HttpWebResponse)request.GetResponse();
         string resultXML;
-        try
+        using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+        using (StreamReader reader = new StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8))
         {
-          StreamReader reader = new StreamReader(response.GetResponseStream(), System.Text.Encoding.UTF8);
-          try
-          {
-            // read the response to end
-            resultXML = reader.ReadToEnd();
-          }
-          finally
-          {
-            reader.Close();
-          }
-        }
-        finally
-        {
-          response.Close();
+          // read the response to end
+          resultXML = reader.ReadToEnd();
         }
 
         // deserialise
