@@ -219,13 +219,6 @@ namespace ChargeCards.Utils
                         driverInfo.City = answer.City;
                         driverInfo.State = answer.State;
                         driverInfo.VehicleNo = answer.VehicleNo;
-                        try
-                        {
-                            Application.MyDriverInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<MobileTransWebAPI.Controllers.DriverInfo>(answer.DriverInfo);
-                        }
-                        catch (Exception)
-                        {
-                        }
 
                         // The device phone number is read after MyDriverInfo is replaced, so it
                         // takes the Cell value from the service reply.
