@@ -305,6 +305,9 @@ namespace ChargeCards.Utils
                     break;
 
                 case ChargeStep.JobDetail:
+                    // The new offer screen replaces the shown one, so the old one's countdown stops
+                    // rather than ending whatever offer is shown when it runs out.
+                    Application.MyApplication.JobOfferForm?.StopTimers();
                     (Application.MyApplication.JobOfferForm = new Ride.Forms.JobOffer()).Show();
                     break;
 
