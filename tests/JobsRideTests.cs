@@ -125,6 +125,16 @@ public class JobsRideTests
 	}
 
 	[Fact]
+	public void F3_AnUnansweredOfferRunsOutAndTheScreenStopsFlashing()
+	{
+		using var s = Session();
+		Offer(s, Ride.Replace("\"Lifespan\":60", "\"Lifespan\":1"));
+		Dropped(s);
+		// The flashing ends with the countdown, and the window gets its own brightness back.
+		Until(s, () => ChargeCards.Application.MyApplication.Window.Attributes.ScreenBrightness == -1f);
+	}
+
+	[Fact]
 	public void F4_EachStepOfTheJobIsReportedToTheServer()
 	{
 		using var s = Session();

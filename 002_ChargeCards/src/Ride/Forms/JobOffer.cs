@@ -44,10 +44,10 @@ namespace ChargeCards.Ride.Forms
 		bool bL = true;
         int eD = 0;
         /// <summary>
-        /// Holds the window brightness to put back once flashing ends; -1 means it has not been
-        /// captured yet.
+        /// Holds the window brightness to put back once flashing ends; NaN means it has not been
+        /// captured yet (-1 is the window's own "no override" value).
         /// </summary>
-        float gz;
+        float gz = float.NaN;
 
 		Activity HAc = Application.MyApplication;
         #endregion
@@ -245,6 +245,8 @@ namespace ChargeCards.Ride.Forms
             aTm = new System.Timers.Timer(1000);
             lblTimer.Text = cD.ToString();
             aTm.Elapsed += new System.Timers.ElapsedEventHandler(CountdownTimer_Elapsed);
+            // Flashes, four a second, until the countdown runs out: nl - cD + 1 one-second ticks.
+            eD = (nl - cD + 1) * 4;
 
             hTm.Start();
             aTm.Start();
@@ -263,7 +265,7 @@ namespace ChargeCards.Ride.Forms
                     // The attributes are changed and then assigned back, because the new
                     // brightness takes effect only on that assignment.
                     WindowManagerLayoutParams Lps = HAc.Window.Attributes;
-                    if (gz == -1f)
+                    if (float.IsNaN(gz))
                     {
                         gz = Lps.ScreenBrightness;
                     }
