@@ -39,6 +39,8 @@ namespace EnterpriseApplications.Tests
 		{
 			double km = MapHelper.Distance (new Coordinate (51.5074m, -0.1278m), new Coordinate (48.8566m, 2.3522m), MapHelper.UnitsOfLength.Kilometer);
 			Assert.InRange (km, 343.0, 344.5);
+			// A point and itself: rounding puts the cosine a hair above 1.
+			Assert.Equal (0, MapHelper.Distance (new Coordinate (40.7143m, -74.006m), new Coordinate (40.7143m, -74.006m), MapHelper.UnitsOfLength.Miles));
 		}
 	}
 }

@@ -60,8 +60,9 @@ namespace LanvoDex.GPS
 
                             Math.Cos(theta.ToRadian());
 
-            // The arc angle comes back in radians and is turned into degrees below.
-            distance = Math.Acos(distance);
+            // The arc angle comes back in radians and is turned into degrees below. Rounding can
+            // put the cosine of two equal points a hair above 1, where Acos gives NaN.
+            distance = Math.Acos(Math.Min(distance, 1));
 
             // convert radian to degree
             distance = distance.ToDegree();
