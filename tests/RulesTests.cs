@@ -225,6 +225,8 @@ namespace EnterpriseApplications.Tests
 			// Day-first device text from another month (12- or 24-hour) is rewritten as ISO.
 			Assert.Equal ("2099-06-22T12:16:30", "22/06/2099 12:16:30 p.m.".FixDateTime ());
 			Assert.Equal ("2099-06-22T18:05:00", "22/06/2099 18:05:00".FixDateTime ());
+			// A past one too, though it does not read month-first.
+			Assert.Equal ("2013-06-22T12:16:30", "22/06/2013 12:16:30 p.m.".FixDateTime ());
 		}
 
 		[Fact]

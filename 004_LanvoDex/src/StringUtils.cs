@@ -686,11 +686,13 @@ namespace LanvoDex
 			pDate = pDate.Replace ("p.m.", "pm").Replace ("a.m.", "am");
 
 			int zMonth = Convert.ToInt32 (pDate.Split ('/') [0]);
-			DateTime zDate;
+			DateTime zDate, zLocalDate;
 			if (zMonth != DateTime.Now.Month && zMonth < 32) {
 				if (DateTime.TryParseExact (pDate, pDate.EndsWith ("m") ? "dd/MM/yyyy hh:mm:ss tt" : "dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out zDate)) {
-					if (zDate < DateTime.Today) {
-						zDate = Convert.ToDateTime (pDate);
+					// A past day-first date is read again in the device's culture; text that only
+					// reads day-first (a day above 12 on a month-first device) keeps that reading.
+					if (zDate < DateTime.Today && DateTime.TryParse (pDate, out zLocalDate)) {
+						zDate = zLocalDate;
 					}
 
 					pDate = zDate.ToString ("s");
