@@ -87,7 +87,17 @@ namespace ChargeCards.Utils
 			} else { 
 				
 				// get back a driver info info from the response data
-				MobileTransWebAPI.Controllers.DriverInfo wDriverInfo = JsonConvert.DeserializeObject<MobileTransWebAPI.Controllers.DriverInfo> (pResponse.Content);
+				MobileTransWebAPI.Controllers.DriverInfo wDriverInfo = null;
+				try {
+					wDriverInfo = JsonConvert.DeserializeObject<MobileTransWebAPI.Controllers.DriverInfo> (pResponse.Content);
+				} catch (JsonException) {
+				}
+				// A body that is empty or not JSON, such as an error page, shows the reply's
+				// status; the driver info and the step stay as they were.
+				if (wDriverInfo == null) {
+					new ChargeCards.Forms.MessageForm (wTitle, pResponse.StatusDescription).Show ();
+					return;
+				}
 				// The deserialized reply replaces the app-wide driver info even when it carries an
 				// error.
 				Application.MyDriverInfo = wDriverInfo ;
