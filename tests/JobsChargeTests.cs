@@ -71,7 +71,9 @@ public class JobsChargeTests
 			Sign(s);
 			var charge = s.State.Charges.Single();
 			Assert.Equal((30m, 1.5m, 28.5m), ((decimal)charge["Total"], (decimal)charge["DriverFee"], (decimal)charge["DriverTotal"]));
-			Assert.Contains("tvValue TextView \"-1.50\"", s.Command("tap ivCancel"));
+			screen = s.Command("tap ivCancel");
+			Assert.Contains("tvValue TextView \"-1.50\"", screen);
+			Assert.Contains("tvTitle TextView \"Taxi Total\"\n    tvValue TextView \"30.00\"", screen);
 		}
 	}
 

@@ -65,7 +65,6 @@ namespace ChargeCards.Forms
                 _items.Add(new ListItem() { Title = "Wait time fee", Value = cInfo.WaitTime.ToString("F2") });
 
             String totalType = "Taxi Total";
-            // The label chosen here is paired with the tip value below, not with a computed sum.
             if (Application.ChargeInfo.RideJob)
                 totalType = "Ride Total";
 
@@ -78,7 +77,7 @@ namespace ChargeCards.Forms
             if (cInfo.MiscFee > 0)
                 _items.Add(new ListItem() { Title = "Miscellaneous", Value = cInfo.MiscFee.ToString("F2") });
 
-            _items.Add(new ListItem() { Title = totalType, Value = chargeResult.Tip.ToString("F2") });
+            _items.Add(new ListItem() { Title = totalType, Value = cInfo.TotalCharge.ToString("F2") });
             if (chargeResult.DriverFee != 0)
                 _items.Add(new ListItem() { Title = "Driver fee", Value = (chargeResult.DriverFee > 0 ? -chargeResult.DriverFee : chargeResult.DriverFee).ToString("F2") });
             if (chargeResult.DispatchFee != 0)
