@@ -132,4 +132,15 @@ public class JobsSwipeTests
 		session.Command("tap btnYes");
 		Assert.Contains("tvTitle TextView \"Check Card\"", session.Command("swipe 1 FFFF0002 D4E5F6 40 37 5500********0004 0128 ROE/JANE"));
 	}
+
+	[Fact]
+	public void UniMagPracticeSwipeShowsTheCard()
+	{
+		using var session = Start("6");
+		session.Command("pick gridMenuButtons 3");
+		session.Command("pick grid_menu_buttons 2");
+		Assert.Contains("tvTitle TextView \"Check Card\"", session.Command("swipe %B4111111111111111^DOE/JOHN^2712101?;4111111111111111=2712101?"));
+		Assert.Contains("DOE/JOHN\n4**********11111", Message());
+		Assert.Equal(ChargeStep.PracticeSwipe, AppInfo.CurrentStep);
+	}
 }

@@ -151,8 +151,8 @@ namespace ChargeCards.Utils
 				{
 					AppInfo.CurrentStep = ChargeCards.Enums.ChargeStep.PracticeSwipe;
 
-	                string message = String.Format("IClear.INFO2", (object)chargeInfo.CardHolder, (object)chargeInfo.maskedCardNumber);
-	                MessageForm dialog = new MessageForm("IClear.TITLE", message, true);
+	                string message = String.Format("{0}\n{1}", (object)chargeInfo.CardHolder, (object)chargeInfo.maskedCardNumber);
+	                MessageForm dialog = new MessageForm(ChargeCards.Languages.German.CheckCard, message, true);
 	                dialog.Show(true);
 					return;
 				}
