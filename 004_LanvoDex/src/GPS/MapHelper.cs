@@ -243,7 +243,7 @@ namespace LanvoDex.GPS
                         vResult1.PickUpAddress = vResponse1.origin_addresses[0].Split(',')[0];
                         vResult1.DropOffAddress = vResponse1.destination_addresses[i];
                         vResult1.TravelTime = Convert.ToDecimal(vResponse1.Rows[0].elements[i].duration.value / 60);
-                        vResult1.Distance = Convert.ToDecimal(vResponse1.Rows[0].elements[i].distance.value);
+                        vResult1.Distance = Convert.ToDecimal(vResponse1.Rows[0].elements[i].distance.value) * MetersToMiles;
                     }
 
                     vResult.Add(vResult1);
