@@ -237,13 +237,14 @@ namespace LanvoDex.GPS
                     DrivingDistance vResult1 = new DrivingDistance();
 
                     // When there is no origin address, the entry is still added with default
-                    // values, so the list length always equals pEndList.Count.
+                    // values, so the list length always equals pEndList.Count. A destination the
+                    // service found no route to (no duration or distance) gets zeros.
                     if (vResponse1.origin_addresses.Count > 0)
                     {
                         vResult1.PickUpAddress = vResponse1.origin_addresses[0].Split(',')[0];
                         vResult1.DropOffAddress = vResponse1.destination_addresses[i];
-                        vResult1.TravelTime = Convert.ToDecimal(vResponse1.Rows[0].elements[i].duration.value / 60);
-                        vResult1.Distance = Convert.ToDecimal(vResponse1.Rows[0].elements[i].distance.value) * MetersToMiles;
+                        vResult1.TravelTime = Convert.ToDecimal((vResponse1.Rows[0].elements[i].duration?.value ?? 0) / 60);
+                        vResult1.Distance = Convert.ToDecimal(vResponse1.Rows[0].elements[i].distance?.value ?? 0) * MetersToMiles;
                     }
 
                     vResult.Add(vResult1);
