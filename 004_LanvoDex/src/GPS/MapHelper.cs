@@ -24,13 +24,13 @@ namespace LanvoDex.GPS
         public static decimal MetersToMiles = 0.000621371m;
         public static double KilometersToMiles = 0.621371;
         public static string URL_REVERSE_GEOCODE = "https://maps.googleapis.com/maps/api/geocode/json?latlng={0},{1}&sensor=true";
-        public static string URL_REVERSE_GEOCODE_BING = "http://dev.virtualearth.net/REST/v1/Locations/{0},{1}?o=json&key={2}";
+        public static string URL_REVERSE_GEOCODE_BING = "https://dev.virtualearth.net/REST/v1/Locations/{0},{1}?o=json&key={2}";
         public static string URL_DRIVING_DISTANCE = "https://maps.googleapis.com/maps/api/distancematrix/json?origins={0}&destinations={1}&sensor=true";
         public static string URL_PLACE_AUTOCOMPLETE = "https://maps.googleapis.com/maps/api/place/autocomplete/json?input={0}&location={1},{2}&radius={3}&sensor=true&key={4}";
         public static string URL_PLACE_DETAIL = "https://maps.googleapis.com/maps/api/place/details/json?reference={0}&sensor=true&key={1}";
-        public static string URL_DRIVING_DISTANCE_BING = "http://dev.virtualearth.net/REST/V1/Routes/Driving?o=json&wp.0={0}&wp.1={1}&key={2}";
+        public static string URL_DRIVING_DISTANCE_BING = "https://dev.virtualearth.net/REST/V1/Routes/Driving?o=json&wp.0={0}&wp.1={1}&key={2}";
         public static string URL_TIME_ZONE = "https://maps.googleapis.com/maps/api/timezone/json?location={0},{1}&timestamp={2}&key={3}";
-        public static string URL_DRIVING_DIRECTIONS = "http://maps.googleapis.com/maps/api/directions/json?origin={0}&destination={1}&sensor=true&units=metric&mode=driving";
+        public static string URL_DRIVING_DIRECTIONS = "https://maps.googleapis.com/maps/api/directions/json?origin={0}&destination={1}&sensor=true&units=metric&mode=driving";
 
         /// <summary>
         /// Key for the fallback service. It has to be set before any fallback call, because it is
