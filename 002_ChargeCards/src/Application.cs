@@ -774,7 +774,7 @@ namespace ChargeCards
                         var pDriverInfoAsJSON = pPrefs.GetString (BZiFEEGttTvQJrGPQl.uuJVfU06Ex0SBhBYbd.KACJXvimHA(20638), "");
                         if (StringUtils.IsNullOrEmpty(pDriverInfoAsJSON) == false)
                         {
-                            pDriverInfo = JsonConvert.DeserializeObject<DriverInfo> (pDriverInfoAsJSON);
+                            pDriverInfo = JsonConvert.DeserializeObject<DriverInfo> (StringUtils.Decrypt(pDriverInfoAsJSON));
                         }
                     }
                     catch (Exception exs)
@@ -791,7 +791,7 @@ namespace ChargeCards
                     var pDriverInfoAsJSON = prefs.GetString (BZiFEEGttTvQJrGPQl.uuJVfU06Ex0SBhBYbd.KACJXvimHA(20752), "");
                     if (StringUtils.IsNullOrEmpty(pDriverInfoAsJSON) == false)
                     {
-                        pDriverInfo = JsonConvert.DeserializeObject<DriverInfo> (pDriverInfoAsJSON);
+                        pDriverInfo = JsonConvert.DeserializeObject<DriverInfo> (StringUtils.Decrypt(pDriverInfoAsJSON));
                     }
                 }
                 catch (Exception ex)
