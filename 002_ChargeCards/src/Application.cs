@@ -1859,7 +1859,7 @@ namespace ChargeCards
                 if (PowerConnectionReceiver.RealTimeGeoLocator != null)
                 {
                     DateTime now = DateTime.Now;
-                    TimeSpan eventSpan = now.Subtract (PowerConnectionReceiver.RealTimeGeoLocator.CurrentPosition.Timestamp.DateTime);
+                    TimeSpan eventSpan = now.Subtract (PowerConnectionReceiver.RealTimeGeoLocator.CurrentPosition.Timestamp.LocalDateTime);
 
                     if (eventSpan.TotalSeconds < 10)
                     {
