@@ -196,9 +196,7 @@ namespace RideService
             // Shifts device UTC by the server offset in seconds, so with an offset of -90 a device
             // reading 12:00:00 stamps 11:58:30.
             DateTime CurrentTime = dtUTCNow.AddSeconds(ChargeCards.Utils.AppInfo.ServerTimeOffset);
-            // "hh" is the 12-hour clock with no AM/PM marker, so 01:30 and 13:30 both give
-            // "01:30:00" in this key.
-            Key = CurrentTime.ToString("yyyy-MM-dd hh:mm:ss");
+            Key = CurrentTime.ToString("yyyy-MM-dd HH:mm:ss");
 
             // This is only written to the log; the request body below is built from the object
             // itself, not from this string.
@@ -299,7 +297,7 @@ namespace RideService
             DateTime dtUTCNow = DateTime.UtcNow;
             DateTime CurrentTime = dtUTCNow.AddSeconds(ChargeCards.Utils.AppInfo.ServerTimeOffset);
 
-            Key = CurrentTime.ToString("yyyy-MM-dd hh:mm:ss");
+            Key = CurrentTime.ToString("yyyy-MM-dd HH:mm:ss");
 
             request.AddBody(this);
             request.Timeout = 10000;
@@ -377,7 +375,7 @@ namespace RideService
             DateTime dtUTCNow = DateTime.UtcNow;
             DateTime CurrentTime = dtUTCNow.AddSeconds(ChargeCards.Utils.AppInfo.ServerTimeOffset);
 
-            Key = CurrentTime.ToString("yyyy-MM-dd hh:mm:ss");
+            Key = CurrentTime.ToString("yyyy-MM-dd HH:mm:ss");
 
             request.AddBody(this);
             request.Timeout = 10000;
