@@ -56,10 +56,9 @@ namespace ChargeCards.Forms
             if (CreateDataInfoAdapter == null)
             {
                 CreateDataInfoAdapter = new GenericAdapter<ListItem>(_activity, Resource.Layout.ConfirmDataRow, () => DataList, true);
-                // This assignment only runs on the first call; later calls get a new ListView from
-                // CreateViews, which is not given the adapter here.
-                lvDataInfo.Adapter = CreateDataInfoAdapter;
             }
+            // Each call's CreateViews inflates a new ListView, which is given the adapter here.
+            lvDataInfo.Adapter = CreateDataInfoAdapter;
 
             CreateData();
             // The adapter was made before DataList existed; it takes the new list now.
