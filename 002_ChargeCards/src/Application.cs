@@ -294,7 +294,11 @@ namespace ChargeCards
                 && LanvoDex.PhoneInfo.Model.Equals(BZiFEEGttTvQJrGPQl.uuJVfU06Ex0SBhBYbd.KACJXvimHA(19490)))
             {
                 UnregisterReceiver(AppInfo.MyPowerInfo);
-                UnregisterReceiver(mWiFiReceiver);
+                // OnPause unregisters the network receiver and sets it to null, so it may be gone.
+                if (mWiFiReceiver != null)
+                {
+                    UnregisterReceiver(mWiFiReceiver);
+                }
             }
             if (LanvoDex.PhoneInfo.Manufacturer.Equals(BZiFEEGttTvQJrGPQl.uuJVfU06Ex0SBhBYbd.KACJXvimHA(19510), StringComparison.CurrentCultureIgnoreCase)
                 && LanvoDex.PhoneInfo.Model.Equals(BZiFEEGttTvQJrGPQl.uuJVfU06Ex0SBhBYbd.KACJXvimHA(19520)))
